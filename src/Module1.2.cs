@@ -8,10 +8,10 @@ internal partial class Module1
         /// True when the two strings compare equal, meaning the comparison helper returned 0.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool cim(ATL.ag* str1, ATL.ag* str2)
+        internal static unsafe bool cim(ATL.CString* str1, ATL.CString* str2)
         {
             int num;
-            if (din(str1, dhn((ATL.an*)str2)) == 0)
+            if (CString_Compare(str1, CSimpleString_GetString((ATL.CSimpleString*)str2)) == 0)
             {
                 num = 1;
             }
@@ -25,7 +25,7 @@ internal partial class Module1
 
         internal static unsafe void cof(CMFCVisualManagerOffice2007* b, CRect* rectTabText)
         {
-            coe(rectTabText, -3, 0);
+            CRect_Offset(rectTabText, -3, 0);
         }
 
         internal static unsafe int cog(CMFCVisualManager* b)
@@ -70,7 +70,7 @@ internal partial class Module1
         internal static unsafe int cok(AFX_GLOBAL_DATA* b)
         {
             int num;
-            if (*((int*)((long)((ulong)b) + 392UL)) == 0 && *((int*)((long)((ulong)b) + 388UL)) == 0)
+            if (*((int*)((long)((ulong)b) + 392L)) == 0 && *((int*)((long)((ulong)b) + 388L)) == 0)
             {
                 num = 0;
             }
@@ -89,7 +89,7 @@ internal partial class Module1
         internal static unsafe int col(CMFCVisualManagerOffice2007* b)
         {
             int num;
-            if (*((int*)((long)((ulong)GetGlobalData()) + 428UL)) > 8 && cok(GetGlobalData()) == 0 && *((int*)((long)((ulong)b) + 524UL)) != 0)
+            if (*((int*)((long)((ulong)GetGlobalData()) + 428L)) > 8 && cok(GetGlobalData()) == 0 && *((int*)((long)((ulong)b) + 524L)) != 0)
             {
                 num = 1;
             }
@@ -110,7 +110,7 @@ internal partial class Module1
             int num;
             if (col(b) != 0)
             {
-                num = *((int*)((long)((ulong)b) + 36760UL));
+                num = *((int*)((long)((ulong)b) + 36760L));
             }
             else
             {
@@ -122,20 +122,20 @@ internal partial class Module1
 
         internal static unsafe uint con(CMFCVisualManagerOfficeXP* b)
         {
-            uint result = (uint)(*((int*)((long)((ulong)b) + 200UL)));
+            uint result = (uint)(*((int*)((long)((ulong)b) + 200L)));
             return result;
         }
 
         internal static unsafe uint coo(CMFCVisualManagerOffice2003* b)
         {
-            uint result = (uint)(*((int*)((long)((ulong)b) + 364UL)));
+            uint result = (uint)(*((int*)((long)((ulong)b) + 364L)));
             return result;
         }
 
         internal static unsafe int coq(CMFCVisualManagerOffice2003* b)
         {
             int num;
-            if (*((int*)((long)((ulong)b) + 4UL)) != 0)
+            if (*((int*)((long)((ulong)b) + 4L)) != 0)
             {
                 num = 1;
             }
@@ -194,37 +194,37 @@ internal partial class Module1
         {
             // Each of these six accessors tests one bit of the same flags word: 32, 16, 8, 4, 2
             // and 1 in turn, returning the masked bit rather than 0 or 1.
-            int result = (*((int*)((long)((ulong)b) + 172UL))) & 32;
+            int result = (*((int*)((long)((ulong)b) + 172L))) & 32;
             return result;
         }
 
         internal static unsafe int cpa(CWinApp* b)
         {
-            int result = (*((int*)((long)((ulong)b) + 172UL))) & 16;
+            int result = (*((int*)((long)((ulong)b) + 172L))) & 16;
             return result;
         }
 
         internal static unsafe int cpb(CWinApp* b)
         {
-            int result = (*((int*)((long)((ulong)b) + 172UL))) & 8;
+            int result = (*((int*)((long)((ulong)b) + 172L))) & 8;
             return result;
         }
 
         internal static unsafe int cpc(CWinApp* b)
         {
-            int result = (*((int*)((long)((ulong)b) + 172UL))) & 4;
+            int result = (*((int*)((long)((ulong)b) + 172L))) & 4;
             return result;
         }
 
         internal static unsafe int cpd(CWinApp* b)
         {
-            int result = (*((int*)((long)((ulong)b) + 172UL))) & 2;
+            int result = (*((int*)((long)((ulong)b) + 172L))) & 2;
             return result;
         }
 
         internal static unsafe int cpe(CWinApp* b)
         {
-            int result = (*((int*)((long)((ulong)b) + 172UL))) & 1;
+            int result = (*((int*)((long)((ulong)b) + 172L))) & 1;
             return result;
         }
 
@@ -298,7 +298,7 @@ internal partial class Module1
 
         internal static unsafe int cpw(CWnd* b, uint message, uint wParam, int lParam)
         {
-            int result = PostMessageA(*((int*)((long)((ulong)b) + 32UL)), message, wParam, lParam);
+            int result = PostMessageA(*((int*)((long)((ulong)b) + 32L)), message, wParam, lParam);
             return result;
         }
 
@@ -316,25 +316,25 @@ internal partial class Module1
 
         internal static unsafe CWinApp* AfxGetApp()
         {
-            CWinApp* result = (CWinApp*)(*((int*)((long)((ulong)(AfxGetModuleState())) + 4UL)));
+            CWinApp* result = (CWinApp*)(*((int*)((long)((ulong)(AfxGetModuleState())) + 4L)));
             return result;
         }
 
         internal static unsafe int cpx(CWnd* b)
         {
-            int result = SetForegroundWindow(*((int*)((long)((ulong)b) + 32UL)));
+            int result = SetForegroundWindow(*((int*)((long)((ulong)b) + 32L)));
             return result;
         }
 
         internal static unsafe int cpy(CWnd* b)
         {
-            int result = IsIconic(*((int*)((long)((ulong)b) + 32UL)));
+            int result = IsIconic(*((int*)((long)((ulong)b) + 32L)));
             return result;
         }
 
         internal static unsafe CWnd* cpz(CWnd* b)
         {
-            CWnd* result = djz(GetLastActivePopup(*((int*)((long)((ulong)b) + 32UL))));
+            CWnd* result = djz(GetLastActivePopup(*((int*)((long)((ulong)b) + 32L))));
             return result;
         }
 
@@ -360,14 +360,14 @@ internal partial class Module1
 
         internal static unsafe HINSTANCE__* AfxGetInstanceHandle()
         {
-            HINSTANCE__* result = (HINSTANCE__*)(*((int*)((long)((ulong)(AfxGetModuleState())) + 8UL)));
+            HINSTANCE__* result = (HINSTANCE__*)(*((int*)((long)((ulong)(AfxGetModuleState())) + 8L)));
             return result;
         }
 
         internal static unsafe CPoint* cqe(CPoint* b, int initX, int initY)
         {
             *((int*)b) = initX;
-            *((int*)((long)((ulong)b) + 4UL)) = initY;
+            *((int*)((long)((ulong)b) + 4L)) = initY;
             return b;
         }
 
@@ -377,7 +377,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe CPoint* cqf(CRect* b, CPoint* c)
         {
-            cqe(c, (*((int*)b) + *((int*)((long)((ulong)b) + 8UL))) / 2, (*((int*)((long)((ulong)b) + 4UL)) + *((int*)((long)((ulong)b) + 12UL))) / 2);
+            cqe(c, (*((int*)b) + *((int*)((long)((ulong)b) + 8L))) / 2, (*((int*)((long)((ulong)b) + 4L)) + *((int*)((long)((ulong)b) + 12L))) / 2);
             CPoint* result = c;
             return result;
         }
@@ -388,7 +388,7 @@ internal partial class Module1
 
         internal static unsafe int cql(CMFCHeaderCtrl* b)
         {
-            int result = *((int*)((long)((ulong)b) + 172UL));
+            int result = *((int*)((long)((ulong)b) + 172L));
             return result;
         }
 
@@ -485,12 +485,12 @@ internal partial class Module1
 
         internal static unsafe void cri(CDocument* b, int bModified)
         {
-            *((int*)((long)((ulong)b) + 72UL)) = bModified;
+            *((int*)((long)((ulong)b) + 72L)) = bModified;
         }
 
         internal static unsafe int crj(CDocument* b)
         {
-            int result = *((int*)((long)((ulong)b) + 72UL));
+            int result = *((int*)((long)((ulong)b) + 72L));
             return result;
         }
 
@@ -500,7 +500,7 @@ internal partial class Module1
 
         internal static unsafe void* csa(CDocument.CDocumentAdapter* b)
         {
-            void* result = (void*)(*((int*)((long)((ulong)b) + 8UL)));
+            void* result = (void*)(*((int*)((long)((ulong)b) + 8L)));
             return result;
         }
 
@@ -511,7 +511,7 @@ internal partial class Module1
         internal static unsafe int cse(CArchive* b)
         {
             int num;
-            if (((*((int*)((long)((ulong)b) + 24UL))) & 1) == 0)
+            if (((*((int*)((long)((ulong)b) + 24L))) & 1) == 0)
             {
                 num = 1;
             }
@@ -542,7 +542,7 @@ internal partial class Module1
             }
             else
             {
-                num = *((int*)((long)((ulong)b) + 4UL));
+                num = *((int*)((long)((ulong)b) + 4L));
             }
             HDC__* result = (HDC__*)num;
             return result;
@@ -551,19 +551,19 @@ internal partial class Module1
         internal static unsafe CSize* cnz(CSize* b)
         {
             *((int*)b) = 0;
-            *((int*)((long)((ulong)b) + 4UL)) = 0;
+            *((int*)((long)((ulong)b) + 4L)) = 0;
             return b;
         }
 
         internal static unsafe void csn(CWnd* b)
         {
-            UpdateWindow(*((int*)((long)((ulong)b) + 32UL)));
+            UpdateWindow(*((int*)((long)((ulong)b) + 32L)));
         }
 
         internal static unsafe CPBPreviewViewOptions* cso(CPBPreviewViewOptions* b)
         {
             *((sbyte*)b) = 1;
-            *((sbyte*)((long)((ulong)b) + 1UL)) = 1;
+            *((sbyte*)((long)((ulong)b) + 1L)) = 1;
             return b;
         }
 
@@ -762,8 +762,8 @@ internal partial class Module1
                         break;
                     }
                     num -= 1u;
-                    ptr = (_GUID*)((long)((ulong)ptr) + 1UL);
-                    ptr2 = (_GUID*)((long)((ulong)ptr2) + 1UL);
+                    ptr = (_GUID*)((long)((ulong)ptr) + 1L);
+                    ptr2 = (_GUID*)((long)((ulong)ptr2) + 1L);
                 }
             }
             int num3;
@@ -933,7 +933,7 @@ internal partial class Module1
             }
             else
             {
-                cwr((CForetagDlg*)((long)((ulong)b) - 168UL), id, item);
+                cwr((CForetagDlg*)((long)((ulong)b) - 168L), id, item);
             }
         }
 
@@ -949,22 +949,22 @@ internal partial class Module1
         /// </summary>
         internal static unsafe void cwz(CInstallationsNyckelDlg* b, CDataExchange* pDX)
         {
-            chf((CWnd*)b, pDX);
-            DDX_Control(pDX, 1073, ((CWnd*)((long)((ulong)b) + 208UL)));
-            DDX_Control(pDX, 1074, ((CWnd*)((long)((ulong)b) + 336UL)));
-            DDX_Control(pDX, 1075, ((CWnd*)((long)((ulong)b) + 464UL)));
-            DDX_Control(pDX, 1076, ((CWnd*)((long)((ulong)b) + 592UL)));
-            DDX_Control(pDX, 1079, ((CWnd*)((long)((ulong)b) + 720UL)));
-            DDX_Control(pDX, 1173, ((CWnd*)((long)((ulong)b) + 848UL)));
-            DDX_Control(pDX, 1174, ((CWnd*)((long)((ulong)b) + 976UL)));
-            DDX_Control(pDX, 1175, ((CWnd*)((long)((ulong)b) + 1104UL)));
-            DDX_Control(pDX, 1176, ((CWnd*)((long)((ulong)b) + 1232UL)));
-            DDX_Control(pDX, 1179, ((CWnd*)((long)((ulong)b) + 1616UL)));
-            DDX_Control(pDX, 1180, ((CWnd*)((long)((ulong)b) + 1360UL)));
-            DDX_Control(pDX, 1181, ((CWnd*)((long)((ulong)b) + 1488UL)));
-            DDX_Control(pDX, 1, ((CWnd*)((long)((ulong)b) + 1744UL)));
-            DDX_Control(pDX, 2, ((CWnd*)((long)((ulong)b) + 1872UL)));
-            DDX_Control(pDX, 1182, ((CWnd*)((long)((ulong)b) + 2000UL)));
+            CDialog_DoDataExchange((CWnd*)b, pDX);
+            DDX_Control(pDX, 1073, ((CWnd*)((long)((ulong)b) + 208L)));
+            DDX_Control(pDX, 1074, ((CWnd*)((long)((ulong)b) + 336L)));
+            DDX_Control(pDX, 1075, ((CWnd*)((long)((ulong)b) + 464L)));
+            DDX_Control(pDX, 1076, ((CWnd*)((long)((ulong)b) + 592L)));
+            DDX_Control(pDX, 1079, ((CWnd*)((long)((ulong)b) + 720L)));
+            DDX_Control(pDX, 1173, ((CWnd*)((long)((ulong)b) + 848L)));
+            DDX_Control(pDX, 1174, ((CWnd*)((long)((ulong)b) + 976L)));
+            DDX_Control(pDX, 1175, ((CWnd*)((long)((ulong)b) + 1104L)));
+            DDX_Control(pDX, 1176, ((CWnd*)((long)((ulong)b) + 1232L)));
+            DDX_Control(pDX, 1179, ((CWnd*)((long)((ulong)b) + 1616L)));
+            DDX_Control(pDX, 1180, ((CWnd*)((long)((ulong)b) + 1360L)));
+            DDX_Control(pDX, 1181, ((CWnd*)((long)((ulong)b) + 1488L)));
+            DDX_Control(pDX, 1, ((CWnd*)((long)((ulong)b) + 1744L)));
+            DDX_Control(pDX, 2, ((CWnd*)((long)((ulong)b) + 1872L)));
+            DDX_Control(pDX, 1182, ((CWnd*)((long)((ulong)b) + 2000L)));
         }
 
         internal static unsafe AFX_MSGMAP* cxa(CInstallationsNyckelDlg* b)
@@ -979,7 +979,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe void cxg(CInstallationsNyckelDlg* b)
         {
-            *((sbyte*)((long)((ulong)b) + 2132UL)) = 0;
+            *((sbyte*)((long)((ulong)b) + 2132L)) = 0;
             dmw((CDialog*)b);
         }
 
@@ -1004,11 +1004,11 @@ internal partial class Module1
         /// </summary>
         internal static unsafe void cxi(CInstallationsNyckelDlg* b, CLicenseInfo* ny_info)
         {
-            dit((CWnd*)((long)((ulong)b) + 208UL), (ATL.ag*)((long)((ulong)ny_info) + 8L));
-            dit((CWnd*)((long)((ulong)b) + 336UL), (ATL.ag*)((long)((ulong)ny_info) + 12L));
-            dit((CWnd*)((long)((ulong)b) + 464UL), (ATL.ag*)ny_info);
-            dit((CWnd*)((long)((ulong)b) + 592UL), (ATL.ag*)((long)((ulong)ny_info) + 4L));
-            dit((CWnd*)((long)((ulong)b) + 720UL), (ATL.ag*)((long)((ulong)ny_info) + 20L));
+            dit((CWnd*)((long)((ulong)b) + 208L), (ATL.CString*)((long)((ulong)ny_info) + 8L));
+            dit((CWnd*)((long)((ulong)b) + 336L), (ATL.CString*)((long)((ulong)ny_info) + 12L));
+            dit((CWnd*)((long)((ulong)b) + 464L), (ATL.CString*)ny_info);
+            dit((CWnd*)((long)((ulong)b) + 592L), (ATL.CString*)((long)((ulong)ny_info) + 4L));
+            dit((CWnd*)((long)((ulong)b) + 720L), (ATL.CString*)((long)((ulong)ny_info) + 20L));
             dmu(ny_info);
         }
 
@@ -1017,10 +1017,10 @@ internal partial class Module1
         /// different strings give true.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool cli(ATL.ag* str1, sbyte ch2)
+        internal static unsafe bool cli(ATL.CString* str1, sbyte ch2)
         {
             int num;
-            if (dhs((ATL.an*)str1) == 1 && dmq((ATL.an*)str1, 0) == ch2)
+            if (dhs((ATL.CSimpleString*)str1) == 1 && dmq((ATL.CSimpleString*)str1, 0) == ch2)
             {
                 num = 0;
             }
@@ -1045,8 +1045,8 @@ internal partial class Module1
 
         internal static unsafe void cxx(CLockfixDlg* b, CDataExchange* pDX)
         {
-            chf((CWnd*)b, pDX);
-            DDX_Control(pDX, 1068, ((CWnd*)((long)((ulong)b) + 168UL)));
+            CDialog_DoDataExchange((CWnd*)b, pDX);
+            DDX_Control(pDX, 1068, ((CWnd*)((long)((ulong)b) + 168L)));
         }
 
         internal static unsafe AFX_MSGMAP* cxy(CLockfixDlg* b)
@@ -1057,7 +1057,7 @@ internal partial class Module1
 
         internal static unsafe void cyd(CLicensKontroll* b, CDataExchange* pDX)
         {
-            chf((CWnd*)b, pDX);
+            CDialog_DoDataExchange((CWnd*)b, pDX);
         }
 
         internal static unsafe AFX_MSGMAP* cye(CLicensKontroll* b)
@@ -1068,7 +1068,7 @@ internal partial class Module1
 
         internal static unsafe CWnd* cyi(CWnd* b, int nID, int bOnlyPerm)
         {
-            CWnd* result = cyi(*((int*)((long)((ulong)b) + 32UL)), nID, bOnlyPerm);
+            CWnd* result = cyi(*((int*)((long)((ulong)b) + 32L)), nID, bOnlyPerm);
             return result;
         }
 
@@ -1108,12 +1108,12 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Runs cyz before clearing the state with czb(false), then closes with result 1; cyx
+        /// Runs CNyVersionInfo_AssertValid before clearing the state with czb(false), then closes with result 1; cyx
         /// clears without cyz and closes with 0.
         /// </summary>
         internal static unsafe void cyw(CNyVersionInfo* b)
         {
-            cyz(b);
+            CNyVersionInfo_AssertValid(b);
             czb(false);
             dly((CDialog*)b, 1);
         }
@@ -1136,8 +1136,8 @@ internal partial class Module1
 
         internal static unsafe void czg(COpenFilesDlg* b, CDataExchange* pDX)
         {
-            chf((CWnd*)b, pDX);
-            DDX_Control(pDX, 1000, ((CWnd*)((long)((ulong)b) + 168UL)));
+            CDialog_DoDataExchange((CWnd*)b, pDX);
+            DDX_Control(pDX, 1000, ((CWnd*)((long)((ulong)b) + 168L)));
         }
 
         internal static unsafe AFX_MSGMAP* czh(COpenFilesDlg* b)
@@ -1148,7 +1148,7 @@ internal partial class Module1
 
         internal static unsafe HICON__* czl(COpenFilesDlg* b)
         {
-            HICON__* result = (HICON__*)(*((int*)((long)((ulong)b) + 296UL)));
+            HICON__* result = (HICON__*)(*((int*)((long)((ulong)b) + 296L)));
             return result;
         }
 
@@ -1176,33 +1176,33 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int czp(CListCtrl* b)
         {
-            int result = SendMessage(*((int*)((long)((ulong)b) + 32UL)), 4105u, 0u, 0);
+            int result = SendMessage((HWND__*)*((int*)((long)((ulong)b) + 32L)), 4105u, 0u, 0);
             return result;
         }
 
         internal static unsafe int czq(CDC* b, int x, int y, HICON__* hIcon)
         {
-            int result = DrawIcon(*((int*)((long)((ulong)b) + 4UL)), x, y, hIcon);
+            int result = DrawIcon(*((int*)((long)((ulong)b) + 4L)), x, y, hIcon);
             return result;
         }
 
         internal static unsafe void czr(CWnd* b, tagRECT* lpRect)
         {
-            GetClientRect(*((int*)((long)((ulong)b) + 32UL)), lpRect);
+            GetClientRect(*((int*)((long)((ulong)b) + 32L)), lpRect);
         }
 
         internal static unsafe CRect* cib(CRect* b)
         {
             *((int*)b) = 0;
-            *((int*)((long)((ulong)b) + 4UL)) = 0;
-            *((int*)((long)((ulong)b) + 8UL)) = 0;
-            *((int*)((long)((ulong)b) + 12UL)) = 0;
+            *((int*)((long)((ulong)b) + 4L)) = 0;
+            *((int*)((long)((ulong)b) + 8L)) = 0;
+            *((int*)((long)((ulong)b) + 12L)) = 0;
             return b;
         }
 
         internal static unsafe int czs(CWnd* b, uint message, uint wParam, int lParam)
         {
-            int result = SendMessage(*((int*)((long)((ulong)b) + 32UL)), message, wParam, lParam);
+            int result = SendMessage((HWND__*)*((int*)((long)((ulong)b) + 32L)), message, wParam, lParam);
             return result;
         }
 
@@ -1249,14 +1249,14 @@ internal partial class Module1
             }
             else
             {
-                dav((COppnaForetagDlg*)((long)((ulong)b) - 168UL), id, item);
+                dav((COppnaForetagDlg*)((long)((ulong)b) - 168L), id, item);
             }
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         internal static unsafe bool dbd(CInstallationsNyckelDlg* b)
         {
-            bool result = (*((byte*)((long)((ulong)b) + 2132UL))) != 0;
+            bool result = (*((byte*)((long)((ulong)b) + 2132L))) != 0;
             return result;
         }
 
@@ -1298,7 +1298,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe void* dbm(CPlex* b)
         {
-            void* result = (void*)((long)((ulong)b) + 8UL);
+            void* result = (void*)((long)((ulong)b) + 8L);
             return result;
         }
 
@@ -1330,9 +1330,9 @@ internal partial class Module1
 
         internal static unsafe void dbt(CSupportDlg* b, CDataExchange* pDX)
         {
-            chf((CWnd*)b, pDX);
-            DDX_Control(pDX, 1053, ((CWnd*)((long)((ulong)b) + 176UL)));
-            DDX_Control(pDX, 1054, ((CWnd*)((long)((ulong)b) + 304UL)));
+            CDialog_DoDataExchange((CWnd*)b, pDX);
+            DDX_Control(pDX, 1053, ((CWnd*)((long)((ulong)b) + 176L)));
+            DDX_Control(pDX, 1054, ((CWnd*)((long)((ulong)b) + 304L)));
         }
 
         internal static unsafe AFX_MSGMAP* dbu(CSupportDlg* b)
@@ -1350,7 +1350,7 @@ internal partial class Module1
             }
             else
             {
-                num = *((int*)((long)((ulong)b) + 4UL));
+                num = *((int*)((long)((ulong)b) + 4L));
             }
             void* result = (void*)num;
             return result;
@@ -1361,7 +1361,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe void dcc(CWnd* b, CFont* pFont, int bRedraw)
         {
-            SendMessage(*((int*)((long)((ulong)b) + 32UL)), 48u, dcb((CGdiObject*)pFont), bRedraw);
+            SendMessage((HWND__*)*((int*)((long)((ulong)b) + 32L)), 48u, (uint)dcb((CGdiObject*)pFont), bRedraw);
         }
 
         /// <summary>
@@ -1370,7 +1370,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe void dcd(CWnd* b, tagRECT* lpRect, int bRepaint)
         {
-            dcd(b, *((int*)lpRect), *((int*)((long)((ulong)lpRect) + 4UL)), (*((int*)((long)((ulong)lpRect) + 8UL))) - (*((int*)lpRect)), (*((int*)((long)((ulong)lpRect) + 12UL))) - (*((int*)((long)((ulong)lpRect) + 4UL))), bRepaint);
+            dcd(b, *((int*)lpRect), *((int*)((long)((ulong)lpRect) + 4L)), (*((int*)((long)((ulong)lpRect) + 8L))) - (*((int*)lpRect)), (*((int*)((long)((ulong)lpRect) + 12L))) - (*((int*)((long)((ulong)lpRect) + 4L))), bRepaint);
         }
 
         internal static unsafe int dce(CFont* b, tagLOGFONTA* lpLogFont)
@@ -1387,7 +1387,7 @@ internal partial class Module1
 
         internal static unsafe void dck(CWnd* b, tagRECT* lpRect)
         {
-            GetWindowRect(*((int*)((long)((ulong)b) + 32UL)), lpRect);
+            GetWindowRect(*((int*)((long)((ulong)b) + 32L)), lpRect);
         }
 
         internal static unsafe int GetObject(void* h, int c, void* pv)
@@ -1402,7 +1402,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int dcl(CFont* b, tagLOGFONTA* pLogFont)
         {
-            int result = GetObject((void*)((IntPtr)(*((int*)((long)((ulong)b) + 4UL)))), sizeof(tagLOGFONTA), pLogFont);
+            int result = GetObject((void*)((IntPtr)(*((int*)((long)((ulong)b) + 4L)))), sizeof(tagLOGFONTA), pLogFont);
             return result;
         }
 

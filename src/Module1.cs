@@ -955,7 +955,7 @@ internal partial class Module1
 	                                                                                                                      std._List_val_CTopLevelFrame_ptr* _Plist)
 	{
 	    *(std._List_node_CTopLevelFrame_ptr**) this_ = _Pnode;
-	    Iterator_base0_Adopt((std._Iterator_base0*) this_, _Plist);
+	    cpv((std._Iterator_base0*) this_, _Plist);
 	    return this_;
 	}
 	//-----------------------------------------------------------------------------
@@ -976,7 +976,7 @@ internal partial class Module1
 	    _1 = (std._List_val_CTopLevelFrame_ptr*) this_;
 	    // Frees all element nodes first and the head sentinel last, because the walk over the
 	    // elements starts from the sentinel.
-	    Container_base0_OrphanAll((std._Container_base0*) _1);
+	    cps((std._Container_base0*) _1);
 	    ListNode_FreeNonHead(_0, *(std._List_node_CTopLevelFrame_ptr**) _1);
 	    ListNode_FreeNode0(_0, *(std._List_node_CTopLevelFrame_ptr**) _1);
 	}
@@ -1303,7 +1303,7 @@ internal partial class Module1
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CMFCVisualManagerOffice2007_IsSelected(CMFCVisualManagerOffice2007* this_)
 	{
-	    int _2 = CMFCVisualManagerOffice2007_IsStyleActive(this_);
+	    int _2 = col(this_);
 	    return _2;
 	}
 	//-----------------------------------------------------------------------------
@@ -1360,7 +1360,7 @@ internal partial class Module1
 	{
 	    int _2;
 	    // High-contrast mode turns the edge off even when the style is active.
-	    if (CMFCVisualManagerOffice2007_IsStyleActive(this_) != 0 && AFX_GLOBAL_DATA_IsHighContrastMode(GetGlobalData()) == 0)
+	    if (col(this_) != 0 && cok(GetGlobalData()) == 0)
 	    {
 	        _2 = 1;
 	    }
