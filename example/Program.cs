@@ -1,0 +1,23 @@
+// Completes each path given after the drive letter, as the program does: a path that starts with
+// a single backslash gets the drive in front, and every path ends with a backslash.
+//   Example.exe C \data \\srv\share data
+using System;
+
+internal static class Program
+{
+    private static unsafe void Main(string[] args)
+    {
+        for (int i = 1; i < args.Length; i++)
+        {
+            // Room for the drive and colon, the backslash and the terminator.
+            sbyte* path = stackalloc sbyte[args[i].Length + 4];
+            for (int j = 0; j < args[i].Length; j++)
+            {
+                path[j] = (sbyte) args[i][j];
+            }
+            path[args[i].Length] = 0;
+            Module1.komplettera_path(path, (sbyte) args[0][0]);
+            Console.WriteLine(args[i] + " -> " + new string(path));
+        }
+    }
+}
