@@ -1,0 +1,245 @@
+// Jobs 8, 9 and 18: the visual manager, the window helpers and the app object.
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using Xunit;
+using static Host;
+using static Module1;
+
+public unsafe class WindowTests
+{
+    private static int* GlobalData => (int*) GetGlobalData();
+
+    [Fact]
+    public void Office2007StyleHoldsOnlyAboveEightBitsWithoutHighContrast()
+    {
+        byte* manager = New(49156);
+        *(int*) (manager + 524) = 1;
+        *(int*) (manager + 36760) = 0x123456;
+        GlobalData[0] = 0x0F0F0F;
+        CMFCVisualManagerOffice2007* m = (CMFCVisualManagerOffice2007*) manager;
+        Assert.Equal(1, col(m));
+        Assert.Equal(1, coh(m));
+        Assert.Equal(0x123456u, com(m));
+        Assert.Equal(1, CMFCVisualManagerOffice2007_IsSelected(m));
+        Assert.Equal(1, CMFCVisualManagerOffice2007_IsDrawDialogEdge(m));
+        foreach (int offset in new[] { 388, 392 })
+        {
+            GlobalData[offset / 4] = 1;
+            Assert.Equal(0, col(m));
+            Assert.Equal(0, CMFCVisualManagerOffice2007_IsDrawDialogEdge(m));
+            GlobalData[offset / 4] = 0;
+        }
+        GlobalData[107] = 8;
+        Assert.Equal(0, col(m));
+        Assert.Equal(0, coh(m));
+        Assert.Equal(0x0F0F0Fu, com(m));
+        GlobalData[107] = 32;
+        *(int*) (manager + 524) = 0;
+        Assert.Equal(0, col(m));
+    }
+
+    [Fact]
+    public void Office2007DialogControlsMenusAndTabs()
+    {
+        byte* manager = New(49156);
+        CMFCVisualManagerOffice2007* m = (CMFCVisualManagerOffice2007*) manager;
+        foreach (int value in new[] { 9, 11 })
+        {
+            *(int*) (manager + 49152) = value;
+            Assert.Equal(0, CMFCVisualManagerOffice2007_IsDlgControl(m));
+            Assert.Equal(13, CMFCVisualManagerOffice2007_IsDrawDlgStaticControl(m));
+        }
+        *(int*) (manager + 49152) = 10;
+        Assert.Equal(1, CMFCVisualManagerOffice2007_IsDlgControl(m));
+        Assert.Equal(0, CMFCVisualManagerOffice2007_IsDrawDlgStaticControl(m));
+        *(int*) (manager + 36996) = 1;
+        *(int*) (manager + 37004) = 2;
+        Assert.Equal(1u, CMFCVisualManagerOffice2007_GetMenuItemTextColor(m, 0));
+        Assert.Equal(2u, CMFCVisualManagerOffice2007_GetMenuItemTextColor(m, 1));
+
+        int* rect = stackalloc int[4];
+        CRect_SetRect((CRect*) rect, 10, 20, 30, 40);
+        cof(m, (CRect*) rect);
+        Assert.Equal(new[] { 7, 20, 27, 40 }, new[] { rect[0], rect[1], rect[2], rect[3] });
+        CMFCVisualManager_GetMenuItemBorders((CMFCVisualManager*) m, (CRect*) rect);
+        Assert.Equal(new[] { 2, 1, 0, 2 }, new[] { rect[0], rect[1], rect[2], rect[3] });
+        CMFCVisualManager_GetMenuImageMargin((CMFCVisualManager*) m, (CSize*) rect);
+        Assert.Equal(0, rect[0] | rect[1]);
+
+        VisualManager = (IntPtr) m;
+        CMyVisualManager_Destructor((CMyVisualManager*) m);
+        Assert.Equal(IntPtr.Zero, VisualManager);
+    }
+
+    [Fact]
+    public void Office2003AndXpQueries()
+    {
+        byte* manager = New(400);
+        CMFCVisualManagerOffice2003* m = (CMFCVisualManagerOffice2003*) manager;
+        Assert.Equal(0, coq(m));
+        *(int*) (manager + 4) = 5;
+        *(int*) (manager + 364) = 0x11;
+        *(int*) (manager + 396) = -1;
+        *(int*) (manager + 200) = 0x22;
+        *(int*) (manager + 112) = 3;
+        *(int*) (manager + 164) = 4;
+        Assert.Equal(1, coq(m));
+        Assert.Equal(0x11u, coo(m));
+        Assert.Equal(0xFFFFFFFFu, CMFCVisualManagerOffice2003_GetThemeColor(m));
+        Assert.Equal(0x22u, con((CMFCVisualManagerOfficeXP*) m));
+        Assert.Equal(3, CMFCVisualManager_GetMenuBorderSize((CMFCVisualManager*) m));
+        Assert.Equal(4, CMFCVisualManager_GetShowPrefixAlways((CMFCVisualManager*) m));
+        Assert.Equal(1, CMFCVisualManagerOffice2003_IsPressed(m));
+        Assert.Equal(3, CMFCVisualManagerOfficeXP_IsPressed((CMFCVisualManagerOfficeXP*) m));
+    }
+
+    [Fact]
+    public void WindowHelpersWorkOnRealWindows()
+    {
+        CWnd* top = Host.Window(className: "TopClass");
+        Entry(top).Text = "Top";
+        CWnd* child = Host.Window(parent: Handle(top), id: 5);
+        CWnd* grandchild = Host.Window(parent: Handle(child), id: 7);
+        CWnd_DisableWindow(child);
+        Assert.False(Entry(child).Enabled);
+        CWnd_EnableWindow(child);
+        Assert.True(Entry(child).Enabled);
+
+        int* rect = stackalloc int[4];
+        CRect_SetRect((CRect*) rect, 10, 20, 110, 70);
+        dcd(top, (tagRECT*) rect, 1);
+        dck(top, (tagRECT*) rect);
+        Assert.Equal(new[] { 10, 20, 110, 70 }, new[] { rect[0], rect[1], rect[2], rect[3] });
+        Assert.Equal(100, CRect_Width((CRect*) rect));
+        Assert.Equal(50, CRect_Height((CRect*) rect));
+        int* centre = stackalloc int[2];
+        cqf((CRect*) rect, (CPoint*) centre);
+        Assert.Equal(60, centre[0]);
+        Assert.Equal(45, centre[1]);
+        czr(top, (tagRECT*) rect);
+        Assert.Equal(new[] { 0, 0, 100, 50 }, new[] { rect[0], rect[1], rect[2], rect[3] });
+
+        Assert.Equal(1, cpx(child));
+        Assert.Equal(Handle(child), ForegroundWindow);
+        Assert.Equal(0, cpy(top));
+        Entry(top).Iconic = true;
+        Assert.NotEqual(0, cpy(top));
+        Assert.True(cpz(top) == top);
+        Entry(top).LastActivePopup = Handle(child);
+        Assert.True(cpz(top) == child);
+        Assert.True(cqa(Ansi("TopClass"), Ansi("Top")) == top);
+        Assert.True(cqa(null, Ansi("None")) == null);
+        Assert.True(cyi(top, 7, 1) == grandchild);
+        Assert.True(cyi(top, 8, 0) == null);
+        csn(top);
+        Assert.Equal(1, Entry(top).Painted);
+        Assert.True(CWnd_GetSafeHwnd(null) == null);
+        Assert.Equal(1, cpw(top, 1024, 2, 3));
+        Assert.Equal(new[] { Handle(top), 1024, 2, 3 }, PostedMessages.Dequeue());
+    }
+
+    [Fact]
+    public void DescendantSearchWithOnlyPermanentSkipsTemporaryWindows()
+    {
+        CWnd* top = Host.Window();
+        int bare = Module1.CreateWindowEntry(Handle(top), 9, "", null);
+        Assert.True(cyi(top, 9, 1) == null);
+        CWnd* found = cyi(top, 9, 0);
+        Assert.Equal(bare, Handle(found));
+        Assert.True(cyi(top, 9, 1) == null);
+    }
+
+    [Fact]
+    public void FontsAndCheckBoxesAreSetAndReadBack()
+    {
+        CWnd* button = Host.Window();
+        CButton_SetCheck((CButton*) button, 1);
+        Assert.Equal(1, CButton_GetCheck((CButton*) button));
+        byte* logFont = New(60);
+        *(int*) logFont = -12;
+        logFont[28] = (byte) 'A';
+        CFont* font = (CFont*) New(8);
+        Assert.Equal(1, dce(font, (tagLOGFONTA*) logFont));
+        dcc(button, font, 1);
+        CFont* held = dcm((HFONT__*) Entry(button).Font);
+        Assert.True(held == font);
+        byte* readBack = New(60);
+        Assert.Equal(60, dcl(held, (tagLOGFONTA*) readBack));
+        Assert.Equal(-12, *(int*) readBack);
+        Assert.Equal((byte) 'A', readBack[28]);
+    }
+
+    [Fact]
+    public void MessagesDirectoriesAndDialogTemplates()
+    {
+        Assert.Equal(7, MessageBox(null, Ansi("Save?"), Ansi("Test"), 0x104));
+        Assert.Equal(1, MessageBox(null, Ansi("Done"), null, 0));
+        sbyte* buffer = (sbyte*) New(8);
+        Assert.Equal(5u, FormatMessage(0x400, Ansi("Hello world"), 0, 0, buffer, 6, null));
+        Assert.Equal("Hello", new string(buffer));
+
+        string dir = Path.Combine(Path.GetTempPath(), "module1-" + Guid.NewGuid().ToString("N"));
+        Assert.Equal(1, CreateDirectory(Ansi(dir), null));
+        Assert.True(Directory.Exists(dir));
+        Assert.Equal(0, CreateDirectory(Ansi(dir), null));
+        Assert.Equal(0, CreateDirectory(Ansi(Path.Combine(dir, "a", "b")), null));
+        Directory.Delete(dir);
+
+        CDialog* dialog = (CDialog*) New(168);
+        Assert.Equal(1, CDialog_Create(dialog, 70000u, null));
+        Assert.Equal(4464, Entry(dialog).Template);
+    }
+
+    [Fact]
+    public void ResourcesAndIconsComeFromTheModuleThatHoldsThem()
+    {
+        HINSTANCE__* instance = AfxGetInstanceHandle();
+        Assert.Equal(1, (int) instance);
+        AfxSetResourceHandle((HINSTANCE__*) 2);
+        Assert.Equal(2, (int) AfxGetResourceHandle());
+        Resources.Add("2/14/#128");
+        Resources.Add("2/12/Hand");
+        Resources.Add("1/12/#128");
+        HICON__* icon = cqc(null, 128);
+        Assert.True(icon != null);
+        Assert.True(cqc(null, 65536 + 128) == icon);
+        Assert.True(cqb(null, Ansi("Hand")) != null);
+        Assert.True(cqb(null, Ansi("Arrow")) == null);
+        Assert.True(cqb(null, (sbyte*) 128) != null);
+        Resources.Remove("2/14/#128");
+        Assert.True(cqc(null, 128) == null);
+        CDC* dc = (CDC*) New(8);
+        Assert.Equal(1, czq(dc, 0, 0, icon));
+        Assert.Equal(0, czq(dc, 0, 0, null));
+        AfxSetResourceHandle(instance);
+        WindowClasses.Add("SollaVio/1");
+        byte* sollaVio = New(312);
+        SetString(sollaVio + 308, "SollaVio");
+        CSollaVioBase_UnregisterWindowClass((CSollaVioBase*) sollaVio);
+        Assert.Contains("SollaVio/1", WindowClasses);
+        *(int*) (sollaVio + 304) = 1;
+        CSollaVioBase_UnregisterWindowClass((CSollaVioBase*) sollaVio);
+        Assert.DoesNotContain("SollaVio/1", WindowClasses);
+    }
+
+    [Fact]
+    public void AppObjectComesFromTheModuleStateAndReadsItsFlagBits()
+    {
+        CWinApp* app = (CWinApp*) New(176);
+        *(CWinApp**) ((byte*) AfxGetModuleState() + 4) = app;
+        Assert.True(AfxGetApp() == app);
+        Func<IntPtr, int>[] flags = { a => coz((CWinApp*) a), a => cpa((CWinApp*) a), a => cpb((CWinApp*) a), a => cpc((CWinApp*) a), a => cpd((CWinApp*) a), a => cpe((CWinApp*) a) };
+        for (int i = 0; i < flags.Length; i++)
+        {
+            *(int*) ((byte*) app + 172) = 32 >> i;
+            for (int j = 0; j < flags.Length; j++)
+            {
+                Assert.Equal(i == j ? 32 >> i : 0, flags[j]((IntPtr) app));
+            }
+        }
+        Assert.Equal(5000u, cow(app));
+        Assert.Equal(0, cov((CWinAppEx*) app, null));
+        *(CWinApp**) ((byte*) AfxGetModuleState() + 4) = null;
+    }
+}
