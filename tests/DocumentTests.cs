@@ -1,0 +1,103 @@
+// Jobs 10, 11 and 12: the document, the company dialogs and the new-company wizard.
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using Xunit;
+using static Host;
+using static Module1;
+
+public unsafe class DocumentTests
+{
+    [Fact]
+    public void UpdateReloadsTheSetsBeforeTheViewsHearAnyHintButThree()
+    {
+        CEdisonDoc* doc = (CEdisonDoc*) New(76);
+        List<int[]> heard = new List<int[]>();
+        Views[(IntPtr) doc] = new List<Action<int>> { hint => heard.Add(new[] { hint, s_setsLoaded }) };
+        int loaded = s_setsLoaded;
+        cqz(doc, 5);
+        Assert.Equal(new[] { 5, loaded + 1 }, heard[0]);
+        cqz(doc, 3);
+        Assert.Equal(new[] { 3, loaded + 1 }, heard[1]);
+        cra((CObject*) doc, 0, null, (OMRITNINGSHINT) 0);
+        crb((CObject*) doc, 0, null, (OMRITNINGSHINT) 3);
+        Assert.Equal(new[] { 0, loaded + 2 }, heard[2]);
+        Assert.Equal(new[] { 3, loaded + 2 }, heard[3]);
+    }
+
+    [Fact]
+    public void NewDocumentStartsUnmodifiedAndSerializeAsksTheDirection()
+    {
+        CEdisonDoc* doc = (CEdisonDoc*) New(76);
+        cri((CDocument*) doc, 1);
+        Assert.Equal(1, crj((CDocument*) doc));
+        Assert.Equal(1, cqv(doc));
+        Assert.Equal(0, crj((CDocument*) doc));
+        Assert.Equal(1, cqw(doc, Ansi("file.edn")));
+        byte* archive = New(28);
+        cqx(doc, (CArchive*) archive);
+        Assert.True(*(void**) cqr(doc) == CDocument_GetThisMessageMap());
+        Assert.True(cqo() == dkq());
+    }
+
+    [Fact]
+    public void CompanyDialogsForwardOnlyListIdZeroToTheirDialog()
+    {
+        byte* company = (byte*) Dialog<CForetagDlg>();
+        byte* open = (byte*) Dialog<COppnaForetagDlg>();
+        CListItem* item = (CListItem*) New(4);
+        cwq((CForetagDlg*) (company + 168), 1, item);
+        dau((COppnaForetagDlg*) (open + 168), 2, item);
+        Assert.True(*(void**) (company + 172) == null);
+        Assert.True(*(void**) (open + 172) == null);
+        cwq((CForetagDlg*) (company + 168), 0, item);
+        dau((COppnaForetagDlg*) (open + 168), 0, item);
+        Assert.True(*(void**) (company + 172) == item);
+        Assert.True(*(void**) (open + 172) == item);
+
+        int handle = Handle(company);
+        cvw((CForetagDlg*) company);
+        Assert.Null(Module1.Window(handle));
+        Assert.True(LiveBlocks.ContainsKey((IntPtr) company));
+        handle = Handle(open);
+        daa((COppnaForetagDlg*) open);
+        Assert.Null(Module1.Window(handle));
+        Assert.True(cwg(null) != dak(null));
+    }
+
+    [Fact]
+    public void DroppingAFileRunsTheWizardModallyAndFreesIt()
+    {
+        foreach (Action drop in new Action[] { () => cwn(null, 0, null), () => dar(null, 0, null) })
+        {
+            int windows = Module1.Windows.Count, live = LiveBlocks.Count;
+            drop();
+            Assert.Equal(windows + 1, Module1.Windows.Count);
+            WindowEntry wizard = Module1.Windows[windows];
+            Assert.Equal("#32770", wizard.Class);
+            Assert.True(wizard.Destroyed);
+            Assert.False(LiveBlocks.ContainsKey(wizard.Cwnd));
+            Assert.Equal(live, LiveBlocks.Count);
+        }
+    }
+
+    [Fact]
+    public void WizardKeepsItsHandlesInGcrootsAndItsHookClaimsOnly135()
+    {
+        CGuideNyttForetagDlg* dialog = CGuideNyttForetagDlg_Construct((CGuideNyttForetagDlg*) New(176));
+        IntPtr source = *(IntPtr*) ((byte*) dialog + 168), window = *(IntPtr*) ((byte*) dialog + 172);
+        Assert.NotEqual(IntPtr.Zero, source);
+        Assert.NotEqual(source, window);
+        Assert.Null(GCHandle.FromIntPtr(window).Target);
+        CGuideNyttForetagDlg_ScalarDeletingDestructor(dialog, 0);
+        Assert.Equal(IntPtr.Zero, *(IntPtr*) ((byte*) dialog + 168));
+        Assert.Equal(IntPtr.Zero, *(IntPtr*) ((byte*) dialog + 172));
+        Assert.True(CGuideNyttForetagDlg_GetMessageMap(dialog) != null);
+
+        bool handled = false;
+        Assert.Equal(IntPtr.Zero, ChildHwndSourceHook(IntPtr.Zero, 134, IntPtr.Zero, IntPtr.Zero, ref handled));
+        Assert.False(handled);
+        Assert.Equal((IntPtr) 134, ChildHwndSourceHook(IntPtr.Zero, 135, IntPtr.Zero, IntPtr.Zero, ref handled));
+        Assert.True(handled);
+    }
+}
