@@ -82,7 +82,7 @@ public unsafe class DialogTests
         Assert.True(CDraravoCommandLineInfo_Get_bSearchPidFieldsSelected(info));
     }
 
-    [Fact]
+    [Fact, Trait("Needs", "32-bit")]
     public void InstallationKeyDialogBindsFifteenControlsAndShowsTheLicenceInOrder()
     {
         CInstallationsNyckelDlg* dialog = Dialog<CInstallationsNyckelDlg>();

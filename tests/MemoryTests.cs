@@ -17,7 +17,7 @@ public unsafe class MemoryTests
         return (CProgramInfo*) info;
     }
 
-    [Fact]
+    [Fact, Trait("Needs", "32-bit")]
     public void ProgramInfoCopiesItsFourStringsAndLeavesOffsetZero()
     {
         CProgramInfo* source = ProgramInfo("new"), target = ProgramInfo("old"), other = ProgramInfo("old");
@@ -33,7 +33,7 @@ public unsafe class MemoryTests
         }
     }
 
-    [Fact]
+    [Fact, Trait("Needs", "32-bit")]
     public void AutoUpdateMovesAllThreePartsAndDisposesWhatTheTargetHeld()
     {
         void** source = (void**) New(12), target = (void**) New(12);
@@ -55,7 +55,7 @@ public unsafe class MemoryTests
         Assert.Equal(live - 7, LiveBlocks.Count);
     }
 
-    [Fact]
+    [Fact, Trait("Needs", "32-bit")]
     public void UniquePtrResetKeepsItsOwnPointerAndDestroysAnother()
     {
         CProgramInfo** slot = (CProgramInfo**) New(4);
@@ -80,7 +80,7 @@ public unsafe class MemoryTests
         Assert.False(LiveBlocks.ContainsKey(held));
     }
 
-    [Fact]
+    [Fact, Trait("Needs", "32-bit")]
     public void ScalarDeletingDestructorFreesTheBlockOnlyWithBitZero()
     {
         CProgramInfo* kept = ProgramInfo("k"), freed = ProgramInfo("f");

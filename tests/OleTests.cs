@@ -54,7 +54,7 @@ public unsafe class OleTests
         Assert.True(cvh((_GUID*) &a, (_GUID*) &c));
     }
 
-    [Fact]
+    [Fact, Trait("Needs", "32-bit")]
     public void StringsCompareCaseSensitively()
     {
         byte* strings = New(12);
@@ -101,7 +101,7 @@ public unsafe class OleTests
         Assert.Equal(-2147467259, ole.ErrorCode);
     }
 
-    [Fact]
+    [Fact, Trait("Needs", "32-bit")]
     public void BrowseDialogPreselectsItsFolderOnlyWhenInitialised()
     {
         CWnd* browse = Host.Window();
@@ -111,7 +111,7 @@ public unsafe class OleTests
         Assert.Equal(@"C:\data", Entry(browse).Selection);
     }
 
-    [Fact]
+    [Fact, Trait("Needs", "32-bit")]
     public void ArchivesReadExactlyOrThrowCauseThree()
     {
         byte* archive = New(28);

@@ -191,7 +191,7 @@ public unsafe class WindowTests
         Assert.Equal(4464, Entry(dialog).Template);
     }
 
-    [Fact]
+    [Fact, Trait("Needs", "32-bit")]
     public void ResourcesAndIconsComeFromTheModuleThatHoldsThem()
     {
         HINSTANCE__* instance = AfxGetInstanceHandle();
@@ -223,7 +223,7 @@ public unsafe class WindowTests
         Assert.DoesNotContain("SollaVio/1", WindowClasses);
     }
 
-    [Fact]
+    [Fact, Trait("Needs", "32-bit")]
     public void AppObjectComesFromTheModuleStateAndReadsItsFlagBits()
     {
         CWinApp* app = (CWinApp*) New(176);
