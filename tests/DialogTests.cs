@@ -32,7 +32,8 @@ public unsafe class DialogTests
         CAutoUpdateSettingsDialog_OnOK(dialog);
         Assert.False(CAutoUpdateSettingsDialog_GetAutoUpdate(dialog));
         Assert.Equal(0, CAutoUpdateSettingsDialog_OnCreate((CWnd*) dialog, null));
-        Assert.True(*(byte**) CAutoUpdateSettingsDialog_GetRuntimeClass() != null);
+        cwu(null, CAutoUpdateSettingsDialog_GetRuntimeClass());
+        Assert.True(ClassList == CAutoUpdateSettingsDialog_GetRuntimeClass());
         Assert.True(*(void**) CAutoUpdateSettingsDialog_GetMessageMap(dialog) == CDialog_GetThisMessageMap());
     }
 

@@ -94,6 +94,21 @@ public unsafe class MemoryTests
     }
 
     [Fact, Trait("Needs", "32-bit")]
+    public void BadAllocTeardownFreesOnlyAMessageItOwns()
+    {
+        byte* owned = New(12), borrowed = New(12);
+        byte* text = New(6);
+        *(byte**) (owned + 4) = text;
+        owned[8] = 1;
+        *(byte**) (borrowed + 4) = text;
+        cpk((std.bad_array_new_length*) borrowed);
+        Assert.True(LiveBlocks.ContainsKey((IntPtr) text));
+        cpk((std.bad_array_new_length*) owned);
+        Assert.False(LiveBlocks.ContainsKey((IntPtr) text));
+        Assert.True(*(byte**) (owned + 4) == null);
+    }
+
+    [Fact, Trait("Needs", "32-bit")]
     public void FrameListReadsBackItsFramesInOrderAndFreesEveryNode()
     {
         int live = LiveBlocks.Count;

@@ -156,6 +156,11 @@ public unsafe class WindowTests
         CWnd* button = Host.Window();
         CButton_SetCheck((CButton*) button, 1);
         Assert.Equal(1, CButton_GetCheck((CButton*) button));
+        int* msg = stackalloc int[7];
+        msg[0] = Handle(button);
+        msg[1] = 241;
+        DispatchMessage((tagMSG*) msg);
+        Assert.Equal(0, CButton_GetCheck((CButton*) button));
         byte* logFont = New(60);
         *(int*) logFont = -12;
         logFont[28] = (byte) 'A';
