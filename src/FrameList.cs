@@ -21,11 +21,12 @@ internal partial class Module1
     {
         // The node is built inside an emplace op, which frees it if the list never takes it. The
         // op hands the node over once it is linked in front of _Where; the count at 4 grows by one.
+        std.allocator_List_node_CTopLevelFrame_ptr* _Al = List_GetAllocator(this_);
         std._List_node_emplace_op_CTopLevelFrame_ptr _Op;
-        List_node_emplace_op_Construct(&_Op, List_GetAllocator(this_));
+        List_node_emplace_op_Construct(&_Op, _Al);
         List_node_emplace_op_AllocateNode(&_Op);
         std._List_node_CTopLevelFrame_ptr** _Held = (std._List_node_CTopLevelFrame_ptr**) ((byte*) &_Op + 4);
-        NodeAllocator_ConstructFramePtr(List_GetAllocator(this_), (CTopLevelFrame**) ((byte*) *_Held + 8), _Val);
+        NodeAllocator_ConstructFramePtr(_Al, (CTopLevelFrame**) ((byte*) *_Held + 8), _Val);
         std._List_node_CTopLevelFrame_ptr* _Prev = *(std._List_node_CTopLevelFrame_ptr**) ((byte*) _Where + 4);
         ConstructNodePtr((std._List_node_CTopLevelFrame_ptr**) *_Held, &_Where);
         ConstructNodePtr((std._List_node_CTopLevelFrame_ptr**) ((byte*) *_Held + 4), &_Prev);
