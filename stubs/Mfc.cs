@@ -164,7 +164,7 @@ internal partial class Module1
     {
         // The dialog is at 4 of the exchange. Its control of that id is made the first time it
         // is bound, and the member is attached to it.
-        int hDlg = *(int*) (*(byte**) ((byte*) pDX + 4) + 32);
+        int hDlg = (int) CWnd_GetSafeHwnd(*(CWnd**) ((byte*) pDX + 4));
         int hControl = GetDlgItem(hDlg, nIDC);
         if (hControl == 0)
         {
@@ -181,7 +181,7 @@ internal partial class Module1
     {
         // What DefWindowProc answers for the messages whose handlers pass them on (WM_CREATE,
         // WM_SHOWWINDOW); it needs a live window.
-        if (Window(*(int*) ((byte*) b + 32)) == null)
+        if (Window((int) CWnd_GetSafeHwnd((CWnd*) b)) == null)
         {
             throw new InvalidOperationException("no window");
         }
@@ -229,7 +229,7 @@ internal partial class Module1
 
     internal static unsafe void dcd(CWnd* b, int x, int y, int nWidth, int nHeight, int bRepaint)
     {
-        int[] rect = Window(*(int*) ((byte*) b + 32)).Rect;
+        int[] rect = Window((int) CWnd_GetSafeHwnd((CWnd*) b)).Rect;
         rect[0] = x;
         rect[1] = y;
         rect[2] = x + nWidth;
@@ -238,7 +238,7 @@ internal partial class Module1
 
     internal static unsafe void dit(CWnd* b, ATL.CString* lpszString)
     {
-        Window(*(int*) ((byte*) b + 32)).Text = new string(CSimpleString_GetString((ATL.CSimpleString*) lpszString));
+        Window((int) CWnd_GetSafeHwnd((CWnd*) b)).Text = new string(CSimpleString_GetString((ATL.CSimpleString*) lpszString));
     }
 
     internal static unsafe int czo(CListCtrl* b, uint nMask, int nItem, sbyte* lpszItem, uint nState, uint nStateMask, int nImage, int lParam)
@@ -267,13 +267,13 @@ internal partial class Module1
     internal static unsafe int CDialog_OnInitDialog(CDialog* b)
     {
         // Initialising fails without the dialog's window.
-        return Window(*(int*) ((byte*) b + 32)) != null ? 1 : 0;
+        return Window((int) CWnd_GetSafeHwnd((CWnd*) b)) != null ? 1 : 0;
     }
 
     internal static unsafe void CDialog_AssertValid(CDialog* b)
     {
         // A CWnd holds no window or a live one.
-        int hWnd = *(int*) ((byte*) b + 32);
+        int hWnd = (int) CWnd_GetSafeHwnd((CWnd*) b);
         if (hWnd != 0 && Window(hWnd) == null)
         {
             throw new InvalidOperationException("assertion failed: the dialog's window is gone");
@@ -282,14 +282,14 @@ internal partial class Module1
 
     internal static unsafe void CDialog_Destructor(CDialog* b)
     {
-        DestroyWindowEntry(*(int*) ((byte*) b + 32));
+        DestroyWindowEntry((int) CWnd_GetSafeHwnd((CWnd*) b));
     }
 
     internal static unsafe int dij(CDialog* b)
     {
         // DoModal with no user: the window is made, if the dialog has none, and closed again; the
         // result is the one EndDialog left, else IDCANCEL.
-        int hWnd = *(int*) ((byte*) b + 32);
+        int hWnd = (int) CWnd_GetSafeHwnd((CWnd*) b);
         if (Window(hWnd) == null)
         {
             hWnd = CreateWindowEntry(0, 0, "#32770", b);
@@ -301,7 +301,7 @@ internal partial class Module1
 
     internal static unsafe void dly(CDialog* b, int nResult)
     {
-        Window(*(int*) ((byte*) b + 32)).Result = nResult;
+        Window((int) CWnd_GetSafeHwnd((CWnd*) b)).Result = nResult;
     }
 
     internal static unsafe void dmw(CDialog* b)
