@@ -53,12 +53,6 @@ internal partial class Module1
         }
     }
     //-----------------------------------------------------------------------------
-    internal static unsafe void* AllocateBytes(uint _Bytes)
-    {
-        void* _0 = @new(_Bytes);
-        return _0;
-    }
-    //-----------------------------------------------------------------------------
     internal static unsafe void Deallocate(void* _Ptr, uint _Bytes)
     {
         // Blocks of 4096 bytes or more came from AllocateManuallyVectorAligned: cpr turns the

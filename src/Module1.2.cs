@@ -234,7 +234,7 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe void* cpg(uint _Bytes)
+        internal static unsafe void* AllocateBytes(uint _Bytes)
         {
             void* result = @new(_Bytes);
             return result;
