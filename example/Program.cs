@@ -9,15 +9,17 @@ internal static class Program
     {
         for (int i = 1; i < args.Length; i++)
         {
-            // Room for the drive and colon, the backslash and the terminator.
-            sbyte* path = stackalloc sbyte[args[i].Length + 4];
-            for (int j = 0; j < args[i].Length; j++)
+            // The path in the program's ANSI, with room for the drive and colon, the backslash and
+            // the terminator.
+            byte[] ansi = Module1.StringToAnsi(args[i]);
+            sbyte* path = stackalloc sbyte[ansi.Length + 4];
+            for (int j = 0; j < ansi.Length; j++)
             {
-                path[j] = (sbyte) args[i][j];
+                path[j] = (sbyte) ansi[j];
             }
-            path[args[i].Length] = 0;
+            path[ansi.Length] = 0;
             Module1.komplettera_path(path, (sbyte) args[0][0]);
-            Console.WriteLine(args[i] + " -> " + new string(path));
+            Console.WriteLine(args[i] + " -> " + Module1.AnsiToString(path));
         }
     }
 }

@@ -238,7 +238,7 @@ internal partial class Module1
 
     internal static unsafe void dit(CWnd* b, ATL.CString* lpszString)
     {
-        Window((int) CWnd_GetSafeHwnd((CWnd*) b)).Text = new string(CSimpleString_GetString((ATL.CSimpleString*) lpszString));
+        Window((int) CWnd_GetSafeHwnd((CWnd*) b)).Text = AnsiToString(CSimpleString_GetString((ATL.CSimpleString*) lpszString));
     }
 
     internal static unsafe int czo(CListCtrl* b, uint nMask, int nItem, sbyte* lpszItem, uint nState, uint nStateMask, int nImage, int lParam)

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Runtime.InteropServices;
+using System.Text;
 
 internal partial class Module1
 {
@@ -35,6 +36,26 @@ internal partial class Module1
     internal static readonly HashSet<string> WindowClasses = new HashSet<string>();
     internal static readonly Queue<int[]> PostedMessages = new Queue<int[]>();
     internal static int ForegroundWindow;
+
+    // The program's char* text is ANSI in code page 1252, a Swedish Windows' code page.
+    internal static readonly Encoding AnsiCodePage = Encoding.GetEncoding(1252);
+
+    internal static unsafe string AnsiToString(sbyte* text, int length = -1)
+    {
+        // A length of -1 takes the text up to its terminator.
+        if (length < 0)
+        {
+            for (length = 0; text[length] != 0; length++)
+            {
+            }
+        }
+        return new string(text, 0, length, AnsiCodePage);
+    }
+
+    internal static byte[] StringToAnsi(string text)
+    {
+        return AnsiCodePage.GetBytes(text);
+    }
 
     internal static WindowEntry Window(int hWnd)
     {
@@ -77,7 +98,7 @@ internal partial class Module1
     internal static unsafe string ResourceName(sbyte* lpName)
     {
         // A name below 65536 is a resource ordinal, as MAKEINTRESOURCE makes it.
-        return (uint) lpName < 65536 ? "#" + (uint) lpName : new string(lpName);
+        return (uint) lpName < 65536 ? "#" + (uint) lpName : AnsiToString(lpName);
     }
 
     internal static unsafe int SendMessageA(HWND__* hWnd, uint Msg, uint wParam, int lParam)
@@ -101,11 +122,11 @@ internal partial class Module1
                 w.Check = (int) wParam;
                 return 0;
             case 1126: // BFFM_SETSELECTIONA with a path
-                w.Selection = new string((sbyte*) lParam);
+                w.Selection = AnsiToString((sbyte*) lParam);
                 return 0;
             case 4103: // LVM_INSERTITEMA: the LVITEMA's item at 4, state at 12 and text at 20
                 int index = Math.Min(Math.Max(*(int*) ((byte*) lParam + 4), 0), w.Items.Count);
-                w.Items.Insert(index, new ListItem { Text = new string(*(sbyte**) ((byte*) lParam + 20)), State = *(uint*) ((byte*) lParam + 12) });
+                w.Items.Insert(index, new ListItem { Text = AnsiToString(*(sbyte**) ((byte*) lParam + 20)), State = *(uint*) ((byte*) lParam + 12) });
                 return index;
             case 4105: // LVM_GETITEMCOUNT
                 return w.Items.Count;
@@ -169,8 +190,8 @@ internal partial class Module1
         for (int i = 0; i < Windows.Count; i++)
         {
             WindowEntry w = Windows[i];
-            if (!w.Destroyed && w.Parent == 0 && (lpClassName == null || w.Class == new string(lpClassName))
-                && (lpWindowName == null || w.Text == new string(lpWindowName)))
+            if (!w.Destroyed && w.Parent == 0 && (lpClassName == null || w.Class == AnsiToString(lpClassName))
+                && (lpWindowName == null || w.Text == AnsiToString(lpWindowName)))
             {
                 return i + 1;
             }
@@ -219,7 +240,7 @@ internal partial class Module1
 
     internal static unsafe int UnregisterClassA(sbyte* lpClassName, HINSTANCE__* hInstance)
     {
-        return WindowClasses.Remove(new string(lpClassName) + "/" + (int) hInstance) ? 1 : 0;
+        return WindowClasses.Remove(AnsiToString(lpClassName) + "/" + (int) hInstance) ? 1 : 0;
     }
 
     internal static unsafe int MessageBoxA(HWND__* hWnd, sbyte* lpText, sbyte* lpCaption, uint uType)
@@ -228,7 +249,7 @@ internal partial class Module1
         int[][] buttons = { new[] { 1 }, new[] { 1, 2 }, new[] { 3, 4, 5 }, new[] { 6, 7, 2 }, new[] { 6, 7 }, new[] { 4, 2 }, new[] { 2, 10, 11 } };
         int[] shown = buttons[uType & 15];
         int answer = shown[Math.Min((int) (uType >> 8) & 15, shown.Length - 1)];
-        Console.WriteLine("[" + (lpCaption == null ? "Error" : new string(lpCaption)) + "] " + new string(lpText) + " -> " + answer);
+        Console.WriteLine("[" + (lpCaption == null ? "Error" : AnsiToString(lpCaption)) + "] " + AnsiToString(lpText) + " -> " + answer);
         return answer;
     }
 
@@ -236,16 +257,13 @@ internal partial class Module1
     {
         // FORMAT_MESSAGE_FROM_STRING (0x400) takes lpSource as it stands, else the system's text
         // for the error number; the result is cut to fit nSize with its terminator.
-        string text = (dwFlags & 0x400) != 0 ? new string((sbyte*) lpSource) : new Win32Exception((int) dwMessageId).Message + "\r\n";
+        byte[] text = StringToAnsi((dwFlags & 0x400) != 0 ? AnsiToString((sbyte*) lpSource) : new Win32Exception((int) dwMessageId).Message + "\r\n");
         if (nSize == 0)
         {
             return 0;
         }
         uint length = Math.Min((uint) text.Length, nSize - 1);
-        for (int i = 0; i < length; i++)
-        {
-            lpBuffer[i] = (sbyte) text[i];
-        }
+        Marshal.Copy(text, 0, (IntPtr) lpBuffer, (int) length);
         lpBuffer[length] = 0;
         return length;
     }
@@ -253,7 +271,7 @@ internal partial class Module1
     internal static unsafe int CreateDirectoryA(sbyte* lpPathName, _SECURITY_ATTRIBUTES* lpSecurityAttributes)
     {
         // Fails, as Windows does, when the path exists or its parent does not.
-        string path = new string(lpPathName).Replace('\\', '/');
+        string path = AnsiToString(lpPathName).Replace('\\', '/');
         string parent = Path.GetDirectoryName(Path.GetFullPath(path));
         if (Directory.Exists(path) || File.Exists(path) || (parent != null && !Directory.Exists(parent)))
         {
@@ -316,7 +334,7 @@ internal partial class Module1
     internal static unsafe int A2WBSTR(sbyte* lp, int nLen)
     {
         // A length of -1 takes the text up to its terminator.
-        return (int) Marshal.StringToBSTR(nLen < 0 ? new string(lp) : new string(lp, 0, nLen));
+        return (int) Marshal.StringToBSTR(AnsiToString(lp, nLen));
     }
 
     internal static uint SysStringLen(int bstr)

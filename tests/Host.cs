@@ -2,6 +2,7 @@
 // them strings and windows, and bind a dialog's controls.
 using System;
 using System.Runtime.InteropServices;
+using System.Text;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -11,7 +12,14 @@ internal static unsafe class Host
     // A zeroed block on the program's heap, counted among the live blocks.
     internal static byte* New(int size) => (byte*) Module1.@new((uint) size);
 
-    internal static sbyte* Ansi(string text) => (sbyte*) Marshal.StringToHGlobalAnsi(text);
+    // The program's text in code page 1252, a Swedish Windows' ANSI, with its terminator.
+    internal static sbyte* Ansi(string text)
+    {
+        byte[] bytes = Encoding.GetEncoding(1252).GetBytes(text + "\0");
+        IntPtr buffer = Marshal.AllocHGlobal(bytes.Length);
+        Marshal.Copy(bytes, 0, buffer, bytes.Length);
+        return (sbyte*) buffer;
+    }
 
     // Gives the CString at p the text, in a buffer of its own on the program's heap.
     internal static void SetString(void* p, string text)

@@ -82,9 +82,9 @@ public unsafe class OleTests
     public void BstrsAreMadeFromAnsiMeasuredAndFreed()
     {
         int bstr;
-        Assert.True(cvq((ATL.CComBSTR*) &bstr, Ansi("hello")) == &bstr);
-        Assert.Equal("hello", Marshal.PtrToStringBSTR((IntPtr) bstr));
-        Assert.Equal(5u, cvi((ATL.CComBSTR*) &bstr));
+        Assert.True(cvq((ATL.CComBSTR*) &bstr, Ansi("Företag")) == &bstr);
+        Assert.Equal("Företag", Marshal.PtrToStringBSTR((IntPtr) bstr));
+        Assert.Equal(7u, cvi((ATL.CComBSTR*) &bstr));
         Assert.False(cvo((ATL.CComBSTR*) &bstr));
         cvj((ATL.CComBSTR*) &bstr);
         cvq((ATL.CComBSTR*) &bstr, null);

@@ -2,6 +2,7 @@
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
+using System.Text;
 using Xunit;
 using static Host;
 using static Module1;
@@ -181,10 +182,10 @@ public unsafe class WindowTests
         Assert.Equal(7, MessageBox(null, Ansi("Save?"), Ansi("Test"), 0x104));
         Assert.Equal(1, MessageBox(null, Ansi("Done"), null, 0));
         sbyte* buffer = (sbyte*) New(8);
-        Assert.Equal(5u, FormatMessage(0x400, Ansi("Hello world"), 0, 0, buffer, 6, null));
-        Assert.Equal("Hello", new string(buffer));
+        Assert.Equal(7u, FormatMessage(0x400, Ansi("Företag AB"), 0, 0, buffer, 8, null));
+        Assert.Equal("Företag", new string(buffer, 0, 7, Encoding.GetEncoding(1252)));
 
-        string dir = Path.Combine(Path.GetTempPath(), "module1-" + Guid.NewGuid().ToString("N"));
+        string dir = Path.Combine(Path.GetTempPath(), "företag-" + Guid.NewGuid().ToString("N"));
         Assert.Equal(1, CreateDirectory(Ansi(dir), null));
         Assert.True(Directory.Exists(dir));
         Assert.Equal(0, CreateDirectory(Ansi(dir), null));
