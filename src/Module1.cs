@@ -381,7 +381,7 @@ internal partial class Module1
 	{
 	    int _0;
 	    // Any nonzero check state, including the indeterminate one, is stored as 1 in the byte at
-	    // 296 that GetAutoUpdate reads.
+	    // 296 that GetAutoUpdate reads; the base OK handling then ends the dialog with IDOK.
 	    if (CButton_GetCheck((CButton*) ((byte*) this_ + 168)) != 0)
 	    {
 	        _0 = 1;
@@ -391,6 +391,7 @@ internal partial class Module1
 	        _0 = 0;
 	    }
 	    *(sbyte*) ((byte*) this_ + 296) = (sbyte) _0;
+	    CDialog_OnOK((CDialog*) this_);
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CAutoUpdateSettingsDialog_OnInitDialog(CAutoUpdateSettingsDialog* this_)

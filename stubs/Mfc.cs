@@ -309,6 +309,11 @@ internal partial class Module1
         dly(b, 2);
     }
 
+    internal static unsafe void CDialog_OnOK(CDialog* b)
+    {
+        dly(b, 1);
+    }
+
     internal static unsafe int dov(CGdiObject* b, void* hObject)
     {
         *(void**) ((byte*) b + 4) = hObject;

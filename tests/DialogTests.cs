@@ -27,6 +27,7 @@ public unsafe class DialogTests
         CButton_SetCheck(check, 2);
         CAutoUpdateSettingsDialog_OnOK(dialog);
         Assert.Equal(1, *((byte*) dialog + 296));
+        Assert.Equal(1, Entry(dialog).Result);
         Assert.True(CAutoUpdateSettingsDialog_GetAutoUpdate(dialog));
         CButton_SetCheck(check, 0);
         CAutoUpdateSettingsDialog_OnOK(dialog);
