@@ -8,7 +8,7 @@ using Draravo.NET.GUI.GuidenNyttForetag;
 
 internal partial class Module1
 {
-    private static IntPtr s_cqs, s_cwh, s_cxb, s_cxz, s_cyf, s_cyq, s_cyt, s_czi, s_dal, s_dbv;
+    private static IntPtr s_edisonDocMap, s_foretagMap, s_cxb, s_lockfixMap, s_cyf, s_lockfixResultMap, s_nyVersionInfoMap, s_openFilesMap, s_oppnaForetagMap, s_supportMap;
     private static IntPtr s_autoUpdateMap, s_demoInfoMap, s_demoSperMap, s_guideMap, s_autoUpdateClass;
 
     //-----------------------------------------------------------------------------
@@ -25,38 +25,38 @@ internal partial class Module1
         return _0;
     }
     //-----------------------------------------------------------------------------
-    internal static unsafe void* cwd(CForetagDlg* b, uint _Flags)
+    internal static unsafe void* CForetagDlg_ScalarDeletingDestructor(CForetagDlg* b, uint _Flags)
     {
         return DialogScalarDeletingDestructor((CDialog*) b, _Flags, 176);
     }
     //-----------------------------------------------------------------------------
-    internal static unsafe void* dah(COppnaForetagDlg* b, uint _Flags)
+    internal static unsafe void* COppnaForetagDlg_ScalarDeletingDestructor(COppnaForetagDlg* b, uint _Flags)
     {
         return DialogScalarDeletingDestructor((CDialog*) b, _Flags, 176);
     }
     //-----------------------------------------------------------------------------
-    internal static unsafe void* cxv(CLockfixDlg* b, uint _Flags)
+    internal static unsafe void* CLockfixDlg_ScalarDeletingDestructor(CLockfixDlg* b, uint _Flags)
     {
         return DialogScalarDeletingDestructor((CDialog*) b, _Flags, 296);
     }
     //-----------------------------------------------------------------------------
-    internal static unsafe void* cze(COpenFilesDlg* b, uint _Flags)
+    internal static unsafe void* COpenFilesDlg_ScalarDeletingDestructor(COpenFilesDlg* b, uint _Flags)
     {
         return DialogScalarDeletingDestructor((CDialog*) b, _Flags, 300);
     }
     //-----------------------------------------------------------------------------
-    internal static unsafe void* dcp(CSysteminfoDlg* b, uint _Flags)
+    internal static unsafe void* CSysteminfoDlg_ScalarDeletingDestructor(CSysteminfoDlg* b, uint _Flags)
     {
         return DialogScalarDeletingDestructor((CDialog*) b, _Flags, 168);
     }
     //-----------------------------------------------------------------------------
-    internal static unsafe void cwr(CForetagDlg* b, uint id, CListItem* item)
+    internal static unsafe void CForetagDlg_SelectItem(CForetagDlg* b, uint id, CListItem* item)
     {
         // The selected company is kept at 172.
         *(CListItem**) ((byte*) b + 172) = item;
     }
     //-----------------------------------------------------------------------------
-    internal static unsafe void dav(COppnaForetagDlg* b, uint id, CListItem* item)
+    internal static unsafe void COppnaForetagDlg_SelectItem(COppnaForetagDlg* b, uint id, CListItem* item)
     {
         *(CListItem**) ((byte*) b + 172) = item;
     }
@@ -69,10 +69,10 @@ internal partial class Module1
         _Item[3] = 2;
         _Item[4] = 2;
         CWnd* _List = (CWnd*) ((byte*) this_ + 168);
-        int _Count = czp((CListCtrl*) _List);
+        int _Count = CListCtrl_GetItemCount((CListCtrl*) _List);
         for (int _Index = nFirst; _Index < _Count; _Index++)
         {
-            czs(_List, 4139, (uint) _Index, (int) _Item);
+            CWnd_SendMessageA(_List, 4139, (uint) _Index, (int) _Item);
         }
     }
     //-----------------------------------------------------------------------------
@@ -80,7 +80,7 @@ internal partial class Module1
     {
         // The wizard runs modally on a dialog of its own, torn down and freed when it closes.
         CGuideNyttForetagDlg* _Dlg = CGuideNyttForetagDlg_Construct((CGuideNyttForetagDlg*) @new(176));
-        dij((CDialog*) _Dlg);
+        CDialog_DoModal((CDialog*) _Dlg);
         CGuideNyttForetagDlg_ScalarDeletingDestructor(_Dlg, 1);
     }
     //-----------------------------------------------------------------------------
@@ -109,7 +109,7 @@ internal partial class Module1
         // area shows its content, and ChildHwndSourceHook answers for that child. WPF lets no
         // Window stand below another visual, so the content is taken out of the window.
         int* _Rect = stackalloc int[4];
-        czr((CWnd*) this_, (tagRECT*) _Rect);
+        CWnd_GetClientRect((CWnd*) this_, (tagRECT*) _Rect);
         HwndSourceParameters _Parameters = new HwndSourceParameters("GuidenNyttForetag", _Rect[2], _Rect[3]);
         _Parameters.ParentWindow = (IntPtr) CWnd_GetSafeHwnd((CWnd*) this_);
         _Parameters.WindowStyle = 0x50000000; // WS_CHILD | WS_VISIBLE
@@ -126,49 +126,49 @@ internal partial class Module1
     //-----------------------------------------------------------------------------
     internal static unsafe CRuntimeClass* CAutoUpdateSettingsDialog_GetThisClass()
     {
-        return RuntimeClass(ref s_autoUpdateClass, "CAutoUpdateSettingsDialog", sizeof(CAutoUpdateSettingsDialog), dic());
+        return RuntimeClass(ref s_autoUpdateClass, "CAutoUpdateSettingsDialog", sizeof(CAutoUpdateSettingsDialog), CDialog_GetThisClass());
     }
     //-----------------------------------------------------------------------------
     // One static message map a class, linked to its base class's map.
-    internal static unsafe AFX_MSGMAP* cqs()
+    internal static unsafe AFX_MSGMAP* CEdisonDoc_GetThisMessageMap()
     {
-        return MessageMap(ref s_cqs, CDocument_GetThisMessageMap());
+        return MessageMap(ref s_edisonDocMap, CDocument_GetThisMessageMap());
     }
-    internal static unsafe AFX_MSGMAP* cwh()
+    internal static unsafe AFX_MSGMAP* CForetagDlg_GetThisMessageMap()
     {
-        return MessageMap(ref s_cwh, CDialog_GetThisMessageMap());
+        return MessageMap(ref s_foretagMap, CDialog_GetThisMessageMap());
     }
     internal static unsafe AFX_MSGMAP* cxb()
     {
         return MessageMap(ref s_cxb, CDialog_GetThisMessageMap());
     }
-    internal static unsafe AFX_MSGMAP* cxz()
+    internal static unsafe AFX_MSGMAP* CLockfixDlg_GetThisMessageMap()
     {
-        return MessageMap(ref s_cxz, CDialog_GetThisMessageMap());
+        return MessageMap(ref s_lockfixMap, CDialog_GetThisMessageMap());
     }
     internal static unsafe AFX_MSGMAP* cyf()
     {
         return MessageMap(ref s_cyf, CDialog_GetThisMessageMap());
     }
-    internal static unsafe AFX_MSGMAP* cyq()
+    internal static unsafe AFX_MSGMAP* CLockfixResult_GetThisMessageMap()
     {
-        return MessageMap(ref s_cyq, CDialog_GetThisMessageMap());
+        return MessageMap(ref s_lockfixResultMap, CDialog_GetThisMessageMap());
     }
-    internal static unsafe AFX_MSGMAP* cyt()
+    internal static unsafe AFX_MSGMAP* CNyVersionInfo_GetThisMessageMap()
     {
-        return MessageMap(ref s_cyt, CDialog_GetThisMessageMap());
+        return MessageMap(ref s_nyVersionInfoMap, CDialog_GetThisMessageMap());
     }
-    internal static unsafe AFX_MSGMAP* czi()
+    internal static unsafe AFX_MSGMAP* COpenFilesDlg_GetThisMessageMap()
     {
-        return MessageMap(ref s_czi, CDialog_GetThisMessageMap());
+        return MessageMap(ref s_openFilesMap, CDialog_GetThisMessageMap());
     }
-    internal static unsafe AFX_MSGMAP* dal()
+    internal static unsafe AFX_MSGMAP* COppnaForetagDlg_GetThisMessageMap()
     {
-        return MessageMap(ref s_dal, CDialog_GetThisMessageMap());
+        return MessageMap(ref s_oppnaForetagMap, CDialog_GetThisMessageMap());
     }
-    internal static unsafe AFX_MSGMAP* dbv()
+    internal static unsafe AFX_MSGMAP* CSupportDlg_GetThisMessageMap()
     {
-        return MessageMap(ref s_dbv, CDialog_GetThisMessageMap());
+        return MessageMap(ref s_supportMap, CDialog_GetThisMessageMap());
     }
     internal static unsafe AFX_MSGMAP* CAutoUpdateSettingsDialog_GetThisMessageMap()
     {

@@ -55,11 +55,11 @@ internal partial class Module1
     //-----------------------------------------------------------------------------
     internal static unsafe void Deallocate(void* _Ptr, uint _Bytes)
     {
-        // Blocks of 4096 bytes or more came from AllocateManuallyVectorAligned: cpr turns the
+        // Blocks of 4096 bytes or more came from AllocateManuallyVectorAligned: AdjustManuallyVectorAligned turns the
         // aligned pointer and size back into the raw block's.
         if (_Bytes >= 4096)
         {
-            cpr(&_Ptr, &_Bytes);
+            AdjustManuallyVectorAligned(&_Ptr, &_Bytes);
         }
         delete(_Ptr, _Bytes);
     }

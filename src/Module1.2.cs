@@ -8,7 +8,7 @@ internal partial class Module1
         /// True when the two strings compare equal, meaning the comparison helper returned 0.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool cim(ATL.CString* str1, ATL.CString* str2)
+        internal static unsafe bool CString_Equals(ATL.CString* str1, ATL.CString* str2)
         {
             int num;
             if (CString_Compare(str1, CSimpleString_GetString((ATL.CSimpleString*)str2)) == 0)
@@ -23,42 +23,42 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe void cof(CMFCVisualManagerOffice2007* b, CRect* rectTabText)
+        internal static unsafe void CMFCVisualManagerOffice2007_AdjustTabTextRect(CMFCVisualManagerOffice2007* b, CRect* rectTabText)
         {
             CRect_Offset(rectTabText, -3, 0);
         }
 
-        internal static unsafe int cog(CMFCVisualManager* b)
+        internal static unsafe int CMFCVisualManager_IsHighlightWholeMenuItem(CMFCVisualManager* b)
         {
             int result = 0;
             return result;
         }
 
         /// <summary>
-        /// Returns 1 when col holds; otherwise defers to the base visual manager, which yields 0.
+        /// Returns 1 when CMFCVisualManagerOffice2007_IsStyleActive holds; otherwise defers to the base visual manager, which yields 0.
         /// </summary>
-        internal static unsafe int coh(CMFCVisualManagerOffice2007* b)
+        internal static unsafe int CMFCVisualManagerOffice2007_IsHighlightWholeMenuItem(CMFCVisualManagerOffice2007* b)
         {
             int num;
-            if (col(b) != 0)
+            if (CMFCVisualManagerOffice2007_IsStyleActive(b) != 0)
             {
                 num = 1;
             }
             else
             {
-                num = cog((CMFCVisualManager*)b);
+                num = CMFCVisualManager_IsHighlightWholeMenuItem((CMFCVisualManager*)b);
             }
             int result = num;
             return result;
         }
 
-        internal static unsafe int coi(CMFCVisualManagerOffice2003* b)
+        internal static unsafe int CMFCVisualManagerOffice2003_IsHighlightOneNoteTabs(CMFCVisualManagerOffice2003* b)
         {
             int result = 1;
             return result;
         }
 
-        internal static unsafe int coj(CMFCVisualManager* b)
+        internal static unsafe int CMFCVisualManager_IsHighlightOneNoteTabs(CMFCVisualManager* b)
         {
             int result = 0;
             return result;
@@ -67,7 +67,7 @@ internal partial class Module1
         /// <summary>
         /// Nonzero when either of the two global-data flags is set; both must be zero for 0.
         /// </summary>
-        internal static unsafe int cok(AFX_GLOBAL_DATA* b)
+        internal static unsafe int AFX_GLOBAL_DATA_IsHighContrastMode(AFX_GLOBAL_DATA* b)
         {
             int num;
             if (*((int*)((long)((ulong)b) + 392L)) == 0 && *((int*)((long)((ulong)b) + 388L)) == 0)
@@ -83,13 +83,13 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Requires the global value above 8, the global check in cok to be zero, and the visual
+        /// Requires the global value above 8, the global check in AFX_GLOBAL_DATA_IsHighContrastMode to be zero, and the visual
         /// manager's own flag to be set; any one failing gives 0.
         /// </summary>
-        internal static unsafe int col(CMFCVisualManagerOffice2007* b)
+        internal static unsafe int CMFCVisualManagerOffice2007_IsStyleActive(CMFCVisualManagerOffice2007* b)
         {
             int num;
-            if (*((int*)((long)((ulong)GetGlobalData()) + 428L)) > 8 && cok(GetGlobalData()) == 0 && *((int*)((long)((ulong)b) + 524L)) != 0)
+            if (*((int*)((long)((ulong)GetGlobalData()) + 428L)) > 8 && AFX_GLOBAL_DATA_IsHighContrastMode(GetGlobalData()) == 0 && *((int*)((long)((ulong)b) + 524L)) != 0)
             {
                 num = 1;
             }
@@ -102,13 +102,13 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Uses the colour stored in this visual manager only when col allows it, otherwise falls
+        /// Uses the colour stored in this visual manager only when CMFCVisualManagerOffice2007_IsStyleActive allows it, otherwise falls
         /// back to the base manager's value.
         /// </summary>
         internal static unsafe uint com(CMFCVisualManagerOffice2007* b)
         {
             int num;
-            if (col(b) != 0)
+            if (CMFCVisualManagerOffice2007_IsStyleActive(b) != 0)
             {
                 num = *((int*)((long)((ulong)b) + 36760L));
             }
@@ -147,23 +147,23 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe void cor(CWinAppEx* b)
+        internal static unsafe void CWinAppEx_PreLoadState(CWinAppEx* b)
         {
         }
 
-        internal static unsafe void cos(CWinAppEx* b)
+        internal static unsafe void CWinAppEx_LoadCustomState(CWinAppEx* b)
         {
         }
 
-        internal static unsafe void cot(CWinAppEx* b)
+        internal static unsafe void CWinAppEx_PreSaveState(CWinAppEx* b)
         {
         }
 
-        internal static unsafe void cou(CWinAppEx* b)
+        internal static unsafe void CWinAppEx_SaveCustomState(CWinAppEx* b)
         {
         }
 
-        internal static unsafe int cov(CWinAppEx* b, CWnd* A_0)
+        internal static unsafe int CWinAppEx_OnWorkspaceIdle(CWinAppEx* b, CWnd* A_0)
         {
             int result = 0;
             return result;
@@ -172,25 +172,25 @@ internal partial class Module1
         /// <summary>
         /// Fixed value of 5000 returned for every app.
         /// </summary>
-        internal static unsafe uint cow(CWinApp* b)
+        internal static unsafe uint CWinApp_GetApplicationRecoveryPingInterval(CWinApp* b)
         {
             uint result = 5000u;
             return result;
         }
 
-        internal static unsafe void* cox(CWinApp* b)
+        internal static unsafe void* CWinApp_GetApplicationRecoveryParameter(CWinApp* b)
         {
             void* result = null;
             return result;
         }
 
-        internal static unsafe uint coy(CWinApp* b)
+        internal static unsafe uint CWinApp_GetApplicationRestartFlags(CWinApp* b)
         {
             uint result = 0u;
             return result;
         }
 
-        internal static unsafe int coz(CWinApp* b)
+        internal static unsafe int CWinApp_RestoreAutosavedFilesAtRestart(CWinApp* b)
         {
             // Each of these six accessors tests one bit of the same flags word: 32, 16, 8, 4, 2
             // and 1 in turn, returning the masked bit rather than 0 or 1.
@@ -198,37 +198,37 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe int cpa(CWinApp* b)
+        internal static unsafe int CWinApp_ReopenPreviousFilesAtRestart(CWinApp* b)
         {
             int result = (*((int*)((long)((ulong)b) + 172L))) & 16;
             return result;
         }
 
-        internal static unsafe int cpb(CWinApp* b)
+        internal static unsafe int CWinApp_SupportsAutosaveAtInterval(CWinApp* b)
         {
             int result = (*((int*)((long)((ulong)b) + 172L))) & 8;
             return result;
         }
 
-        internal static unsafe int cpc(CWinApp* b)
+        internal static unsafe int CWinApp_SupportsAutosaveAtRestart(CWinApp* b)
         {
             int result = (*((int*)((long)((ulong)b) + 172L))) & 4;
             return result;
         }
 
-        internal static unsafe int cpd(CWinApp* b)
+        internal static unsafe int CWinApp_SupportsApplicationRecovery(CWinApp* b)
         {
             int result = (*((int*)((long)((ulong)b) + 172L))) & 2;
             return result;
         }
 
-        internal static unsafe int cpe(CWinApp* b)
+        internal static unsafe int CWinApp_SupportsRestartManager(CWinApp* b)
         {
             int result = (*((int*)((long)((ulong)b) + 172L))) & 1;
             return result;
         }
 
-        internal static int cpf()
+        internal static int NumericLimitsInt_Max()
         {
             int result = int.MaxValue;
             return result;
@@ -240,21 +240,21 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe void cpk(std.bad_array_new_length* b)
+        internal static unsafe void BadArrayNewLength_Destructor(std.bad_array_new_length* b)
         {
-            cpm((std.bad_alloc*)b);
+            BadAlloc_Destructor((std.bad_alloc*)b);
         }
 
-        internal static unsafe void cpm(std.bad_alloc* b)
+        internal static unsafe void BadAlloc_Destructor(std.bad_alloc* b)
         {
-            cpo((std.exception*)b);
+            Exception_Destructor((std.exception*)b);
         }
 
         /// <summary>
         /// Widens the requested size by 35 bytes, which must match the padding added when the block
         /// was allocated for over-alignment.
         /// </summary>
-        internal static unsafe void cpr(void** _Ptr, uint* _Bytes)
+        internal static unsafe void AdjustManuallyVectorAligned(void** _Ptr, uint* _Bytes)
         {
             *((int*)_Bytes) += 35;
             // The int just below the user pointer holds the address of the real allocation start;
@@ -279,24 +279,24 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe void cps(std._Container_base0* b)
+        internal static unsafe void Container_base0_OrphanAll(std._Container_base0* b)
         {
         }
 
-        internal static unsafe void cpt(std._Fake_proxy_ptr_impl* b)
+        internal static unsafe void Fake_proxy_ptr_impl_Release(std._Fake_proxy_ptr_impl* b)
         {
         }
 
-        internal static unsafe std._Fake_proxy_ptr_impl* cpu(std._Fake_proxy_ptr_impl* b, std._Fake_allocator* A_0, std._Container_base0* A_1)
+        internal static unsafe std._Fake_proxy_ptr_impl* Fake_proxy_ptr_impl_Construct(std._Fake_proxy_ptr_impl* b, std._Fake_allocator* A_0, std._Container_base0* A_1)
         {
             return b;
         }
 
-        internal static unsafe void cpv(std._Iterator_base0* b, void* A_0)
+        internal static unsafe void Iterator_base0_Adopt(std._Iterator_base0* b, void* A_0)
         {
         }
 
-        internal static unsafe int cpw(CWnd* b, uint message, uint wParam, int lParam)
+        internal static unsafe int CWnd_PostMessage(CWnd* b, uint message, uint wParam, int lParam)
         {
             int result = PostMessageA(*((int*)((long)((ulong)b) + 32L)), message, wParam, lParam);
             return result;
@@ -320,37 +320,37 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe int cpx(CWnd* b)
+        internal static unsafe int CWnd_SetForegroundWindow(CWnd* b)
         {
             int result = SetForegroundWindow(*((int*)((long)((ulong)b) + 32L)));
             return result;
         }
 
-        internal static unsafe int cpy(CWnd* b)
+        internal static unsafe int CWnd_IsIconic(CWnd* b)
         {
             int result = IsIconic(*((int*)((long)((ulong)b) + 32L)));
             return result;
         }
 
-        internal static unsafe CWnd* cpz(CWnd* b)
+        internal static unsafe CWnd* CWnd_GetLastActivePopup(CWnd* b)
         {
-            CWnd* result = djz(GetLastActivePopup(*((int*)((long)((ulong)b) + 32L))));
+            CWnd* result = CWnd_FromHandle(GetLastActivePopup(*((int*)((long)((ulong)b) + 32L))));
             return result;
         }
 
-        internal static unsafe CWnd* cqa(sbyte* lpszClassName, sbyte* lpszWindowName)
+        internal static unsafe CWnd* CWnd_FindWindow(sbyte* lpszClassName, sbyte* lpszWindowName)
         {
-            CWnd* result = djz(FindWindowA(lpszClassName, lpszWindowName));
+            CWnd* result = CWnd_FromHandle(FindWindowA(lpszClassName, lpszWindowName));
             return result;
         }
 
-        internal static unsafe HICON__* cqb(CWinApp* b, sbyte* lpszResourceName)
+        internal static unsafe HICON__* CWinApp_LoadCursor(CWinApp* b, sbyte* lpszResourceName)
         {
             HICON__* result = LoadCursorA(AfxFindResourceHandle(lpszResourceName, 12), lpszResourceName);
             return result;
         }
 
-        internal static unsafe HICON__* cqc(CWinApp* b, uint nIDResource)
+        internal static unsafe HICON__* CWinApp_LoadIcon(CWinApp* b, uint nIDResource)
         {
             // Icons are found through resource type 14 and cursors through type 12, so the
             // resource lookup must name the same type as the loader.
@@ -364,7 +364,7 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe CPoint* cqe(CPoint* b, int initX, int initY)
+        internal static unsafe CPoint* CPoint_Construct(CPoint* b, int initX, int initY)
         {
             *((int*)b) = initX;
             *((int*)((long)((ulong)b) + 4L)) = initY;
@@ -375,14 +375,14 @@ internal partial class Module1
         /// Centre point by integer division, truncating toward zero: a rect from (10,20) to (31,41)
         /// gives (20,30).
         /// </summary>
-        internal static unsafe CPoint* cqf(CRect* b, CPoint* c)
+        internal static unsafe CPoint* CRect_CenterPoint(CRect* b, CPoint* c)
         {
-            cqe(c, (*((int*)b) + *((int*)((long)((ulong)b) + 8L))) / 2, (*((int*)((long)((ulong)b) + 4L)) + *((int*)((long)((ulong)b) + 12L))) / 2);
+            CPoint_Construct(c, (*((int*)b) + *((int*)((long)((ulong)b) + 8L))) / 2, (*((int*)((long)((ulong)b) + 4L)) + *((int*)((long)((ulong)b) + 12L))) / 2);
             CPoint* result = c;
             return result;
         }
 
-        internal static unsafe void cqi(CObject* b)
+        internal static unsafe void CObject_Destructor(CObject* b)
         {
         }
 
@@ -392,22 +392,22 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe CRuntimeClass* cqo()
+        internal static unsafe CRuntimeClass* CEdisonDoc_GetBaseClass()
         {
-            CRuntimeClass* result = dkq();
+            CRuntimeClass* result = CDocument_GetThisClass();
             return result;
         }
 
-        internal static unsafe AFX_MSGMAP* cqr(CEdisonDoc* b)
+        internal static unsafe AFX_MSGMAP* CEdisonDoc_GetMessageMap(CEdisonDoc* b)
         {
-            AFX_MSGMAP* result = cqs();
+            AFX_MSGMAP* result = CEdisonDoc_GetThisMessageMap();
             return result;
         }
 
-        internal static unsafe int cqv(CEdisonDoc* b)
+        internal static unsafe int CEdisonDoc_OnNewDocument(CEdisonDoc* b)
         {
             int num;
-            if (dkl((CDocument*)b) == 0)
+            if (CDocument_OnNewDocument((CDocument*)b) == 0)
             {
                 num = 0;
             }
@@ -418,18 +418,18 @@ internal partial class Module1
             return num;
         }
 
-        internal static unsafe int cqw(CEdisonDoc* b, sbyte* lpszPathName)
+        internal static unsafe int CEdisonDoc_OnOpenDocument(CEdisonDoc* b, sbyte* lpszPathName)
         {
             int result = 1;
             return result;
         }
 
-        internal static unsafe void cqx(CEdisonDoc* b, CArchive* ar)
+        internal static unsafe void CEdisonDoc_Serialize(CEdisonDoc* b, CArchive* ar)
         {
-            cse(ar);
+            CArchive_IsStoring(ar);
         }
 
-        internal static unsafe void cqy(CEdisonDoc* b)
+        internal static unsafe void CEdisonDoc_LoadSets(CEdisonDoc* b)
         {
             SH_ladda_sets();
         }
@@ -438,29 +438,29 @@ internal partial class Module1
         /// Hint 3 skips reloading the sets before views are told to update; every other hint
         /// reloads first.
         /// </summary>
-        internal static unsafe void cqz(CEdisonDoc* b, int hint)
+        internal static unsafe void CEdisonDoc_UpdateViews(CEdisonDoc* b, int hint)
         {
             if (hint != 3)
             {
-                cqy(b);
+                CEdisonDoc_LoadSets(b);
             }
             // Views are notified after any reload, so they always see the refreshed data.
-            dkk((CDocument*)b, 0, hint, 0);
+            CDocument_UpdateAllViews((CDocument*)b, 0, hint, 0);
         }
 
         /// <summary>
         /// Callback form: the object must really be a CEdisonDoc, as it is cast without a check.
         /// </summary>
-        internal static unsafe void cra(CObject* s, ushort p, sbyte* c, OMRITNINGSHINT hint)
+        internal static unsafe void CEdisonDoc_RedrawCallback(CObject* s, ushort p, sbyte* c, OMRITNINGSHINT hint)
         {
             CEdisonDoc* b = (CEdisonDoc*)s;
-            cqz(b, (int)hint);
+            CEdisonDoc_UpdateViews(b, (int)hint);
         }
 
-        internal static unsafe void crb(CObject* s, ushort p, sbyte* c, OMRITNINGSHINT hint)
+        internal static unsafe void CEdisonDoc_RedrawCallbackAlt(CObject* s, ushort p, sbyte* c, OMRITNINGSHINT hint)
         {
             CEdisonDoc* b = (CEdisonDoc*)s;
-            cqz(b, (int)hint);
+            CEdisonDoc_UpdateViews(b, (int)hint);
         }
 
         internal static unsafe void crd(CDocument* b)
@@ -483,12 +483,12 @@ internal partial class Module1
         {
         }
 
-        internal static unsafe void cri(CDocument* b, int bModified)
+        internal static unsafe void CDocument_SetModifiedFlag(CDocument* b, int bModified)
         {
             *((int*)((long)((ulong)b) + 72L)) = bModified;
         }
 
-        internal static unsafe int crj(CDocument* b)
+        internal static unsafe int CDocument_IsModified(CDocument* b)
         {
             int result = *((int*)((long)((ulong)b) + 72L));
             return result;
@@ -508,7 +508,7 @@ internal partial class Module1
         /// Returns 1 when bit 1 of the archive mode is clear, which is the storing direction; 0
         /// when loading.
         /// </summary>
-        internal static unsafe int cse(CArchive* b)
+        internal static unsafe int CArchive_IsStoring(CArchive* b)
         {
             int num;
             if (((*((int*)((long)((ulong)b) + 24L))) & 1) == 0)
@@ -530,10 +530,10 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// A null CDC gives a null handle rather than a fault; the same pattern appears in dcb for
+        /// A null CDC gives a null handle rather than a fault; the same pattern appears in CGdiObject_GetSafeHandle for
         /// GDI objects.
         /// </summary>
-        internal static unsafe HDC__* csl(CDC* b)
+        internal static unsafe HDC__* CDC_GetSafeHdc(CDC* b)
         {
             int num;
             if (b == null)
@@ -548,117 +548,117 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe CSize* cnz(CSize* b)
+        internal static unsafe CSize* CSize_Construct(CSize* b)
         {
             *((int*)b) = 0;
             *((int*)((long)((ulong)b) + 4L)) = 0;
             return b;
         }
 
-        internal static unsafe void csn(CWnd* b)
+        internal static unsafe void CWnd_UpdateWindow(CWnd* b)
         {
             UpdateWindow(*((int*)((long)((ulong)b) + 32L)));
         }
 
-        internal static unsafe CPBPreviewViewOptions* cso(CPBPreviewViewOptions* b)
+        internal static unsafe CPBPreviewViewOptions* CPBPreviewViewOptions_Construct(CPBPreviewViewOptions* b)
         {
             *((sbyte*)b) = 1;
             *((sbyte*)((long)((ulong)b) + 1L)) = 1;
             return b;
         }
 
-        internal static unsafe void csq(CSysteminfoDlg* b)
+        internal static unsafe void CSysteminfoDlg_Destructor(CSysteminfoDlg* b)
         {
-            dcp(b, 0);
+            CSysteminfoDlg_ScalarDeletingDestructor(b, 0);
         }
 
-        internal static unsafe void csv(CCustomOccManager* b)
+        internal static unsafe void CCustomOccManager_Destructor(CCustomOccManager* b)
         {
-            ctc((COccManager*)b);
+            COccManager_Destructor((COccManager*)b);
         }
 
         [SpecialName]
-        internal static unsafe CNoTrackObject* csx(CNoTrackObject* b, CNoTrackObject* A_0)
+        internal static unsafe CNoTrackObject* CNoTrackObject_Construct(CNoTrackObject* b, CNoTrackObject* A_0)
         {
             return b;
         }
 
-        internal static unsafe CCustomOccManager* csy(CCustomOccManager* b, CCustomOccManager* A_0)
+        internal static unsafe CCustomOccManager* CCustomOccManager_Assign(CCustomOccManager* b, CCustomOccManager* A_0)
         {
-            csz((COccManager*)b, (COccManager*)A_0);
+            COccManager_Assign((COccManager*)b, (COccManager*)A_0);
             CCustomOccManager* result = b;
             return result;
         }
 
-        internal static unsafe COccManager* csz(COccManager* b, COccManager* A_0)
+        internal static unsafe COccManager* COccManager_Assign(COccManager* b, COccManager* A_0)
         {
-            cta((CNoTrackObject*)b, (CNoTrackObject*)A_0);
+            CNoTrackObject_Assign((CNoTrackObject*)b, (CNoTrackObject*)A_0);
             COccManager* result = b;
             return result;
         }
 
-        internal static unsafe CNoTrackObject* cta(CNoTrackObject* b, CNoTrackObject* A_0)
+        internal static unsafe CNoTrackObject* CNoTrackObject_Assign(CNoTrackObject* b, CNoTrackObject* A_0)
         {
             CNoTrackObject* result = b;
             return result;
         }
 
-        internal static unsafe CCustomOccManager* dqg(CCustomOccManager* b, CCustomOccManager* A_0)
+        internal static unsafe CCustomOccManager* CCustomOccManager_AssignAlt(CCustomOccManager* b, CCustomOccManager* A_0)
         {
-            dqh((COccManager*)b, (COccManager*)A_0);
+            COccManager_AssignAlt((COccManager*)b, (COccManager*)A_0);
             CCustomOccManager* result = b;
             return result;
         }
 
-        internal static unsafe COccManager* dqh(COccManager* b, COccManager* A_0)
+        internal static unsafe COccManager* COccManager_AssignAlt(COccManager* b, COccManager* A_0)
         {
-            cta((CNoTrackObject*)b, (CNoTrackObject*)A_0);
+            CNoTrackObject_Assign((CNoTrackObject*)b, (CNoTrackObject*)A_0);
             COccManager* result = b;
             return result;
         }
 
-        internal static unsafe CNoTrackObject* csx(CNoTrackObject* b)
+        internal static unsafe CNoTrackObject* CNoTrackObject_Construct(CNoTrackObject* b)
         {
             return b;
         }
 
-        internal static unsafe void ctc(COccManager* b)
+        internal static unsafe void COccManager_Destructor(COccManager* b)
         {
-            cvs((CNoTrackObject*)b);
+            CNoTrackObject_Destructor((CNoTrackObject*)b);
         }
 
-        internal static unsafe void ctf(CCustomControlSite* b)
+        internal static unsafe void CCustomControlSite_Destructor(CCustomControlSite* b)
         {
-            dlq((COleControlSite*)b);
+            COleControlSite_Destructor((COleControlSite*)b);
         }
 
-        internal static unsafe IDocHostUIHandler2* cti(IDocHostUIHandler2* b)
+        internal static unsafe IDocHostUIHandler2* IDocHostUIHandler2_Construct(IDocHostUIHandler2* b)
         {
-            ctj((IDocHostUIHandler*)b);
+            IDocHostUIHandler_Construct((IDocHostUIHandler*)b);
             return b;
         }
 
-        internal static unsafe IDocHostUIHandler* ctj(IDocHostUIHandler* b)
+        internal static unsafe IDocHostUIHandler* IDocHostUIHandler_Construct(IDocHostUIHandler* b)
         {
-            cvr((IUnknown*)b);
+            IUnknown_Construct((IUnknown*)b);
             return b;
         }
 
-        internal static unsafe IServiceProvider* ctl(IServiceProvider* b)
+        internal static unsafe IServiceProvider* IServiceProvider_Construct(IServiceProvider* b)
         {
-            cvr((IUnknown*)b);
+            IUnknown_Construct((IUnknown*)b);
             return b;
         }
 
-        internal static unsafe IInternetSecurityManager* ctn(IInternetSecurityManager* b)
+        internal static unsafe IInternetSecurityManager* IInternetSecurityManager_Construct(IInternetSecurityManager* b)
         {
-            cvr((IUnknown*)b);
+            IUnknown_Construct((IUnknown*)b);
             return b;
         }
 
-        internal static unsafe IOleCommandTarget* ctp(IOleCommandTarget* b)
+        internal static unsafe IOleCommandTarget* IOleCommandTarget_Construct(IOleCommandTarget* b)
         {
-            cvr((IUnknown*)b);
+            IUnknown_Construct((IUnknown*)b);
             return b;
         }
 
@@ -666,7 +666,7 @@ internal partial class Module1
         /// Clears the out pointer and returns S_FALSE (1), so the host gets no external dispatch
         /// object.
         /// </summary>
-        internal static unsafe int cuj(CCustomControlSite.XDocHostUIHandler* b, IDispatch** ppDispatch)
+        internal static unsafe int XDocHostUIHandler_GetExternal(CCustomControlSite.XDocHostUIHandler* b, IDispatch** ppDispatch)
         {
             *((int*)ppDispatch) = 0;
             int result = 1;
@@ -677,37 +677,37 @@ internal partial class Module1
         /// These security-manager methods all return the same HRESULT, which tells the browser to
         /// fall back to its default handling for that call.
         /// </summary>
-        internal static unsafe int cuu(CCustomControlSite.XInternetSecurityManager* b, char* pwszUrl, byte* pbSecurityId, uint* pcbSecurityId, uint dwReserved)
+        internal static unsafe int XInternetSecurityManager_GetSecurityId(CCustomControlSite.XInternetSecurityManager* b, char* pwszUrl, byte* pbSecurityId, uint* pcbSecurityId, uint dwReserved)
         {
             int result = -2146697199;
             return result;
         }
 
-        internal static unsafe int cuv(CCustomControlSite.XInternetSecurityManager* b, IInternetSecurityMgrSite** ppSite)
+        internal static unsafe int XInternetSecurityManager_GetSecuritySite(CCustomControlSite.XInternetSecurityManager* b, IInternetSecurityMgrSite** ppSite)
         {
             int result = -2146697199;
             return result;
         }
 
-        internal static unsafe int cuw(CCustomControlSite.XInternetSecurityManager* b, uint dwZone, IEnumString** ppenumString, uint dwFlags)
+        internal static unsafe int XInternetSecurityManager_GetZoneMappings(CCustomControlSite.XInternetSecurityManager* b, uint dwZone, IEnumString** ppenumString, uint dwFlags)
         {
             int result = -2146697199;
             return result;
         }
 
-        internal static unsafe int cuz(CCustomControlSite.XInternetSecurityManager* b, char* pwszUrl, _GUID* guidKey, byte** ppPolicy, uint* pcbPolicy, byte* pContext, uint cbContext, uint dwReserved)
+        internal static unsafe int XInternetSecurityManager_QueryCustomPolicy(CCustomControlSite.XInternetSecurityManager* b, char* pwszUrl, _GUID* guidKey, byte** ppPolicy, uint* pcbPolicy, byte* pContext, uint cbContext, uint dwReserved)
         {
             int result = -2146697199;
             return result;
         }
 
-        internal static unsafe int cva(CCustomControlSite.XInternetSecurityManager* b, IInternetSecurityMgrSite* pSite)
+        internal static unsafe int XInternetSecurityManager_SetSecuritySite(CCustomControlSite.XInternetSecurityManager* b, IInternetSecurityMgrSite* pSite)
         {
             int result = -2146697199;
             return result;
         }
 
-        internal static unsafe int cvb(CCustomControlSite.XInternetSecurityManager* b, uint dwZone, char* lpszPattern, uint dwFlags)
+        internal static unsafe int XInternetSecurityManager_SetZoneMapping(CCustomControlSite.XInternetSecurityManager* b, uint dwZone, char* lpszPattern, uint dwFlags)
         {
             int result = -2146697199;
             return result;
@@ -717,7 +717,7 @@ internal partial class Module1
         /// Returns S_OK without touching prgCmds, so command states keep whatever the caller put
         /// there.
         /// </summary>
-        internal static unsafe int cvf(CCustomControlSite.XOleCommandTarget* b, _GUID* pguidCmdGroup, uint cCmds, _tagOLECMD* prgCmds, _tagOLECMDTEXT* pCmdText)
+        internal static unsafe int XOleCommandTarget_QueryStatus(CCustomControlSite.XOleCommandTarget* b, _GUID* pguidCmdGroup, uint cCmds, _tagOLECMD* prgCmds, _tagOLECMDTEXT* pCmdText)
         {
             int result = 0;
             return result;
@@ -784,7 +784,7 @@ internal partial class Module1
         /// boundary.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool cvh(_GUID* guidOne, _GUID* guidOther)
+        internal static unsafe bool GUID_Equals(_GUID* guidOne, _GUID* guidOther)
         {
             int num;
             if (IsEqualGUID(guidOne, guidOther) != 0)
@@ -799,36 +799,36 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe uint cvi(ATL.CComBSTR* b)
+        internal static unsafe uint CComBSTR_Length(ATL.CComBSTR* b)
         {
             uint result = SysStringLen(*((int*)b));
             return result;
         }
 
-        internal static unsafe void cvj(ATL.CComBSTR* b)
+        internal static unsafe void CComBSTR_Destructor(ATL.CComBSTR* b)
         {
             SysFreeString(*((int*)b));
         }
 
-        internal static uint cvk()
+        internal static uint _AtlGetConversionACP()
         {
             uint result = 3u;
             return result;
         }
 
-        internal static unsafe ATL._ATL_SAFE_ALLOCA_IMPL.fj* cvl(ATL._ATL_SAFE_ALLOCA_IMPL.fj* b)
+        internal static unsafe ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager* CAtlSafeAllocBufferManager_Construct(ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager* b)
         {
             *((int*)b) = 0;
             return b;
         }
 
-        internal static unsafe void cvm(void* p)
+        internal static unsafe void CCRTAllocator_Free(void* p)
         {
             free(p);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool cvo(ATL.CComBSTR* b)
+        internal static unsafe bool CComBSTR_IsNull(ATL.CComBSTR* b)
         {
             int num;
             if (*((int*)b) == 0)
@@ -847,7 +847,7 @@ internal partial class Module1
         /// E_OUTOFMEMORY (-2147024882) becomes an MFC memory exception; any other failure becomes
         /// an OLE exception carrying hr.
         /// </summary>
-        internal static void cvp(int hr)
+        internal static void AtlThrowImpl(int hr)
         {
             if (hr == -2147024882)
             {
@@ -863,14 +863,14 @@ internal partial class Module1
         /// A null source yields a null BSTR; a non-null source that fails to convert raises out of
         /// memory instead of leaving a null string.
         /// </summary>
-        internal static unsafe ATL.CComBSTR* cvq(ATL.CComBSTR* b, sbyte* pSrc)
+        internal static unsafe ATL.CComBSTR* CComBSTR_Construct(ATL.CComBSTR* b, sbyte* pSrc)
         {
             if (pSrc != null)
             {
                 *((int*)b) = A2WBSTR(pSrc, -1);
-                if (cvo(b))
+                if (CComBSTR_IsNull(b))
                 {
-                    cvp(-2147024882);
+                    AtlThrowImpl(-2147024882);
                 }
             }
             else
@@ -887,37 +887,37 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe IUnknown* cvr(IUnknown* b)
+        internal static unsafe IUnknown* IUnknown_Construct(IUnknown* b)
         {
             return b;
         }
 
-        internal static unsafe void cvs(CNoTrackObject* b)
+        internal static unsafe void CNoTrackObject_Destructor(CNoTrackObject* b)
         {
         }
 
-        internal static unsafe void cvv(CForetagDlg* b, PASTE_MODE pastemode)
+        internal static unsafe void CForetagDlg_Paste(CForetagDlg* b, PASTE_MODE pastemode)
         {
         }
 
-        internal static unsafe void cvw(CForetagDlg* b)
+        internal static unsafe void CForetagDlg_Destructor(CForetagDlg* b)
         {
-            cwd(b, 0);
+            CForetagDlg_ScalarDeletingDestructor(b, 0);
         }
 
-        internal static unsafe CRuntimeClass* cvz()
+        internal static unsafe CRuntimeClass* CForetagDlg_GetBaseClass()
         {
-            CRuntimeClass* result = dic();
+            CRuntimeClass* result = CDialog_GetThisClass();
             return result;
         }
 
-        internal static unsafe AFX_MSGMAP* cwg(CForetagDlg* b)
+        internal static unsafe AFX_MSGMAP* CForetagDlg_GetMessageMap(CForetagDlg* b)
         {
-            AFX_MSGMAP* result = cwh();
+            AFX_MSGMAP* result = CForetagDlg_GetThisMessageMap();
             return result;
         }
 
-        internal static unsafe void cwn(CForetagDlg* b, PASTE_MODE pastemode, HDROP__* hDropInfo)
+        internal static unsafe void CForetagDlg_DropFiles(CForetagDlg* b, PASTE_MODE pastemode, HDROP__* hDropInfo)
         {
             KorGuidenNyttForetag();
         }
@@ -926,18 +926,18 @@ internal partial class Module1
         /// Only id 0 is forwarded; the 168-byte step back converts this interface pointer to the
         /// containing dialog before the call.
         /// </summary>
-        internal static unsafe void cwq(CForetagDlg* b, uint id, CListItem* item)
+        internal static unsafe void CForetagDlg_OnListSelection(CForetagDlg* b, uint id, CListItem* item)
         {
             if (id != 0u)
             {
             }
             else
             {
-                cwr((CForetagDlg*)((long)((ulong)b) - 168L), id, item);
+                CForetagDlg_SelectItem((CForetagDlg*)((long)((ulong)b) - 168L), id, item);
             }
         }
 
-        internal static unsafe AFX_CLASSINIT* cwu(AFX_CLASSINIT* b, CRuntimeClass* pNewClass)
+        internal static unsafe AFX_CLASSINIT* AFX_CLASSINIT_Construct(AFX_CLASSINIT* b, CRuntimeClass* pNewClass)
         {
             AfxClassInit(pNewClass);
             return b;
@@ -1017,10 +1017,10 @@ internal partial class Module1
         /// different strings give true.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool cli(ATL.CString* str1, sbyte ch2)
+        internal static unsafe bool CString_NotEquals(ATL.CString* str1, sbyte ch2)
         {
             int num;
-            if (dhs((ATL.CSimpleString*)str1) == 1 && dmq((ATL.CSimpleString*)str1, 0) == ch2)
+            if (CSimpleString_GetLength((ATL.CSimpleString*)str1) == 1 && CSimpleString_GetAt((ATL.CSimpleString*)str1, 0) == ch2)
             {
                 num = 0;
             }
@@ -1032,26 +1032,26 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe void cxq(CLockfixDlg* b)
+        internal static unsafe void CLockfixDlg_Destructor(CLockfixDlg* b)
         {
-            cxv(b, 0);
+            CLockfixDlg_ScalarDeletingDestructor(b, 0);
         }
 
-        internal static unsafe CRuntimeClass* cxs()
+        internal static unsafe CRuntimeClass* CLockfixDlg_GetBaseClass()
         {
-            CRuntimeClass* result = dic();
+            CRuntimeClass* result = CDialog_GetThisClass();
             return result;
         }
 
-        internal static unsafe void cxx(CLockfixDlg* b, CDataExchange* pDX)
+        internal static unsafe void CLockfixDlg_DoDataExchange(CLockfixDlg* b, CDataExchange* pDX)
         {
             CDialog_DoDataExchange((CWnd*)b, pDX);
             DDX_Control(pDX, 1068, ((CWnd*)((long)((ulong)b) + 168L)));
         }
 
-        internal static unsafe AFX_MSGMAP* cxy(CLockfixDlg* b)
+        internal static unsafe AFX_MSGMAP* CLockfixDlg_GetMessageMap(CLockfixDlg* b)
         {
-            AFX_MSGMAP* result = cxz();
+            AFX_MSGMAP* result = CLockfixDlg_GetThisMessageMap();
             return result;
         }
 
@@ -1066,39 +1066,39 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe CWnd* cyi(CWnd* b, int nID, int bOnlyPerm)
+        internal static unsafe CWnd* CWnd_GetDescendantWindow(CWnd* b, int nID, int bOnlyPerm)
         {
-            CWnd* result = cyi(*((int*)((long)((ulong)b) + 32L)), nID, bOnlyPerm);
+            CWnd* result = CWnd_GetDescendantWindow(*((int*)((long)((ulong)b) + 32L)), nID, bOnlyPerm);
             return result;
         }
 
-        internal static unsafe CRuntimeClass* cyj()
+        internal static unsafe CRuntimeClass* CLockfixResult_GetBaseClass()
         {
-            CRuntimeClass* result = dni();
+            CRuntimeClass* result = CDialogEx_GetThisClass();
             return result;
         }
 
-        internal static unsafe AFX_MSGMAP* cyp(CLockfixResult* b)
+        internal static unsafe AFX_MSGMAP* CLockfixResult_GetMessageMap(CLockfixResult* b)
         {
-            AFX_MSGMAP* result = cyq();
+            AFX_MSGMAP* result = CLockfixResult_GetThisMessageMap();
             return result;
         }
 
-        internal static unsafe AFX_MSGMAP* cys(CNyVersionInfo* b)
+        internal static unsafe AFX_MSGMAP* CNyVersionInfo_GetMessageMap(CNyVersionInfo* b)
         {
-            AFX_MSGMAP* result = cyt();
+            AFX_MSGMAP* result = CNyVersionInfo_GetThisMessageMap();
             return result;
         }
 
         /// <summary>
-        /// The dialog is shown only when cza holds; otherwise returns 0 without showing it.
+        /// The dialog is shown only when GetShowNyVersionInfo holds; otherwise returns 0 without showing it.
         /// </summary>
-        internal static unsafe int cyv(CNyVersionInfo* b)
+        internal static unsafe int CNyVersionInfo_DoModal(CNyVersionInfo* b)
         {
             int num;
-            if (cza())
+            if (GetShowNyVersionInfo())
             {
-                num = dij((CDialog*)b);
+                num = CDialog_DoModal((CDialog*)b);
             }
             else
             {
@@ -1108,45 +1108,45 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Runs CNyVersionInfo_AssertValid before clearing the state with czb(false), then closes with result 1; cyx
-        /// clears without cyz and closes with 0.
+        /// Runs CNyVersionInfo_AssertValid before clearing the state with SetShowNyVersionInfo(false), then closes with result 1; CNyVersionInfo_OnCancel
+        /// clears without CNyVersionInfo_AssertValid and closes with 0.
         /// </summary>
-        internal static unsafe void cyw(CNyVersionInfo* b)
+        internal static unsafe void CNyVersionInfo_OnOK(CNyVersionInfo* b)
         {
             CNyVersionInfo_AssertValid(b);
-            czb(false);
-            dly((CDialog*)b, 1);
+            SetShowNyVersionInfo(false);
+            CDialog_EndDialog((CDialog*)b, 1);
         }
 
-        internal static unsafe void cyx(CNyVersionInfo* b)
+        internal static unsafe void CNyVersionInfo_OnCancel(CNyVersionInfo* b)
         {
-            czb(false);
-            dly((CDialog*)b, 0);
+            SetShowNyVersionInfo(false);
+            CDialog_EndDialog((CDialog*)b, 0);
         }
 
-        internal static unsafe void cyy(CNyVersionInfo* b)
+        internal static unsafe void CNyVersionInfo_OnClose(CNyVersionInfo* b)
         {
-            dly((CDialog*)b, 0);
+            CDialog_EndDialog((CDialog*)b, 0);
         }
 
-        internal static unsafe void czc(COpenFilesDlg* b)
+        internal static unsafe void COpenFilesDlg_Destructor(COpenFilesDlg* b)
         {
-            cze(b, 0);
+            COpenFilesDlg_ScalarDeletingDestructor(b, 0);
         }
 
-        internal static unsafe void czg(COpenFilesDlg* b, CDataExchange* pDX)
+        internal static unsafe void COpenFilesDlg_DoDataExchange(COpenFilesDlg* b, CDataExchange* pDX)
         {
             CDialog_DoDataExchange((CWnd*)b, pDX);
             DDX_Control(pDX, 1000, ((CWnd*)((long)((ulong)b) + 168L)));
         }
 
-        internal static unsafe AFX_MSGMAP* czh(COpenFilesDlg* b)
+        internal static unsafe AFX_MSGMAP* COpenFilesDlg_GetMessageMap(COpenFilesDlg* b)
         {
-            AFX_MSGMAP* result = czi();
+            AFX_MSGMAP* result = COpenFilesDlg_GetThisMessageMap();
             return result;
         }
 
-        internal static unsafe HICON__* czl(COpenFilesDlg* b)
+        internal static unsafe HICON__* COpenFilesDlg_GetIcon(COpenFilesDlg* b)
         {
             HICON__* result = (HICON__*)(*((int*)((long)((ulong)b) + 296L)));
             return result;
@@ -1155,7 +1155,7 @@ internal partial class Module1
         /// <summary>
         /// Returning 1 marks help requests as handled, so none are passed on from this dialog.
         /// </summary>
-        internal static unsafe int czn(COpenFilesDlg* b, tagHELPINFO* A_0)
+        internal static unsafe int COpenFilesDlg_OnHelpInfo(COpenFilesDlg* b, tagHELPINFO* A_0)
         {
             int result = 1;
             return result;
@@ -1164,9 +1164,9 @@ internal partial class Module1
         /// <summary>
         /// Inserts with mask 1 (text only), leaving state, image and lParam at zero.
         /// </summary>
-        internal static unsafe int czo(CListCtrl* b, int nItem, sbyte* lpszItem)
+        internal static unsafe int CListCtrl_InsertItem(CListCtrl* b, int nItem, sbyte* lpszItem)
         {
-            int result = czo(b, 1u, nItem, lpszItem, 0u, 0u, 0, 0);
+            int result = CListCtrl_InsertItem(b, 1u, nItem, lpszItem, 0u, 0u, 0, 0);
             return result;
         }
 
@@ -1174,24 +1174,24 @@ internal partial class Module1
         /// Sends message 4105 with no arguments and returns the list's reply, which is the item
         /// count.
         /// </summary>
-        internal static unsafe int czp(CListCtrl* b)
+        internal static unsafe int CListCtrl_GetItemCount(CListCtrl* b)
         {
             int result = SendMessage((HWND__*)*((int*)((long)((ulong)b) + 32L)), 4105u, 0u, 0);
             return result;
         }
 
-        internal static unsafe int czq(CDC* b, int x, int y, HICON__* hIcon)
+        internal static unsafe int CDC_DrawIcon(CDC* b, int x, int y, HICON__* hIcon)
         {
             int result = DrawIcon(*((int*)((long)((ulong)b) + 4L)), x, y, hIcon);
             return result;
         }
 
-        internal static unsafe void czr(CWnd* b, tagRECT* lpRect)
+        internal static unsafe void CWnd_GetClientRect(CWnd* b, tagRECT* lpRect)
         {
             GetClientRect(*((int*)((long)((ulong)b) + 32L)), lpRect);
         }
 
-        internal static unsafe CRect* cib(CRect* b)
+        internal static unsafe CRect* CRect_Construct(CRect* b)
         {
             *((int*)b) = 0;
             *((int*)((long)((ulong)b) + 4L)) = 0;
@@ -1200,56 +1200,56 @@ internal partial class Module1
             return b;
         }
 
-        internal static unsafe int czs(CWnd* b, uint message, uint wParam, int lParam)
+        internal static unsafe int CWnd_SendMessageA(CWnd* b, uint message, uint wParam, int lParam)
         {
             int result = SendMessage((HWND__*)*((int*)((long)((ulong)b) + 32L)), message, wParam, lParam);
             return result;
         }
 
-        internal static unsafe int czt(CWnd* b, uint message, uint wParam, int lParam)
+        internal static unsafe int CWnd_SendMessage(CWnd* b, uint message, uint wParam, int lParam)
         {
-            int result = czs(b, message, wParam, lParam);
+            int result = CWnd_SendMessageA(b, message, wParam, lParam);
             return result;
         }
 
-        internal static unsafe void czz(COppnaForetagDlg* b, PASTE_MODE pastemode)
+        internal static unsafe void COppnaForetagDlg_Paste(COppnaForetagDlg* b, PASTE_MODE pastemode)
         {
         }
 
-        internal static unsafe void daa(COppnaForetagDlg* b)
+        internal static unsafe void COppnaForetagDlg_Destructor(COppnaForetagDlg* b)
         {
-            dah(b, 0);
+            COppnaForetagDlg_ScalarDeletingDestructor(b, 0);
         }
 
-        internal static unsafe CRuntimeClass* dad()
+        internal static unsafe CRuntimeClass* COppnaForetagDlg_GetBaseClass()
         {
-            CRuntimeClass* result = dic();
+            CRuntimeClass* result = CDialog_GetThisClass();
             return result;
         }
 
-        internal static unsafe AFX_MSGMAP* dak(COppnaForetagDlg* b)
+        internal static unsafe AFX_MSGMAP* COppnaForetagDlg_GetMessageMap(COppnaForetagDlg* b)
         {
-            AFX_MSGMAP* result = dal();
+            AFX_MSGMAP* result = COppnaForetagDlg_GetThisMessageMap();
             return result;
         }
 
-        internal static unsafe void dar(COppnaForetagDlg* b, PASTE_MODE pastemode, HDROP__* hDropInfo)
+        internal static unsafe void COppnaForetagDlg_DropFiles(COppnaForetagDlg* b, PASTE_MODE pastemode, HDROP__* hDropInfo)
         {
             KorGuidenNyttForetag();
         }
 
         /// <summary>
-        /// Same as cwq: only id 0 is forwarded, after adjusting back 168 bytes to the dialog
+        /// Same as CForetagDlg_OnListSelection: only id 0 is forwarded, after adjusting back 168 bytes to the dialog
         /// object.
         /// </summary>
-        internal static unsafe void dau(COppnaForetagDlg* b, uint id, CListItem* item)
+        internal static unsafe void COppnaForetagDlg_OnListSelection(COppnaForetagDlg* b, uint id, CListItem* item)
         {
             if (id != 0u)
             {
             }
             else
             {
-                dav((COppnaForetagDlg*)((long)((ulong)b) - 168L), id, item);
+                COppnaForetagDlg_SelectItem((COppnaForetagDlg*)((long)((ulong)b) - 168L), id, item);
             }
         }
 
@@ -1270,7 +1270,7 @@ internal partial class Module1
         {
         }
 
-        internal static unsafe CObject* dbe(CObject* b)
+        internal static unsafe CObject* CObject_Construct(CObject* b)
         {
             return b;
         }
@@ -1279,16 +1279,16 @@ internal partial class Module1
         /// A short read is not tolerated: fewer bytes than nCount throws an archive exception with
         /// cause 3.
         /// </summary>
-        internal static unsafe void dbf(CArchive* b, void* lpBuf, uint nCount)
+        internal static unsafe void CArchive_EnsureRead(CArchive* b, void* lpBuf, uint nCount)
         {
-            uint num = dop(b, lpBuf, nCount);
+            uint num = CArchive_Read(b, lpBuf, nCount);
             if (num != nCount)
             {
                 AfxThrowArchiveException(3, 0);
             }
         }
 
-        internal static unsafe ATL.CAtlReleaseManagedClassFactories* dbi(ATL.CAtlReleaseManagedClassFactories* b)
+        internal static unsafe ATL.CAtlReleaseManagedClassFactories* CAtlReleaseManagedClassFactories_Construct(ATL.CAtlReleaseManagedClassFactories* b)
         {
             return b;
         }
@@ -1296,52 +1296,52 @@ internal partial class Module1
         /// <summary>
         /// Data in a plex block starts 8 bytes past its header.
         /// </summary>
-        internal static unsafe void* dbm(CPlex* b)
+        internal static unsafe void* CPlex_Data(CPlex* b)
         {
             void* result = (void*)((long)((ulong)b) + 8L);
             return result;
         }
 
-        internal static unsafe CEdisonExtraInfo* dbp(CEdisonExtraInfo* b, CEdisonExtraInfo* A_0)
+        internal static unsafe CEdisonExtraInfo* CEdisonExtraInfo_Assign(CEdisonExtraInfo* b, CEdisonExtraInfo* A_0)
         {
-            dbq((Felhantering.IErrorExtraInfo*)b, (Felhantering.IErrorExtraInfo*)A_0);
+            IErrorExtraInfo_Assign((Felhantering.IErrorExtraInfo*)b, (Felhantering.IErrorExtraInfo*)A_0);
             CEdisonExtraInfo* result = b;
             return result;
         }
 
-        internal static unsafe Felhantering.IErrorExtraInfo* dbq(Felhantering.IErrorExtraInfo* b, Felhantering.IErrorExtraInfo* A_0)
+        internal static unsafe Felhantering.IErrorExtraInfo* IErrorExtraInfo_Assign(Felhantering.IErrorExtraInfo* b, Felhantering.IErrorExtraInfo* A_0)
         {
             Felhantering.IErrorExtraInfo* result = b;
             return result;
         }
 
-        internal static unsafe CEdisonExtraInfo* dqk(CEdisonExtraInfo* b, CEdisonExtraInfo* A_0)
+        internal static unsafe CEdisonExtraInfo* CEdisonExtraInfo_AssignAlt(CEdisonExtraInfo* b, CEdisonExtraInfo* A_0)
         {
-            dql((Felhantering.IErrorExtraInfo*)b, (Felhantering.IErrorExtraInfo*)A_0);
+            IErrorExtraInfo_AssignAlt((Felhantering.IErrorExtraInfo*)b, (Felhantering.IErrorExtraInfo*)A_0);
             CEdisonExtraInfo* result = b;
             return result;
         }
 
-        internal static unsafe Felhantering.IErrorExtraInfo* dql(Felhantering.IErrorExtraInfo* b, Felhantering.IErrorExtraInfo* A_0)
+        internal static unsafe Felhantering.IErrorExtraInfo* IErrorExtraInfo_AssignAlt(Felhantering.IErrorExtraInfo* b, Felhantering.IErrorExtraInfo* A_0)
         {
             Felhantering.IErrorExtraInfo* result = b;
             return result;
         }
 
-        internal static unsafe void dbt(CSupportDlg* b, CDataExchange* pDX)
+        internal static unsafe void CSupportDlg_DoDataExchange(CSupportDlg* b, CDataExchange* pDX)
         {
             CDialog_DoDataExchange((CWnd*)b, pDX);
             DDX_Control(pDX, 1053, ((CWnd*)((long)((ulong)b) + 176L)));
             DDX_Control(pDX, 1054, ((CWnd*)((long)((ulong)b) + 304L)));
         }
 
-        internal static unsafe AFX_MSGMAP* dbu(CSupportDlg* b)
+        internal static unsafe AFX_MSGMAP* CSupportDlg_GetMessageMap(CSupportDlg* b)
         {
-            AFX_MSGMAP* result = dbv();
+            AFX_MSGMAP* result = CSupportDlg_GetThisMessageMap();
             return result;
         }
 
-        internal static unsafe void* dcb(CGdiObject* b)
+        internal static unsafe void* CGdiObject_GetSafeHandle(CGdiObject* b)
         {
             int num;
             if (b == null)
@@ -1357,35 +1357,35 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Message 48 sets the font; a null CFont passes a null handle through dcb.
+        /// Message 48 sets the font; a null CFont passes a null handle through CGdiObject_GetSafeHandle.
         /// </summary>
-        internal static unsafe void dcc(CWnd* b, CFont* pFont, int bRedraw)
+        internal static unsafe void CWnd_SetFont(CWnd* b, CFont* pFont, int bRedraw)
         {
-            SendMessage((HWND__*)*((int*)((long)((ulong)b) + 32L)), 48u, (uint)dcb((CGdiObject*)pFont), bRedraw);
+            SendMessage((HWND__*)*((int*)((long)((ulong)b) + 32L)), 48u, (uint)CGdiObject_GetSafeHandle((CGdiObject*)pFont), bRedraw);
         }
 
         /// <summary>
         /// Converts the rect's corners to position plus size: (10,20)-(110,70) moves to (10,20)
         /// with width 100, height 50.
         /// </summary>
-        internal static unsafe void dcd(CWnd* b, tagRECT* lpRect, int bRepaint)
+        internal static unsafe void CWnd_MoveWindow(CWnd* b, tagRECT* lpRect, int bRepaint)
         {
-            dcd(b, *((int*)lpRect), *((int*)((long)((ulong)lpRect) + 4L)), (*((int*)((long)((ulong)lpRect) + 8L))) - (*((int*)lpRect)), (*((int*)((long)((ulong)lpRect) + 12L))) - (*((int*)((long)((ulong)lpRect) + 4L))), bRepaint);
+            CWnd_MoveWindow(b, *((int*)lpRect), *((int*)((long)((ulong)lpRect) + 4L)), (*((int*)((long)((ulong)lpRect) + 8L))) - (*((int*)lpRect)), (*((int*)((long)((ulong)lpRect) + 12L))) - (*((int*)((long)((ulong)lpRect) + 4L))), bRepaint);
         }
 
-        internal static unsafe int dce(CFont* b, tagLOGFONTA* lpLogFont)
+        internal static unsafe int CFont_CreateFontIndirect(CFont* b, tagLOGFONTA* lpLogFont)
         {
-            int result = dov((CGdiObject*)b, (void*)CreateFontIndirectA(lpLogFont));
+            int result = CGdiObject_Attach((CGdiObject*)b, (void*)CreateFontIndirectA(lpLogFont));
             return result;
         }
 
-        internal static unsafe tagRECT* dcj(CRect* b)
+        internal static unsafe tagRECT* CRect_ToLPRECT(CRect* b)
         {
             tagRECT* result = (tagRECT*)b;
             return result;
         }
 
-        internal static unsafe void dck(CWnd* b, tagRECT* lpRect)
+        internal static unsafe void CWnd_GetWindowRect(CWnd* b, tagRECT* lpRect)
         {
             GetWindowRect(*((int*)((long)((ulong)b) + 32L)), lpRect);
         }
@@ -1400,15 +1400,15 @@ internal partial class Module1
         /// Fills the whole LOGFONT from the held font handle; the return is bytes written, 0 on
         /// failure.
         /// </summary>
-        internal static unsafe int dcl(CFont* b, tagLOGFONTA* pLogFont)
+        internal static unsafe int CFont_GetLogFont(CFont* b, tagLOGFONTA* pLogFont)
         {
             int result = GetObject((void*)((IntPtr)(*((int*)((long)((ulong)b) + 4L)))), sizeof(tagLOGFONTA), pLogFont);
             return result;
         }
 
-        internal static unsafe CFont* dcm(HFONT__* hFont)
+        internal static unsafe CFont* CFont_FromHandle(HFONT__* hFont)
         {
-            CFont* result = (CFont*)dox((void*)hFont);
+            CFont* result = (CFont*)CGdiObject_FromHandle((void*)hFont);
             return result;
         }
 }

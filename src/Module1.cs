@@ -956,7 +956,7 @@ internal partial class Module1
 	                                                                                                                      std._List_val_CTopLevelFrame_ptr* _Plist)
 	{
 	    *(std._List_node_CTopLevelFrame_ptr**) this_ = _Pnode;
-	    cpv((std._Iterator_base0*) this_, _Plist);
+	    Iterator_base0_Adopt((std._Iterator_base0*) this_, _Plist);
 	    return this_;
 	}
 	//-----------------------------------------------------------------------------
@@ -977,7 +977,7 @@ internal partial class Module1
 	    _1 = (std._List_val_CTopLevelFrame_ptr*) this_;
 	    // Frees all element nodes first and the head sentinel last, because the walk over the
 	    // elements starts from the sentinel.
-	    cps((std._Container_base0*) _1);
+	    Container_base0_OrphanAll((std._Container_base0*) _1);
 	    ListNode_FreeNonHead(_0, *(std._List_node_CTopLevelFrame_ptr**) _1);
 	    ListNode_FreeNode0(_0, *(std._List_node_CTopLevelFrame_ptr**) _1);
 	}
@@ -1304,7 +1304,7 @@ internal partial class Module1
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CMFCVisualManagerOffice2007_IsSelected(CMFCVisualManagerOffice2007* this_)
 	{
-	    int _2 = col(this_);
+	    int _2 = CMFCVisualManagerOffice2007_IsStyleActive(this_);
 	    return _2;
 	}
 	//-----------------------------------------------------------------------------
@@ -1361,7 +1361,7 @@ internal partial class Module1
 	{
 	    int _2;
 	    // High-contrast mode turns the edge off even when the style is active.
-	    if (col(this_) != 0 && cok(GetGlobalData()) == 0)
+	    if (CMFCVisualManagerOffice2007_IsStyleActive(this_) != 0 && AFX_GLOBAL_DATA_IsHighContrastMode(GetGlobalData()) == 0)
 	    {
 	        _2 = 1;
 	    }

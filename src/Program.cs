@@ -49,12 +49,12 @@ internal partial class Module1
         s_setsLoaded++;
     }
     //-----------------------------------------------------------------------------
-    internal static bool cza()
+    internal static bool GetShowNyVersionInfo()
     {
         return s_nyVersionInfo;
     }
     //-----------------------------------------------------------------------------
-    internal static void czb(bool show)
+    internal static void SetShowNyVersionInfo(bool show)
     {
         s_nyVersionInfo = show;
     }

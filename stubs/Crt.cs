@@ -77,7 +77,7 @@ internal partial class Module1
         throw new InvalidOperationException("invalid parameter");
     }
 
-    internal static unsafe void cpo(std.exception* b)
+    internal static unsafe void Exception_Destructor(std.exception* b)
     {
         // std::exception keeps its message at 4 and, at 8, whether it owns that copy.
         if (*((byte*) b + 8) != 0)

@@ -95,17 +95,17 @@ internal partial class Module1
         return (CRuntimeClass*) slot;
     }
 
-    internal static unsafe CRuntimeClass* dic()
+    internal static unsafe CRuntimeClass* CDialog_GetThisClass()
     {
         return RuntimeClass(ref s_dialogClass, "CDialog", sizeof(CDialog), null);
     }
 
-    internal static unsafe CRuntimeClass* dni()
+    internal static unsafe CRuntimeClass* CDialogEx_GetThisClass()
     {
-        return RuntimeClass(ref s_dialogExClass, "CDialogEx", sizeof(CDialog), dic());
+        return RuntimeClass(ref s_dialogExClass, "CDialogEx", sizeof(CDialog), CDialog_GetThisClass());
     }
 
-    internal static unsafe CRuntimeClass* dkq()
+    internal static unsafe CRuntimeClass* CDocument_GetThisClass()
     {
         return RuntimeClass(ref s_documentClass, "CDocument", sizeof(CDocument), null);
     }
@@ -188,7 +188,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe CWnd* djz(int hWnd)
+    internal static unsafe CWnd* CWnd_FromHandle(int hWnd)
     {
         // A window with no CWnd attached gets a temporary one, as MFC makes it.
         WindowEntry w = Window(hWnd);
@@ -205,7 +205,7 @@ internal partial class Module1
         return (CWnd*) w.Cwnd;
     }
 
-    internal static unsafe CWnd* cyi(int hWnd, int nID, int bOnlyPerm)
+    internal static unsafe CWnd* CWnd_GetDescendantWindow(int hWnd, int nID, int bOnlyPerm)
     {
         // Depth first through the children; with bOnlyPerm only a window with its own CWnd counts.
         for (int i = 0; i < Windows.Count; i++)
@@ -215,9 +215,9 @@ internal partial class Module1
             {
                 if (w.Id == nID && (bOnlyPerm == 0 || (w.Cwnd != IntPtr.Zero && !w.Temporary)))
                 {
-                    return djz(i + 1);
+                    return CWnd_FromHandle(i + 1);
                 }
-                CWnd* found = cyi(i + 1, nID, bOnlyPerm);
+                CWnd* found = CWnd_GetDescendantWindow(i + 1, nID, bOnlyPerm);
                 if (found != null)
                 {
                     return found;
@@ -227,7 +227,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe void dcd(CWnd* b, int x, int y, int nWidth, int nHeight, int bRepaint)
+    internal static unsafe void CWnd_MoveWindow(CWnd* b, int x, int y, int nWidth, int nHeight, int bRepaint)
     {
         int[] rect = Window((int) CWnd_GetSafeHwnd((CWnd*) b)).Rect;
         rect[0] = x;
@@ -241,7 +241,7 @@ internal partial class Module1
         Window((int) CWnd_GetSafeHwnd((CWnd*) b)).Text = AnsiToString(CSimpleString_GetString((ATL.CSimpleString*) lpszString));
     }
 
-    internal static unsafe int czo(CListCtrl* b, uint nMask, int nItem, sbyte* lpszItem, uint nState, uint nStateMask, int nImage, int lParam)
+    internal static unsafe int CListCtrl_InsertItem(CListCtrl* b, uint nMask, int nItem, sbyte* lpszItem, uint nState, uint nStateMask, int nImage, int lParam)
     {
         // An LVITEMA: mask, item, subitem, state, state mask, text, text size, image, lParam.
         int* item = stackalloc int[10];
@@ -285,7 +285,7 @@ internal partial class Module1
         DestroyWindowEntry((int) CWnd_GetSafeHwnd((CWnd*) b));
     }
 
-    internal static unsafe int dij(CDialog* b)
+    internal static unsafe int CDialog_DoModal(CDialog* b)
     {
         // DoModal with no user: the window is made, if the dialog has none, and closed again; the
         // result is the one EndDialog left, else IDCANCEL.
@@ -299,22 +299,22 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void dly(CDialog* b, int nResult)
+    internal static unsafe void CDialog_EndDialog(CDialog* b, int nResult)
     {
         Window((int) CWnd_GetSafeHwnd((CWnd*) b)).Result = nResult;
     }
 
     internal static unsafe void dmw(CDialog* b)
     {
-        dly(b, 2);
+        CDialog_EndDialog(b, 2);
     }
 
     internal static unsafe void CDialog_OnOK(CDialog* b)
     {
-        dly(b, 1);
+        CDialog_EndDialog(b, 1);
     }
 
-    internal static unsafe int dov(CGdiObject* b, void* hObject)
+    internal static unsafe int CGdiObject_Attach(CGdiObject* b, void* hObject)
     {
         *(void**) ((byte*) b + 4) = hObject;
         if (hObject == null)
@@ -325,7 +325,7 @@ internal partial class Module1
         return 1;
     }
 
-    internal static unsafe CGdiObject* dox(void* hObject)
+    internal static unsafe CGdiObject* CGdiObject_FromHandle(void* hObject)
     {
         // A handle with no object attached gets a temporary one.
         IntPtr found;
@@ -341,7 +341,7 @@ internal partial class Module1
         return (CGdiObject*) found;
     }
 
-    internal static unsafe void dkk(CDocument* b, int pSender, int lHint, int pHint)
+    internal static unsafe void CDocument_UpdateAllViews(CDocument* b, int pSender, int lHint, int pHint)
     {
         List<Action<int>> views;
         if (Views.TryGetValue((IntPtr) b, out views))
@@ -353,14 +353,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int dkl(CDocument* b)
+    internal static unsafe int CDocument_OnNewDocument(CDocument* b)
     {
         // A new document starts unmodified.
         *(int*) ((byte*) b + 72) = 0;
         return 1;
     }
 
-    internal static unsafe uint dop(CArchive* b, void* lpBuf, uint nMax)
+    internal static unsafe uint CArchive_Read(CArchive* b, void* lpBuf, uint nMax)
     {
         // The archive reads its stream through the buffer from the pointer at 0 to the one at 4.
         byte** buffer = (byte**) b;
@@ -385,7 +385,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void dlq(COleControlSite* b)
+    internal static unsafe void COleControlSite_Destructor(COleControlSite* b)
     {
         // The site destroys its control's window, kept at 4.
         DestroyWindowEntry(((int*) b)[1]);
@@ -400,7 +400,7 @@ internal partial class Module1
         return text != null ? text : (sbyte*) StaticBlock(ref s_emptyString, 1);
     }
 
-    internal static unsafe int dhs(ATL.CSimpleString* b)
+    internal static unsafe int CSimpleString_GetLength(ATL.CSimpleString* b)
     {
         sbyte* text = CSimpleString_GetString(b);
         int length = 0;
@@ -411,7 +411,7 @@ internal partial class Module1
         return length;
     }
 
-    internal static unsafe sbyte dmq(ATL.CSimpleString* b, int iChar)
+    internal static unsafe sbyte CSimpleString_GetAt(ATL.CSimpleString* b, int iChar)
     {
         return CSimpleString_GetString(b)[iChar];
     }
@@ -419,7 +419,7 @@ internal partial class Module1
     internal static unsafe ATL.CString* CString_Assign(ATL.CString* b, ATL.CString* strSrc)
     {
         // The copy is made before the old buffer goes, so a string can be assigned to itself.
-        uint size = (uint) dhs((ATL.CSimpleString*) strSrc) + 1;
+        uint size = (uint) CSimpleString_GetLength((ATL.CSimpleString*) strSrc) + 1;
         void* copy = @new(size);
         memmove(copy, CSimpleString_GetString((ATL.CSimpleString*) strSrc), size);
         delete(*(void**) b);

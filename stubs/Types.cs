@@ -75,7 +75,7 @@ namespace ATL
 
 namespace ATL._ATL_SAFE_ALLOCA_IMPL
 {
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct fj { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CAtlSafeAllocBufferManager { }
 }
 
 namespace e

@@ -33,7 +33,7 @@ public unsafe class DialogTests
         CAutoUpdateSettingsDialog_OnOK(dialog);
         Assert.False(CAutoUpdateSettingsDialog_GetAutoUpdate(dialog));
         Assert.Equal(0, CAutoUpdateSettingsDialog_OnCreate((CWnd*) dialog, null));
-        cwu(null, CAutoUpdateSettingsDialog_GetRuntimeClass());
+        AFX_CLASSINIT_Construct(null, CAutoUpdateSettingsDialog_GetRuntimeClass());
         Assert.True(ClassList == CAutoUpdateSettingsDialog_GetRuntimeClass());
         Assert.True(*(void**) CAutoUpdateSettingsDialog_GetMessageMap(dialog) == CDialog_GetThisMessageMap());
     }
@@ -125,25 +125,25 @@ public unsafe class DialogTests
     [Fact]
     public void NewVersionInfoShowsOnlyWhileFlaggedAndItsButtonsEndIt()
     {
-        czb(false);
+        SetShowNyVersionInfo(false);
         int windows = Module1.Windows.Count;
-        Assert.Equal(0, cyv((CNyVersionInfo*) New(168)));
+        Assert.Equal(0, CNyVersionInfo_DoModal((CNyVersionInfo*) New(168)));
         Assert.Equal(windows, Module1.Windows.Count);
-        czb(true);
-        Assert.Equal(2, cyv((CNyVersionInfo*) New(168)));
+        SetShowNyVersionInfo(true);
+        Assert.Equal(2, CNyVersionInfo_DoModal((CNyVersionInfo*) New(168)));
 
         CNyVersionInfo* dialog = Dialog<CNyVersionInfo>();
-        cyy(dialog);
+        CNyVersionInfo_OnClose(dialog);
         Assert.Equal(0, Entry(dialog).Result);
-        Assert.True(cza());
-        cyw(dialog);
+        Assert.True(GetShowNyVersionInfo());
+        CNyVersionInfo_OnOK(dialog);
         Assert.Equal(1, Entry(dialog).Result);
-        Assert.False(cza());
-        czb(true);
-        cyx(dialog);
+        Assert.False(GetShowNyVersionInfo());
+        SetShowNyVersionInfo(true);
+        CNyVersionInfo_OnCancel(dialog);
         Assert.Equal(0, Entry(dialog).Result);
-        Assert.False(cza());
-        Assert.True(*(void**) cys(dialog) == CDialog_GetThisMessageMap());
+        Assert.False(GetShowNyVersionInfo());
+        Assert.True(*(void**) CNyVersionInfo_GetMessageMap(dialog) == CDialog_GetThisMessageMap());
     }
 
     [Fact]
@@ -152,19 +152,19 @@ public unsafe class DialogTests
         CNyVersionInfo* dialog = Dialog<CNyVersionInfo>();
         DestroyWindowEntry(Handle(dialog));
         *(int*) ((byte*) dialog + 32) = Module1.Windows.Count;
-        czb(true);
-        Assert.Throws<InvalidOperationException>(() => cyw(dialog));
-        Assert.True(cza());
+        SetShowNyVersionInfo(true);
+        Assert.Throws<InvalidOperationException>(() => CNyVersionInfo_OnOK(dialog));
+        Assert.True(GetShowNyVersionInfo());
     }
 
     [Fact]
     public void OtherDialogsBindTheirControlsAndTearDownWithoutFreeing()
     {
         CLockfixDlg* lockfix = Dialog<CLockfixDlg>();
-        cxx(lockfix, Exchange(lockfix));
+        CLockfixDlg_DoDataExchange(lockfix, Exchange(lockfix));
         Assert.True(IsChildBound(lockfix, 168, 1068));
         CSupportDlg* support = Dialog<CSupportDlg>();
-        dbt(support, Exchange(support));
+        CSupportDlg_DoDataExchange(support, Exchange(support));
         Assert.True(IsChildBound(support, 176, 1053) && IsChildBound(support, 304, 1054));
         CLicensKontroll* licence = Dialog<CLicensKontroll>();
         int windows = Module1.Windows.Count;
@@ -172,16 +172,16 @@ public unsafe class DialogTests
         Assert.Equal(windows, Module1.Windows.Count);
 
         int control = Handle((byte*) lockfix + 168), dialog = Handle(lockfix);
-        cxq(lockfix);
+        CLockfixDlg_Destructor(lockfix);
         Assert.Null(Module1.Window(dialog));
         Assert.Null(Module1.Window(control));
         Assert.True(LiveBlocks.ContainsKey((IntPtr) lockfix));
         CSysteminfoDlg* info = Dialog<CSysteminfoDlg>();
         dialog = Handle(info);
-        csq(info);
+        CSysteminfoDlg_Destructor(info);
         Assert.Null(Module1.Window(dialog));
         Assert.True(LiveBlocks.ContainsKey((IntPtr) info));
-        AFX_MSGMAP*[] maps = { cxy(lockfix), cye(licence), cyp(null), dbu(support) };
+        AFX_MSGMAP*[] maps = { CLockfixDlg_GetMessageMap(lockfix), cye(licence), CLockfixResult_GetMessageMap(null), CSupportDlg_GetMessageMap(support) };
         foreach (AFX_MSGMAP* map in maps)
         {
             Assert.True(*(void**) map == CDialog_GetThisMessageMap());
@@ -192,19 +192,19 @@ public unsafe class DialogTests
     public void OpenFilesListsItsFilesAndUserListSelectsAll()
     {
         COpenFilesDlg* files = Dialog<COpenFilesDlg>();
-        czg(files, Exchange(files));
+        COpenFilesDlg_DoDataExchange(files, Exchange(files));
         Assert.True(IsChildBound(files, 168, 1000));
         CListCtrl* list = (CListCtrl*) ((byte*) files + 168);
-        Assert.Equal(0, czo(list, 0, Ansi("b.dat")));
-        Assert.Equal(0, czo(list, 0, Ansi("a.dat")));
-        Assert.Equal(2, czo(list, 5, Ansi("c.dat")));
-        Assert.Equal(3, czp(list));
+        Assert.Equal(0, CListCtrl_InsertItem(list, 0, Ansi("b.dat")));
+        Assert.Equal(0, CListCtrl_InsertItem(list, 0, Ansi("a.dat")));
+        Assert.Equal(2, CListCtrl_InsertItem(list, 5, Ansi("c.dat")));
+        Assert.Equal(3, CListCtrl_GetItemCount(list));
         Assert.Equal("a.dat b.dat c.dat", string.Join(" ", Entry(list).Items.ConvertAll(item => item.Text)));
         *(int*) ((byte*) files + 296) = 9;
-        Assert.True(czl(files) == (HICON__*) 9);
-        Assert.Equal(1, czn(files, null));
+        Assert.True(COpenFilesDlg_GetIcon(files) == (HICON__*) 9);
+        Assert.Equal(1, COpenFilesDlg_OnHelpInfo(files, null));
         int dialog = Handle(files);
-        czc(files);
+        COpenFilesDlg_Destructor(files);
         Assert.Null(Module1.Window(dialog));
 
         byte* users = New(296);
@@ -212,7 +212,7 @@ public unsafe class DialogTests
         Module1.CreateWindowEntry(Handle(users), 1001, "", users + 168);
         for (int i = 0; i < 3; i++)
         {
-            czo((CListCtrl*) (users + 168), i, Ansi("user" + i));
+            CListCtrl_InsertItem((CListCtrl*) (users + 168), i, Ansi("user" + i));
         }
         CUserListDlg_OnSelectAll((CUserListDlg*) users);
         Assert.All(Entry(users + 168).Items, item => Assert.Equal(2u, item.State));

@@ -15,12 +15,12 @@ public unsafe class DocumentTests
         List<int[]> heard = new List<int[]>();
         Views[(IntPtr) doc] = new List<Action<int>> { hint => heard.Add(new[] { hint, s_setsLoaded }) };
         int loaded = s_setsLoaded;
-        cqz(doc, 5);
+        CEdisonDoc_UpdateViews(doc, 5);
         Assert.Equal(new[] { 5, loaded + 1 }, heard[0]);
-        cqz(doc, 3);
+        CEdisonDoc_UpdateViews(doc, 3);
         Assert.Equal(new[] { 3, loaded + 1 }, heard[1]);
-        cra((CObject*) doc, 0, null, (OMRITNINGSHINT) 0);
-        crb((CObject*) doc, 0, null, (OMRITNINGSHINT) 3);
+        CEdisonDoc_RedrawCallback((CObject*) doc, 0, null, (OMRITNINGSHINT) 0);
+        CEdisonDoc_RedrawCallbackAlt((CObject*) doc, 0, null, (OMRITNINGSHINT) 3);
         Assert.Equal(new[] { 0, loaded + 2 }, heard[2]);
         Assert.Equal(new[] { 3, loaded + 2 }, heard[3]);
     }
@@ -29,15 +29,15 @@ public unsafe class DocumentTests
     public void NewDocumentStartsUnmodifiedAndSerializeAsksTheDirection()
     {
         CEdisonDoc* doc = (CEdisonDoc*) New(76);
-        cri((CDocument*) doc, 1);
-        Assert.Equal(1, crj((CDocument*) doc));
-        Assert.Equal(1, cqv(doc));
-        Assert.Equal(0, crj((CDocument*) doc));
-        Assert.Equal(1, cqw(doc, Ansi("file.edn")));
+        CDocument_SetModifiedFlag((CDocument*) doc, 1);
+        Assert.Equal(1, CDocument_IsModified((CDocument*) doc));
+        Assert.Equal(1, CEdisonDoc_OnNewDocument(doc));
+        Assert.Equal(0, CDocument_IsModified((CDocument*) doc));
+        Assert.Equal(1, CEdisonDoc_OnOpenDocument(doc, Ansi("file.edn")));
         byte* archive = New(28);
-        cqx(doc, (CArchive*) archive);
-        Assert.True(*(void**) cqr(doc) == CDocument_GetThisMessageMap());
-        Assert.True(cqo() == dkq());
+        CEdisonDoc_Serialize(doc, (CArchive*) archive);
+        Assert.True(*(void**) CEdisonDoc_GetMessageMap(doc) == CDocument_GetThisMessageMap());
+        Assert.True(CEdisonDoc_GetBaseClass() == CDocument_GetThisClass());
     }
 
     [Fact]
@@ -46,29 +46,29 @@ public unsafe class DocumentTests
         byte* company = (byte*) Dialog<CForetagDlg>();
         byte* open = (byte*) Dialog<COppnaForetagDlg>();
         CListItem* item = (CListItem*) New(4);
-        cwq((CForetagDlg*) (company + 168), 1, item);
-        dau((COppnaForetagDlg*) (open + 168), 2, item);
+        CForetagDlg_OnListSelection((CForetagDlg*) (company + 168), 1, item);
+        COppnaForetagDlg_OnListSelection((COppnaForetagDlg*) (open + 168), 2, item);
         Assert.True(*(void**) (company + 172) == null);
         Assert.True(*(void**) (open + 172) == null);
-        cwq((CForetagDlg*) (company + 168), 0, item);
-        dau((COppnaForetagDlg*) (open + 168), 0, item);
+        CForetagDlg_OnListSelection((CForetagDlg*) (company + 168), 0, item);
+        COppnaForetagDlg_OnListSelection((COppnaForetagDlg*) (open + 168), 0, item);
         Assert.True(*(void**) (company + 172) == item);
         Assert.True(*(void**) (open + 172) == item);
 
         int handle = Handle(company);
-        cvw((CForetagDlg*) company);
+        CForetagDlg_Destructor((CForetagDlg*) company);
         Assert.Null(Module1.Window(handle));
         Assert.True(LiveBlocks.ContainsKey((IntPtr) company));
         handle = Handle(open);
-        daa((COppnaForetagDlg*) open);
+        COppnaForetagDlg_Destructor((COppnaForetagDlg*) open);
         Assert.Null(Module1.Window(handle));
-        Assert.True(cwg(null) != dak(null));
+        Assert.True(CForetagDlg_GetMessageMap(null) != COppnaForetagDlg_GetMessageMap(null));
     }
 
     [Fact]
     public void DroppingAFileRunsTheWizardModallyAndFreesIt()
     {
-        foreach (Action drop in new Action[] { () => cwn(null, 0, null), () => dar(null, 0, null) })
+        foreach (Action drop in new Action[] { () => CForetagDlg_DropFiles(null, 0, null), () => COppnaForetagDlg_DropFiles(null, 0, null) })
         {
             int windows = Module1.Windows.Count, live = LiveBlocks.Count;
             drop();

@@ -101,9 +101,9 @@ public unsafe class MemoryTests
         *(byte**) (owned + 4) = text;
         owned[8] = 1;
         *(byte**) (borrowed + 4) = text;
-        cpk((std.bad_array_new_length*) borrowed);
+        BadArrayNewLength_Destructor((std.bad_array_new_length*) borrowed);
         Assert.True(LiveBlocks.ContainsKey((IntPtr) text));
-        cpk((std.bad_array_new_length*) owned);
+        BadArrayNewLength_Destructor((std.bad_array_new_length*) owned);
         Assert.False(LiveBlocks.ContainsKey((IntPtr) text));
         Assert.True(*(byte**) (owned + 4) == null);
     }

@@ -13,27 +13,27 @@ public unsafe class OleTests
     {
         const int DefaultAction = -2146697199;
         CCustomControlSite.XInternetSecurityManager* manager = null;
-        Assert.Equal(DefaultAction, cuu(manager, null, null, null, 0));
-        Assert.Equal(DefaultAction, cuv(manager, null));
-        Assert.Equal(DefaultAction, cuw(manager, 0, null, 0));
-        Assert.Equal(DefaultAction, cuz(manager, null, null, null, null, null, 0, 0));
-        Assert.Equal(DefaultAction, cva(manager, null));
-        Assert.Equal(DefaultAction, cvb(manager, 0, null, 0));
+        Assert.Equal(DefaultAction, XInternetSecurityManager_GetSecurityId(manager, null, null, null, 0));
+        Assert.Equal(DefaultAction, XInternetSecurityManager_GetSecuritySite(manager, null));
+        Assert.Equal(DefaultAction, XInternetSecurityManager_GetZoneMappings(manager, 0, null, 0));
+        Assert.Equal(DefaultAction, XInternetSecurityManager_QueryCustomPolicy(manager, null, null, null, null, null, 0, 0));
+        Assert.Equal(DefaultAction, XInternetSecurityManager_SetSecuritySite(manager, null));
+        Assert.Equal(DefaultAction, XInternetSecurityManager_SetZoneMapping(manager, 0, null, 0));
         IDispatch* dispatch = (IDispatch*) 0x1234;
-        Assert.Equal(1, cuj(null, &dispatch));
+        Assert.Equal(1, XDocHostUIHandler_GetExternal(null, &dispatch));
         Assert.True(dispatch == null);
         long command = 0x0000000300000002;
-        Assert.Equal(0, cvf(null, null, 1, (_tagOLECMD*) &command, null));
+        Assert.Equal(0, XOleCommandTarget_QueryStatus(null, null, 1, (_tagOLECMD*) &command, null));
         Assert.Equal(0x0000000300000002, command);
 
         byte* site = New(8);
         int control = Module1.CreateWindowEntry(0, 0, "", null);
         ((int*) site)[1] = control;
-        ctf((CCustomControlSite*) site);
+        CCustomControlSite_Destructor((CCustomControlSite*) site);
         Assert.Null(Module1.Window(control));
-        csv(null);
-        Assert.True(csy((CCustomOccManager*) site, null) == site);
-        Assert.True(dqg((CCustomOccManager*) site, null) == site);
+        CCustomOccManager_Destructor(null);
+        Assert.True(CCustomOccManager_Assign((CCustomOccManager*) site, null) == site);
+        Assert.True(CCustomOccManager_AssignAlt((CCustomOccManager*) site, null) == site);
     }
 
     [Fact]
@@ -48,10 +48,10 @@ public unsafe class OleTests
             changed[index] ^= 1;
             Guid b = new Guid(changed);
             Assert.Equal(0, IsEqualGUID((_GUID*) &a, (_GUID*) &b));
-            Assert.False(cvh((_GUID*) &b, (_GUID*) &a));
+            Assert.False(GUID_Equals((_GUID*) &b, (_GUID*) &a));
         }
         Guid c = new Guid(bytes);
-        Assert.True(cvh((_GUID*) &a, (_GUID*) &c));
+        Assert.True(GUID_Equals((_GUID*) &a, (_GUID*) &c));
     }
 
     [Fact, Trait("Needs", "32-bit")]
@@ -67,37 +67,37 @@ public unsafe class OleTests
         Assert.True(CString_NotEquals(abc, Ansi("Ab")));
         Assert.False(CString_NotEquals(abc, (ATL.CString*) (strings + 4)));
         Assert.True(CString_NotEquals(abc, (ATL.CString*) (strings + 8)));
-        Assert.True(cim(abc, (ATL.CString*) (strings + 4)));
-        Assert.False(cim(abc, (ATL.CString*) (strings + 8)));
+        Assert.True(CString_Equals(abc, (ATL.CString*) (strings + 4)));
+        Assert.False(CString_Equals(abc, (ATL.CString*) (strings + 8)));
 
         byte* one = New(4);
         SetString(one, "x");
-        Assert.False(cli((ATL.CString*) one, (sbyte) 'x'));
-        Assert.True(cli((ATL.CString*) one, (sbyte) 'y'));
-        Assert.True(cli(abc, (sbyte) 'A'));
-        Assert.True(cli((ATL.CString*) New(4), 0));
+        Assert.False(CString_NotEquals((ATL.CString*) one, (sbyte) 'x'));
+        Assert.True(CString_NotEquals((ATL.CString*) one, (sbyte) 'y'));
+        Assert.True(CString_NotEquals(abc, (sbyte) 'A'));
+        Assert.True(CString_NotEquals((ATL.CString*) New(4), 0));
     }
 
     [Fact, Trait("Needs", "32-bit")]
     public void BstrsAreMadeFromAnsiMeasuredAndFreed()
     {
         int bstr;
-        Assert.True(cvq((ATL.CComBSTR*) &bstr, Ansi("Företag")) == &bstr);
+        Assert.True(CComBSTR_Construct((ATL.CComBSTR*) &bstr, Ansi("Företag")) == &bstr);
         Assert.Equal("Företag", Marshal.PtrToStringBSTR((IntPtr) bstr));
-        Assert.Equal(7u, cvi((ATL.CComBSTR*) &bstr));
-        Assert.False(cvo((ATL.CComBSTR*) &bstr));
-        cvj((ATL.CComBSTR*) &bstr);
-        cvq((ATL.CComBSTR*) &bstr, null);
+        Assert.Equal(7u, CComBSTR_Length((ATL.CComBSTR*) &bstr));
+        Assert.False(CComBSTR_IsNull((ATL.CComBSTR*) &bstr));
+        CComBSTR_Destructor((ATL.CComBSTR*) &bstr);
+        CComBSTR_Construct((ATL.CComBSTR*) &bstr, null);
         Assert.Equal(0, bstr);
-        Assert.True(cvo((ATL.CComBSTR*) &bstr));
-        Assert.Equal(0u, cvi((ATL.CComBSTR*) &bstr));
+        Assert.True(CComBSTR_IsNull((ATL.CComBSTR*) &bstr));
+        Assert.Equal(0u, CComBSTR_Length((ATL.CComBSTR*) &bstr));
     }
 
     [Fact]
     public void FailedHresultsBecomeMemoryOrOleExceptions()
     {
-        Assert.Throws<OutOfMemoryException>(() => cvp(-2147024882));
-        COMException ole = Assert.Throws<COMException>(() => cvp(-2147467259));
+        Assert.Throws<OutOfMemoryException>(() => AtlThrowImpl(-2147024882));
+        COMException ole = Assert.Throws<COMException>(() => AtlThrowImpl(-2147467259));
         Assert.Equal(-2147467259, ole.ErrorCode);
     }
 
@@ -120,21 +120,21 @@ public unsafe class OleTests
         *(byte**) archive = data;
         *(byte**) (archive + 4) = data + 4;
         byte* read = New(4);
-        dbf((CArchive*) archive, read, 3);
+        CArchive_EnsureRead((CArchive*) archive, read, 3);
         Assert.Equal(0x030201, *(int*) read);
-        CArchiveException e = Assert.Throws<CArchiveException>(() => dbf((CArchive*) archive, read, 2));
+        CArchiveException e = Assert.Throws<CArchiveException>(() => CArchive_EnsureRead((CArchive*) archive, read, 2));
         Assert.Equal(3, e.m_cause);
-        Assert.Equal(1, cse((CArchive*) archive));
+        Assert.Equal(1, CArchive_IsStoring((CArchive*) archive));
         *(int*) (archive + 24) = 1;
-        Assert.Equal(0, cse((CArchive*) archive));
-        Assert.True(dbm((CPlex*) data) == data + 8);
+        Assert.Equal(0, CArchive_IsStoring((CArchive*) archive));
+        Assert.True(CPlex_Data((CPlex*) data) == data + 8);
     }
 
     [Fact]
     public void ErrorExtraInfoCopyAssignReturnsTheTarget()
     {
         CEdisonExtraInfo* target = (CEdisonExtraInfo*) New(4), source = (CEdisonExtraInfo*) New(4);
-        Assert.True(dbp(target, source) == target);
-        Assert.True(dqk(target, source) == target);
+        Assert.True(CEdisonExtraInfo_Assign(target, source) == target);
+        Assert.True(CEdisonExtraInfo_AssignAlt(target, source) == target);
     }
 }

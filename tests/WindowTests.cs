@@ -19,25 +19,25 @@ public unsafe class WindowTests
         *(int*) (manager + 36760) = 0x123456;
         GlobalData[0] = 0x0F0F0F;
         CMFCVisualManagerOffice2007* m = (CMFCVisualManagerOffice2007*) manager;
-        Assert.Equal(1, col(m));
-        Assert.Equal(1, coh(m));
+        Assert.Equal(1, CMFCVisualManagerOffice2007_IsStyleActive(m));
+        Assert.Equal(1, CMFCVisualManagerOffice2007_IsHighlightWholeMenuItem(m));
         Assert.Equal(0x123456u, com(m));
         Assert.Equal(1, CMFCVisualManagerOffice2007_IsSelected(m));
         Assert.Equal(1, CMFCVisualManagerOffice2007_IsDrawDialogEdge(m));
         foreach (int offset in new[] { 388, 392 })
         {
             GlobalData[offset / 4] = 1;
-            Assert.Equal(0, col(m));
+            Assert.Equal(0, CMFCVisualManagerOffice2007_IsStyleActive(m));
             Assert.Equal(0, CMFCVisualManagerOffice2007_IsDrawDialogEdge(m));
             GlobalData[offset / 4] = 0;
         }
         GlobalData[107] = 8;
-        Assert.Equal(0, col(m));
-        Assert.Equal(0, coh(m));
+        Assert.Equal(0, CMFCVisualManagerOffice2007_IsStyleActive(m));
+        Assert.Equal(0, CMFCVisualManagerOffice2007_IsHighlightWholeMenuItem(m));
         Assert.Equal(0x0F0F0Fu, com(m));
         GlobalData[107] = 32;
         *(int*) (manager + 524) = 0;
-        Assert.Equal(0, col(m));
+        Assert.Equal(0, CMFCVisualManagerOffice2007_IsStyleActive(m));
     }
 
     [Fact]
@@ -61,7 +61,7 @@ public unsafe class WindowTests
 
         int* rect = stackalloc int[4];
         CRect_SetRect((CRect*) rect, 10, 20, 30, 40);
-        cof(m, (CRect*) rect);
+        CMFCVisualManagerOffice2007_AdjustTabTextRect(m, (CRect*) rect);
         Assert.Equal(new[] { 7, 20, 27, 40 }, new[] { rect[0], rect[1], rect[2], rect[3] });
         CMFCVisualManager_GetMenuItemBorders((CMFCVisualManager*) m, (CRect*) rect);
         Assert.Equal(new[] { 2, 1, 0, 2 }, new[] { rect[0], rect[1], rect[2], rect[3] });
@@ -109,34 +109,34 @@ public unsafe class WindowTests
 
         int* rect = stackalloc int[4];
         CRect_SetRect((CRect*) rect, 10, 20, 110, 70);
-        dcd(top, (tagRECT*) rect, 1);
-        dck(top, (tagRECT*) rect);
+        CWnd_MoveWindow(top, (tagRECT*) rect, 1);
+        CWnd_GetWindowRect(top, (tagRECT*) rect);
         Assert.Equal(new[] { 10, 20, 110, 70 }, new[] { rect[0], rect[1], rect[2], rect[3] });
         Assert.Equal(100, CRect_Width((CRect*) rect));
         Assert.Equal(50, CRect_Height((CRect*) rect));
         int* centre = stackalloc int[2];
-        cqf((CRect*) rect, (CPoint*) centre);
+        CRect_CenterPoint((CRect*) rect, (CPoint*) centre);
         Assert.Equal(60, centre[0]);
         Assert.Equal(45, centre[1]);
-        czr(top, (tagRECT*) rect);
+        CWnd_GetClientRect(top, (tagRECT*) rect);
         Assert.Equal(new[] { 0, 0, 100, 50 }, new[] { rect[0], rect[1], rect[2], rect[3] });
 
-        Assert.Equal(1, cpx(child));
+        Assert.Equal(1, CWnd_SetForegroundWindow(child));
         Assert.Equal(Handle(child), ForegroundWindow);
-        Assert.Equal(0, cpy(top));
+        Assert.Equal(0, CWnd_IsIconic(top));
         Entry(top).Iconic = true;
-        Assert.NotEqual(0, cpy(top));
-        Assert.True(cpz(top) == top);
+        Assert.NotEqual(0, CWnd_IsIconic(top));
+        Assert.True(CWnd_GetLastActivePopup(top) == top);
         Entry(top).LastActivePopup = Handle(child);
-        Assert.True(cpz(top) == child);
-        Assert.True(cqa(Ansi("TopClass"), Ansi("Top")) == top);
-        Assert.True(cqa(null, Ansi("None")) == null);
-        Assert.True(cyi(top, 7, 1) == grandchild);
-        Assert.True(cyi(top, 8, 0) == null);
-        csn(top);
+        Assert.True(CWnd_GetLastActivePopup(top) == child);
+        Assert.True(CWnd_FindWindow(Ansi("TopClass"), Ansi("Top")) == top);
+        Assert.True(CWnd_FindWindow(null, Ansi("None")) == null);
+        Assert.True(CWnd_GetDescendantWindow(top, 7, 1) == grandchild);
+        Assert.True(CWnd_GetDescendantWindow(top, 8, 0) == null);
+        CWnd_UpdateWindow(top);
         Assert.Equal(1, Entry(top).Painted);
         Assert.True(CWnd_GetSafeHwnd(null) == null);
-        Assert.Equal(1, cpw(top, 1024, 2, 3));
+        Assert.Equal(1, CWnd_PostMessage(top, 1024, 2, 3));
         Assert.Equal(new[] { Handle(top), 1024, 2, 3 }, PostedMessages.Dequeue());
     }
 
@@ -145,10 +145,10 @@ public unsafe class WindowTests
     {
         CWnd* top = Host.Window();
         int bare = Module1.CreateWindowEntry(Handle(top), 9, "", null);
-        Assert.True(cyi(top, 9, 1) == null);
-        CWnd* found = cyi(top, 9, 0);
+        Assert.True(CWnd_GetDescendantWindow(top, 9, 1) == null);
+        CWnd* found = CWnd_GetDescendantWindow(top, 9, 0);
         Assert.Equal(bare, Handle(found));
-        Assert.True(cyi(top, 9, 1) == null);
+        Assert.True(CWnd_GetDescendantWindow(top, 9, 1) == null);
     }
 
     [Fact]
@@ -166,12 +166,12 @@ public unsafe class WindowTests
         *(int*) logFont = -12;
         logFont[28] = (byte) 'A';
         CFont* font = (CFont*) New(8);
-        Assert.Equal(1, dce(font, (tagLOGFONTA*) logFont));
-        dcc(button, font, 1);
-        CFont* held = dcm((HFONT__*) Entry(button).Font);
+        Assert.Equal(1, CFont_CreateFontIndirect(font, (tagLOGFONTA*) logFont));
+        CWnd_SetFont(button, font, 1);
+        CFont* held = CFont_FromHandle((HFONT__*) Entry(button).Font);
         Assert.True(held == font);
         byte* readBack = New(60);
-        Assert.Equal(60, dcl(held, (tagLOGFONTA*) readBack));
+        Assert.Equal(60, CFont_GetLogFont(held, (tagLOGFONTA*) readBack));
         Assert.Equal(-12, *(int*) readBack);
         Assert.Equal((byte) 'A', readBack[28]);
     }
@@ -207,17 +207,17 @@ public unsafe class WindowTests
         Resources.Add("2/14/#128");
         Resources.Add("2/12/Hand");
         Resources.Add("1/12/#128");
-        HICON__* icon = cqc(null, 128);
+        HICON__* icon = CWinApp_LoadIcon(null, 128);
         Assert.True(icon != null);
-        Assert.True(cqc(null, 65536 + 128) == icon);
-        Assert.True(cqb(null, Ansi("Hand")) != null);
-        Assert.True(cqb(null, Ansi("Arrow")) == null);
-        Assert.True(cqb(null, (sbyte*) 128) != null);
+        Assert.True(CWinApp_LoadIcon(null, 65536 + 128) == icon);
+        Assert.True(CWinApp_LoadCursor(null, Ansi("Hand")) != null);
+        Assert.True(CWinApp_LoadCursor(null, Ansi("Arrow")) == null);
+        Assert.True(CWinApp_LoadCursor(null, (sbyte*) 128) != null);
         Resources.Remove("2/14/#128");
-        Assert.True(cqc(null, 128) == null);
+        Assert.True(CWinApp_LoadIcon(null, 128) == null);
         CDC* dc = (CDC*) New(8);
-        Assert.Equal(1, czq(dc, 0, 0, icon));
-        Assert.Equal(0, czq(dc, 0, 0, null));
+        Assert.Equal(1, CDC_DrawIcon(dc, 0, 0, icon));
+        Assert.Equal(0, CDC_DrawIcon(dc, 0, 0, null));
         AfxSetResourceHandle(instance);
         WindowClasses.Add("SollaVio/1");
         byte* sollaVio = New(312);
@@ -235,7 +235,7 @@ public unsafe class WindowTests
         CWinApp* app = (CWinApp*) New(176);
         *(CWinApp**) ((byte*) AfxGetModuleState() + 4) = app;
         Assert.True(AfxGetApp() == app);
-        Func<IntPtr, int>[] flags = { a => coz((CWinApp*) a), a => cpa((CWinApp*) a), a => cpb((CWinApp*) a), a => cpc((CWinApp*) a), a => cpd((CWinApp*) a), a => cpe((CWinApp*) a) };
+        Func<IntPtr, int>[] flags = { a => CWinApp_RestoreAutosavedFilesAtRestart((CWinApp*) a), a => CWinApp_ReopenPreviousFilesAtRestart((CWinApp*) a), a => CWinApp_SupportsAutosaveAtInterval((CWinApp*) a), a => CWinApp_SupportsAutosaveAtRestart((CWinApp*) a), a => CWinApp_SupportsApplicationRecovery((CWinApp*) a), a => CWinApp_SupportsRestartManager((CWinApp*) a) };
         for (int i = 0; i < flags.Length; i++)
         {
             *(int*) ((byte*) app + 172) = 32 >> i;
@@ -244,8 +244,8 @@ public unsafe class WindowTests
                 Assert.Equal(i == j ? 32 >> i : 0, flags[j]((IntPtr) app));
             }
         }
-        Assert.Equal(5000u, cow(app));
-        Assert.Equal(0, cov((CWinAppEx*) app, null));
+        Assert.Equal(5000u, CWinApp_GetApplicationRecoveryPingInterval(app));
+        Assert.Equal(0, CWinAppEx_OnWorkspaceIdle((CWinAppEx*) app, null));
         *(CWinApp**) ((byte*) AfxGetModuleState() + 4) = null;
     }
 }
