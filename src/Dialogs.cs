@@ -25,40 +25,40 @@ internal partial class Module1
         return _0;
     }
     //-----------------------------------------------------------------------------
-    internal static unsafe void* CForetagDlg_ScalarDeletingDestructor(CForetagDlg* b, uint _Flags)
+    internal static unsafe void* CForetagDlg_ScalarDeletingDestructor(CForetagDlg* this_, uint _Flags)
     {
-        return DialogScalarDeletingDestructor((CDialog*) b, _Flags, 176);
+        return DialogScalarDeletingDestructor((CDialog*) this_, _Flags, 176);
     }
     //-----------------------------------------------------------------------------
-    internal static unsafe void* COppnaForetagDlg_ScalarDeletingDestructor(COppnaForetagDlg* b, uint _Flags)
+    internal static unsafe void* COppnaForetagDlg_ScalarDeletingDestructor(COppnaForetagDlg* this_, uint _Flags)
     {
-        return DialogScalarDeletingDestructor((CDialog*) b, _Flags, 176);
+        return DialogScalarDeletingDestructor((CDialog*) this_, _Flags, 176);
     }
     //-----------------------------------------------------------------------------
-    internal static unsafe void* CLockfixDlg_ScalarDeletingDestructor(CLockfixDlg* b, uint _Flags)
+    internal static unsafe void* CLockfixDlg_ScalarDeletingDestructor(CLockfixDlg* this_, uint _Flags)
     {
-        return DialogScalarDeletingDestructor((CDialog*) b, _Flags, 296);
+        return DialogScalarDeletingDestructor((CDialog*) this_, _Flags, 296);
     }
     //-----------------------------------------------------------------------------
-    internal static unsafe void* COpenFilesDlg_ScalarDeletingDestructor(COpenFilesDlg* b, uint _Flags)
+    internal static unsafe void* COpenFilesDlg_ScalarDeletingDestructor(COpenFilesDlg* this_, uint _Flags)
     {
-        return DialogScalarDeletingDestructor((CDialog*) b, _Flags, 300);
+        return DialogScalarDeletingDestructor((CDialog*) this_, _Flags, 300);
     }
     //-----------------------------------------------------------------------------
-    internal static unsafe void* CSysteminfoDlg_ScalarDeletingDestructor(CSysteminfoDlg* b, uint _Flags)
+    internal static unsafe void* CSysteminfoDlg_ScalarDeletingDestructor(CSysteminfoDlg* this_, uint _Flags)
     {
-        return DialogScalarDeletingDestructor((CDialog*) b, _Flags, 168);
+        return DialogScalarDeletingDestructor((CDialog*) this_, _Flags, 168);
     }
     //-----------------------------------------------------------------------------
-    internal static unsafe void CForetagDlg_SelectItem(CForetagDlg* b, uint id, CListItem* item)
+    internal static unsafe void CForetagDlg_SelectItem(CForetagDlg* this_, uint id, CListItem* item)
     {
         // The selected company is kept at 172.
-        *(CListItem**) ((byte*) b + 172) = item;
+        *(CListItem**) ((byte*) this_ + 172) = item;
     }
     //-----------------------------------------------------------------------------
-    internal static unsafe void COppnaForetagDlg_SelectItem(COppnaForetagDlg* b, uint id, CListItem* item)
+    internal static unsafe void COppnaForetagDlg_SelectItem(COppnaForetagDlg* this_, uint id, CListItem* item)
     {
-        *(CListItem**) ((byte*) b + 172) = item;
+        *(CListItem**) ((byte*) this_ + 172) = item;
     }
     //-----------------------------------------------------------------------------
     internal static unsafe void CUserListDlg_SetSelection(CUserListDlg* this_, int nFirst)

@@ -23,12 +23,12 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe void CMFCVisualManagerOffice2007_AdjustTabTextRect(CMFCVisualManagerOffice2007* b, CRect* rectTabText)
+        internal static unsafe void CMFCVisualManagerOffice2007_AdjustTabTextRect(CMFCVisualManagerOffice2007* this_, CRect* rectTabText)
         {
             CRect_Offset(rectTabText, -3, 0);
         }
 
-        internal static unsafe int CMFCVisualManager_IsHighlightWholeMenuItem(CMFCVisualManager* b)
+        internal static unsafe int CMFCVisualManager_IsHighlightWholeMenuItem(CMFCVisualManager* this_)
         {
             int result = 0;
             return result;
@@ -37,28 +37,28 @@ internal partial class Module1
         /// <summary>
         /// Returns 1 when CMFCVisualManagerOffice2007_IsStyleActive holds; otherwise defers to the base visual manager, which yields 0.
         /// </summary>
-        internal static unsafe int CMFCVisualManagerOffice2007_IsHighlightWholeMenuItem(CMFCVisualManagerOffice2007* b)
+        internal static unsafe int CMFCVisualManagerOffice2007_IsHighlightWholeMenuItem(CMFCVisualManagerOffice2007* this_)
         {
             int num;
-            if (CMFCVisualManagerOffice2007_IsStyleActive(b) != 0)
+            if (CMFCVisualManagerOffice2007_IsStyleActive(this_) != 0)
             {
                 num = 1;
             }
             else
             {
-                num = CMFCVisualManager_IsHighlightWholeMenuItem((CMFCVisualManager*)b);
+                num = CMFCVisualManager_IsHighlightWholeMenuItem((CMFCVisualManager*)this_);
             }
             int result = num;
             return result;
         }
 
-        internal static unsafe int CMFCVisualManagerOffice2003_IsHighlightOneNoteTabs(CMFCVisualManagerOffice2003* b)
+        internal static unsafe int CMFCVisualManagerOffice2003_IsHighlightOneNoteTabs(CMFCVisualManagerOffice2003* this_)
         {
             int result = 1;
             return result;
         }
 
-        internal static unsafe int CMFCVisualManager_IsHighlightOneNoteTabs(CMFCVisualManager* b)
+        internal static unsafe int CMFCVisualManager_IsHighlightOneNoteTabs(CMFCVisualManager* this_)
         {
             int result = 0;
             return result;
@@ -67,10 +67,10 @@ internal partial class Module1
         /// <summary>
         /// Nonzero when either of the two global-data flags is set; both must be zero for 0.
         /// </summary>
-        internal static unsafe int AFX_GLOBAL_DATA_IsHighContrastMode(AFX_GLOBAL_DATA* b)
+        internal static unsafe int AFX_GLOBAL_DATA_IsHighContrastMode(AFX_GLOBAL_DATA* this_)
         {
             int num;
-            if (*((int*)((long)((ulong)b) + 392L)) == 0 && *((int*)((long)((ulong)b) + 388L)) == 0)
+            if (*((int*)((long)((ulong)this_) + 392L)) == 0 && *((int*)((long)((ulong)this_) + 388L)) == 0)
             {
                 num = 0;
             }
@@ -86,10 +86,10 @@ internal partial class Module1
         /// Requires the global value above 8, the global check in AFX_GLOBAL_DATA_IsHighContrastMode to be zero, and the visual
         /// manager's own flag to be set; any one failing gives 0.
         /// </summary>
-        internal static unsafe int CMFCVisualManagerOffice2007_IsStyleActive(CMFCVisualManagerOffice2007* b)
+        internal static unsafe int CMFCVisualManagerOffice2007_IsStyleActive(CMFCVisualManagerOffice2007* this_)
         {
             int num;
-            if (*((int*)((long)((ulong)GetGlobalData()) + 428L)) > 8 && AFX_GLOBAL_DATA_IsHighContrastMode(GetGlobalData()) == 0 && *((int*)((long)((ulong)b) + 524L)) != 0)
+            if (*((int*)((long)((ulong)GetGlobalData()) + 428L)) > 8 && AFX_GLOBAL_DATA_IsHighContrastMode(GetGlobalData()) == 0 && *((int*)((long)((ulong)this_) + 524L)) != 0)
             {
                 num = 1;
             }
@@ -105,37 +105,37 @@ internal partial class Module1
         /// Uses the colour stored in this visual manager only when CMFCVisualManagerOffice2007_IsStyleActive allows it, otherwise falls
         /// back to the base manager's value.
         /// </summary>
-        internal static unsafe uint com(CMFCVisualManagerOffice2007* b)
+        internal static unsafe uint com(CMFCVisualManagerOffice2007* this_)
         {
             int num;
-            if (CMFCVisualManagerOffice2007_IsStyleActive(b) != 0)
+            if (CMFCVisualManagerOffice2007_IsStyleActive(this_) != 0)
             {
-                num = *((int*)((long)((ulong)b) + 36760L));
+                num = *((int*)((long)((ulong)this_) + 36760L));
             }
             else
             {
-                num = (int)djb((CMFCVisualManager*)b);
+                num = (int)djb((CMFCVisualManager*)this_);
             }
             uint result = (uint)num;
             return result;
         }
 
-        internal static unsafe uint con(CMFCVisualManagerOfficeXP* b)
+        internal static unsafe uint con(CMFCVisualManagerOfficeXP* this_)
         {
-            uint result = (uint)(*((int*)((long)((ulong)b) + 200L)));
+            uint result = (uint)(*((int*)((long)((ulong)this_) + 200L)));
             return result;
         }
 
-        internal static unsafe uint coo(CMFCVisualManagerOffice2003* b)
+        internal static unsafe uint coo(CMFCVisualManagerOffice2003* this_)
         {
-            uint result = (uint)(*((int*)((long)((ulong)b) + 364L)));
+            uint result = (uint)(*((int*)((long)((ulong)this_) + 364L)));
             return result;
         }
 
-        internal static unsafe int coq(CMFCVisualManagerOffice2003* b)
+        internal static unsafe int coq(CMFCVisualManagerOffice2003* this_)
         {
             int num;
-            if (*((int*)((long)((ulong)b) + 4L)) != 0)
+            if (*((int*)((long)((ulong)this_) + 4L)) != 0)
             {
                 num = 1;
             }
@@ -147,23 +147,23 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe void CWinAppEx_PreLoadState(CWinAppEx* b)
+        internal static unsafe void CWinAppEx_PreLoadState(CWinAppEx* this_)
         {
         }
 
-        internal static unsafe void CWinAppEx_LoadCustomState(CWinAppEx* b)
+        internal static unsafe void CWinAppEx_LoadCustomState(CWinAppEx* this_)
         {
         }
 
-        internal static unsafe void CWinAppEx_PreSaveState(CWinAppEx* b)
+        internal static unsafe void CWinAppEx_PreSaveState(CWinAppEx* this_)
         {
         }
 
-        internal static unsafe void CWinAppEx_SaveCustomState(CWinAppEx* b)
+        internal static unsafe void CWinAppEx_SaveCustomState(CWinAppEx* this_)
         {
         }
 
-        internal static unsafe int CWinAppEx_OnWorkspaceIdle(CWinAppEx* b, CWnd* A_0)
+        internal static unsafe int CWinAppEx_OnWorkspaceIdle(CWinAppEx* this_, CWnd* pWnd)
         {
             int result = 0;
             return result;
@@ -172,59 +172,59 @@ internal partial class Module1
         /// <summary>
         /// Fixed value of 5000 returned for every app.
         /// </summary>
-        internal static unsafe uint CWinApp_GetApplicationRecoveryPingInterval(CWinApp* b)
+        internal static unsafe uint CWinApp_GetApplicationRecoveryPingInterval(CWinApp* this_)
         {
             uint result = 5000u;
             return result;
         }
 
-        internal static unsafe void* CWinApp_GetApplicationRecoveryParameter(CWinApp* b)
+        internal static unsafe void* CWinApp_GetApplicationRecoveryParameter(CWinApp* this_)
         {
             void* result = null;
             return result;
         }
 
-        internal static unsafe uint CWinApp_GetApplicationRestartFlags(CWinApp* b)
+        internal static unsafe uint CWinApp_GetApplicationRestartFlags(CWinApp* this_)
         {
             uint result = 0u;
             return result;
         }
 
-        internal static unsafe int CWinApp_RestoreAutosavedFilesAtRestart(CWinApp* b)
+        internal static unsafe int CWinApp_RestoreAutosavedFilesAtRestart(CWinApp* this_)
         {
             // Each of these six accessors tests one bit of the same flags word: 32, 16, 8, 4, 2
             // and 1 in turn, returning the masked bit rather than 0 or 1.
-            int result = (*((int*)((long)((ulong)b) + 172L))) & 32;
+            int result = (*((int*)((long)((ulong)this_) + 172L))) & 32;
             return result;
         }
 
-        internal static unsafe int CWinApp_ReopenPreviousFilesAtRestart(CWinApp* b)
+        internal static unsafe int CWinApp_ReopenPreviousFilesAtRestart(CWinApp* this_)
         {
-            int result = (*((int*)((long)((ulong)b) + 172L))) & 16;
+            int result = (*((int*)((long)((ulong)this_) + 172L))) & 16;
             return result;
         }
 
-        internal static unsafe int CWinApp_SupportsAutosaveAtInterval(CWinApp* b)
+        internal static unsafe int CWinApp_SupportsAutosaveAtInterval(CWinApp* this_)
         {
-            int result = (*((int*)((long)((ulong)b) + 172L))) & 8;
+            int result = (*((int*)((long)((ulong)this_) + 172L))) & 8;
             return result;
         }
 
-        internal static unsafe int CWinApp_SupportsAutosaveAtRestart(CWinApp* b)
+        internal static unsafe int CWinApp_SupportsAutosaveAtRestart(CWinApp* this_)
         {
-            int result = (*((int*)((long)((ulong)b) + 172L))) & 4;
+            int result = (*((int*)((long)((ulong)this_) + 172L))) & 4;
             return result;
         }
 
-        internal static unsafe int CWinApp_SupportsApplicationRecovery(CWinApp* b)
+        internal static unsafe int CWinApp_SupportsApplicationRecovery(CWinApp* this_)
         {
-            int result = (*((int*)((long)((ulong)b) + 172L))) & 2;
+            int result = (*((int*)((long)((ulong)this_) + 172L))) & 2;
             return result;
         }
 
-        internal static unsafe int CWinApp_SupportsRestartManager(CWinApp* b)
+        internal static unsafe int CWinApp_SupportsRestartManager(CWinApp* this_)
         {
-            int result = (*((int*)((long)((ulong)b) + 172L))) & 1;
+            int result = (*((int*)((long)((ulong)this_) + 172L))) & 1;
             return result;
         }
 
@@ -240,14 +240,14 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe void BadArrayNewLength_Destructor(std.bad_array_new_length* b)
+        internal static unsafe void BadArrayNewLength_Destructor(std.bad_array_new_length* this_)
         {
-            BadAlloc_Destructor((std.bad_alloc*)b);
+            BadAlloc_Destructor((std.bad_alloc*)this_);
         }
 
-        internal static unsafe void BadAlloc_Destructor(std.bad_alloc* b)
+        internal static unsafe void BadAlloc_Destructor(std.bad_alloc* this_)
         {
-            Exception_Destructor((std.exception*)b);
+            Exception_Destructor((std.exception*)this_);
         }
 
         /// <summary>
@@ -279,26 +279,26 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe void Container_base0_OrphanAll(std._Container_base0* b)
+        internal static unsafe void Container_base0_OrphanAll(std._Container_base0* this_)
         {
         }
 
-        internal static unsafe void Fake_proxy_ptr_impl_Release(std._Fake_proxy_ptr_impl* b)
+        internal static unsafe void Fake_proxy_ptr_impl_Release(std._Fake_proxy_ptr_impl* this_)
         {
         }
 
-        internal static unsafe std._Fake_proxy_ptr_impl* Fake_proxy_ptr_impl_Construct(std._Fake_proxy_ptr_impl* b, std._Fake_allocator* A_0, std._Container_base0* A_1)
+        internal static unsafe std._Fake_proxy_ptr_impl* Fake_proxy_ptr_impl_Construct(std._Fake_proxy_ptr_impl* this_, std._Fake_allocator* _Al, std._Container_base0* _Cont)
         {
-            return b;
+            return this_;
         }
 
-        internal static unsafe void Iterator_base0_Adopt(std._Iterator_base0* b, void* A_0)
+        internal static unsafe void Iterator_base0_Adopt(std._Iterator_base0* this_, void* _Parent)
         {
         }
 
-        internal static unsafe int CWnd_PostMessage(CWnd* b, uint message, uint wParam, int lParam)
+        internal static unsafe int CWnd_PostMessage(CWnd* this_, uint message, uint wParam, int lParam)
         {
-            int result = PostMessageA(*((int*)((long)((ulong)b) + 32L)), message, wParam, lParam);
+            int result = PostMessageA(*((int*)((long)((ulong)this_) + 32L)), message, wParam, lParam);
             return result;
         }
 
@@ -320,21 +320,21 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe int CWnd_SetForegroundWindow(CWnd* b)
+        internal static unsafe int CWnd_SetForegroundWindow(CWnd* this_)
         {
-            int result = SetForegroundWindow(*((int*)((long)((ulong)b) + 32L)));
+            int result = SetForegroundWindow(*((int*)((long)((ulong)this_) + 32L)));
             return result;
         }
 
-        internal static unsafe int CWnd_IsIconic(CWnd* b)
+        internal static unsafe int CWnd_IsIconic(CWnd* this_)
         {
-            int result = IsIconic(*((int*)((long)((ulong)b) + 32L)));
+            int result = IsIconic(*((int*)((long)((ulong)this_) + 32L)));
             return result;
         }
 
-        internal static unsafe CWnd* CWnd_GetLastActivePopup(CWnd* b)
+        internal static unsafe CWnd* CWnd_GetLastActivePopup(CWnd* this_)
         {
-            CWnd* result = CWnd_FromHandle(GetLastActivePopup(*((int*)((long)((ulong)b) + 32L))));
+            CWnd* result = CWnd_FromHandle(GetLastActivePopup(*((int*)((long)((ulong)this_) + 32L))));
             return result;
         }
 
@@ -344,13 +344,13 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe HICON__* CWinApp_LoadCursor(CWinApp* b, sbyte* lpszResourceName)
+        internal static unsafe HICON__* CWinApp_LoadCursor(CWinApp* this_, sbyte* lpszResourceName)
         {
             HICON__* result = LoadCursorA(AfxFindResourceHandle(lpszResourceName, 12), lpszResourceName);
             return result;
         }
 
-        internal static unsafe HICON__* CWinApp_LoadIcon(CWinApp* b, uint nIDResource)
+        internal static unsafe HICON__* CWinApp_LoadIcon(CWinApp* this_, uint nIDResource)
         {
             // Icons are found through resource type 14 and cursors through type 12, so the
             // resource lookup must name the same type as the loader.
@@ -364,31 +364,31 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe CPoint* CPoint_Construct(CPoint* b, int initX, int initY)
+        internal static unsafe CPoint* CPoint_Construct(CPoint* this_, int initX, int initY)
         {
-            *((int*)b) = initX;
-            *((int*)((long)((ulong)b) + 4L)) = initY;
-            return b;
+            *((int*)this_) = initX;
+            *((int*)((long)((ulong)this_) + 4L)) = initY;
+            return this_;
         }
 
         /// <summary>
         /// Centre point by integer division, truncating toward zero: a rect from (10,20) to (31,41)
         /// gives (20,30).
         /// </summary>
-        internal static unsafe CPoint* CRect_CenterPoint(CRect* b, CPoint* c)
+        internal static unsafe CPoint* CRect_CenterPoint(CRect* this_, CPoint* c)
         {
-            CPoint_Construct(c, (*((int*)b) + *((int*)((long)((ulong)b) + 8L))) / 2, (*((int*)((long)((ulong)b) + 4L)) + *((int*)((long)((ulong)b) + 12L))) / 2);
+            CPoint_Construct(c, (*((int*)this_) + *((int*)((long)((ulong)this_) + 8L))) / 2, (*((int*)((long)((ulong)this_) + 4L)) + *((int*)((long)((ulong)this_) + 12L))) / 2);
             CPoint* result = c;
             return result;
         }
 
-        internal static unsafe void CObject_Destructor(CObject* b)
+        internal static unsafe void CObject_Destructor(CObject* this_)
         {
         }
 
-        internal static unsafe int cql(CMFCHeaderCtrl* b)
+        internal static unsafe int cql(CMFCHeaderCtrl* this_)
         {
-            int result = *((int*)((long)((ulong)b) + 172L));
+            int result = *((int*)((long)((ulong)this_) + 172L));
             return result;
         }
 
@@ -398,16 +398,16 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe AFX_MSGMAP* CEdisonDoc_GetMessageMap(CEdisonDoc* b)
+        internal static unsafe AFX_MSGMAP* CEdisonDoc_GetMessageMap(CEdisonDoc* this_)
         {
             AFX_MSGMAP* result = CEdisonDoc_GetThisMessageMap();
             return result;
         }
 
-        internal static unsafe int CEdisonDoc_OnNewDocument(CEdisonDoc* b)
+        internal static unsafe int CEdisonDoc_OnNewDocument(CEdisonDoc* this_)
         {
             int num;
-            if (CDocument_OnNewDocument((CDocument*)b) == 0)
+            if (CDocument_OnNewDocument((CDocument*)this_) == 0)
             {
                 num = 0;
             }
@@ -418,18 +418,18 @@ internal partial class Module1
             return num;
         }
 
-        internal static unsafe int CEdisonDoc_OnOpenDocument(CEdisonDoc* b, sbyte* lpszPathName)
+        internal static unsafe int CEdisonDoc_OnOpenDocument(CEdisonDoc* this_, sbyte* lpszPathName)
         {
             int result = 1;
             return result;
         }
 
-        internal static unsafe void CEdisonDoc_Serialize(CEdisonDoc* b, CArchive* ar)
+        internal static unsafe void CEdisonDoc_Serialize(CEdisonDoc* this_, CArchive* ar)
         {
             CArchive_IsStoring(ar);
         }
 
-        internal static unsafe void CEdisonDoc_LoadSets(CEdisonDoc* b)
+        internal static unsafe void CEdisonDoc_LoadSets(CEdisonDoc* this_)
         {
             SH_ladda_sets();
         }
@@ -438,69 +438,69 @@ internal partial class Module1
         /// Hint 3 skips reloading the sets before views are told to update; every other hint
         /// reloads first.
         /// </summary>
-        internal static unsafe void CEdisonDoc_UpdateViews(CEdisonDoc* b, int hint)
+        internal static unsafe void CEdisonDoc_UpdateViews(CEdisonDoc* this_, int hint)
         {
             if (hint != 3)
             {
-                CEdisonDoc_LoadSets(b);
+                CEdisonDoc_LoadSets(this_);
             }
             // Views are notified after any reload, so they always see the refreshed data.
-            CDocument_UpdateAllViews((CDocument*)b, 0, hint, 0);
+            CDocument_UpdateAllViews((CDocument*)this_, 0, hint, 0);
         }
 
         /// <summary>
         /// Callback form: the object must really be a CEdisonDoc, as it is cast without a check.
         /// </summary>
-        internal static unsafe void CEdisonDoc_RedrawCallback(CObject* s, ushort p, sbyte* c, OMRITNINGSHINT hint)
+        internal static unsafe void CEdisonDoc_RedrawCallback(CObject* pObject, ushort p, sbyte* c, OMRITNINGSHINT hint)
         {
-            CEdisonDoc* b = (CEdisonDoc*)s;
-            CEdisonDoc_UpdateViews(b, (int)hint);
+            CEdisonDoc* pDoc = (CEdisonDoc*)pObject;
+            CEdisonDoc_UpdateViews(pDoc, (int)hint);
         }
 
-        internal static unsafe void CEdisonDoc_RedrawCallbackAlt(CObject* s, ushort p, sbyte* c, OMRITNINGSHINT hint)
+        internal static unsafe void CEdisonDoc_RedrawCallbackAlt(CObject* pObject, ushort p, sbyte* c, OMRITNINGSHINT hint)
         {
-            CEdisonDoc* b = (CEdisonDoc*)s;
-            CEdisonDoc_UpdateViews(b, (int)hint);
+            CEdisonDoc* pDoc = (CEdisonDoc*)pObject;
+            CEdisonDoc_UpdateViews(pDoc, (int)hint);
         }
 
-        internal static unsafe void crd(CDocument* b)
-        {
-        }
-
-        internal static unsafe void cre(CDocument* b)
+        internal static unsafe void crd(CDocument* this_)
         {
         }
 
-        internal static unsafe void crf(CDocument* b)
+        internal static unsafe void cre(CDocument* this_)
         {
         }
 
-        internal static unsafe void crg(CDocument* b)
+        internal static unsafe void crf(CDocument* this_)
         {
         }
 
-        internal static unsafe void crh(CDocument* b)
+        internal static unsafe void crg(CDocument* this_)
         {
         }
 
-        internal static unsafe void CDocument_SetModifiedFlag(CDocument* b, int bModified)
+        internal static unsafe void crh(CDocument* this_)
         {
-            *((int*)((long)((ulong)b) + 72L)) = bModified;
         }
 
-        internal static unsafe int CDocument_IsModified(CDocument* b)
+        internal static unsafe void CDocument_SetModifiedFlag(CDocument* this_, int bModified)
         {
-            int result = *((int*)((long)((ulong)b) + 72L));
+            *((int*)((long)((ulong)this_) + 72L)) = bModified;
+        }
+
+        internal static unsafe int CDocument_IsModified(CDocument* this_)
+        {
+            int result = *((int*)((long)((ulong)this_) + 72L));
             return result;
         }
 
-        internal static unsafe void crr(CDocument* b)
+        internal static unsafe void crr(CDocument* this_)
         {
         }
 
-        internal static unsafe void* csa(CDocument.CDocumentAdapter* b)
+        internal static unsafe void* csa(CDocument.CDocumentAdapter* this_)
         {
-            void* result = (void*)(*((int*)((long)((ulong)b) + 8L)));
+            void* result = (void*)(*((int*)((long)((ulong)this_) + 8L)));
             return result;
         }
 
@@ -508,10 +508,10 @@ internal partial class Module1
         /// Returns 1 when bit 1 of the archive mode is clear, which is the storing direction; 0
         /// when loading.
         /// </summary>
-        internal static unsafe int CArchive_IsStoring(CArchive* b)
+        internal static unsafe int CArchive_IsStoring(CArchive* this_)
         {
             int num;
-            if (((*((int*)((long)((ulong)b) + 24L))) & 1) == 0)
+            if (((*((int*)((long)((ulong)this_) + 24L))) & 1) == 0)
             {
                 num = 1;
             }
@@ -533,140 +533,140 @@ internal partial class Module1
         /// A null CDC gives a null handle rather than a fault; the same pattern appears in CGdiObject_GetSafeHandle for
         /// GDI objects.
         /// </summary>
-        internal static unsafe HDC__* CDC_GetSafeHdc(CDC* b)
+        internal static unsafe HDC__* CDC_GetSafeHdc(CDC* this_)
         {
             int num;
-            if (b == null)
+            if (this_ == null)
             {
                 num = 0;
             }
             else
             {
-                num = *((int*)((long)((ulong)b) + 4L));
+                num = *((int*)((long)((ulong)this_) + 4L));
             }
             HDC__* result = (HDC__*)num;
             return result;
         }
 
-        internal static unsafe CSize* CSize_Construct(CSize* b)
+        internal static unsafe CSize* CSize_Construct(CSize* this_)
         {
-            *((int*)b) = 0;
-            *((int*)((long)((ulong)b) + 4L)) = 0;
-            return b;
+            *((int*)this_) = 0;
+            *((int*)((long)((ulong)this_) + 4L)) = 0;
+            return this_;
         }
 
-        internal static unsafe void CWnd_UpdateWindow(CWnd* b)
+        internal static unsafe void CWnd_UpdateWindow(CWnd* this_)
         {
-            UpdateWindow(*((int*)((long)((ulong)b) + 32L)));
+            UpdateWindow(*((int*)((long)((ulong)this_) + 32L)));
         }
 
-        internal static unsafe CPBPreviewViewOptions* CPBPreviewViewOptions_Construct(CPBPreviewViewOptions* b)
+        internal static unsafe CPBPreviewViewOptions* CPBPreviewViewOptions_Construct(CPBPreviewViewOptions* this_)
         {
-            *((sbyte*)b) = 1;
-            *((sbyte*)((long)((ulong)b) + 1L)) = 1;
-            return b;
+            *((sbyte*)this_) = 1;
+            *((sbyte*)((long)((ulong)this_) + 1L)) = 1;
+            return this_;
         }
 
-        internal static unsafe void CSysteminfoDlg_Destructor(CSysteminfoDlg* b)
+        internal static unsafe void CSysteminfoDlg_Destructor(CSysteminfoDlg* this_)
         {
-            CSysteminfoDlg_ScalarDeletingDestructor(b, 0);
+            CSysteminfoDlg_ScalarDeletingDestructor(this_, 0);
         }
 
-        internal static unsafe void CCustomOccManager_Destructor(CCustomOccManager* b)
+        internal static unsafe void CCustomOccManager_Destructor(CCustomOccManager* this_)
         {
-            COccManager_Destructor((COccManager*)b);
+            COccManager_Destructor((COccManager*)this_);
         }
 
         [SpecialName]
-        internal static unsafe CNoTrackObject* CNoTrackObject_Construct(CNoTrackObject* b, CNoTrackObject* A_0)
+        internal static unsafe CNoTrackObject* CNoTrackObject_Construct(CNoTrackObject* this_, CNoTrackObject* _Right)
         {
-            return b;
+            return this_;
         }
 
-        internal static unsafe CCustomOccManager* CCustomOccManager_Assign(CCustomOccManager* b, CCustomOccManager* A_0)
+        internal static unsafe CCustomOccManager* CCustomOccManager_Assign(CCustomOccManager* this_, CCustomOccManager* _Right)
         {
-            COccManager_Assign((COccManager*)b, (COccManager*)A_0);
-            CCustomOccManager* result = b;
+            COccManager_Assign((COccManager*)this_, (COccManager*)_Right);
+            CCustomOccManager* result = this_;
             return result;
         }
 
-        internal static unsafe COccManager* COccManager_Assign(COccManager* b, COccManager* A_0)
+        internal static unsafe COccManager* COccManager_Assign(COccManager* this_, COccManager* _Right)
         {
-            CNoTrackObject_Assign((CNoTrackObject*)b, (CNoTrackObject*)A_0);
-            COccManager* result = b;
+            CNoTrackObject_Assign((CNoTrackObject*)this_, (CNoTrackObject*)_Right);
+            COccManager* result = this_;
             return result;
         }
 
-        internal static unsafe CNoTrackObject* CNoTrackObject_Assign(CNoTrackObject* b, CNoTrackObject* A_0)
+        internal static unsafe CNoTrackObject* CNoTrackObject_Assign(CNoTrackObject* this_, CNoTrackObject* _Right)
         {
-            CNoTrackObject* result = b;
+            CNoTrackObject* result = this_;
             return result;
         }
 
-        internal static unsafe CCustomOccManager* CCustomOccManager_AssignAlt(CCustomOccManager* b, CCustomOccManager* A_0)
+        internal static unsafe CCustomOccManager* CCustomOccManager_AssignAlt(CCustomOccManager* this_, CCustomOccManager* _Right)
         {
-            COccManager_AssignAlt((COccManager*)b, (COccManager*)A_0);
-            CCustomOccManager* result = b;
+            COccManager_AssignAlt((COccManager*)this_, (COccManager*)_Right);
+            CCustomOccManager* result = this_;
             return result;
         }
 
-        internal static unsafe COccManager* COccManager_AssignAlt(COccManager* b, COccManager* A_0)
+        internal static unsafe COccManager* COccManager_AssignAlt(COccManager* this_, COccManager* _Right)
         {
-            CNoTrackObject_Assign((CNoTrackObject*)b, (CNoTrackObject*)A_0);
-            COccManager* result = b;
+            CNoTrackObject_Assign((CNoTrackObject*)this_, (CNoTrackObject*)_Right);
+            COccManager* result = this_;
             return result;
         }
 
-        internal static unsafe CNoTrackObject* CNoTrackObject_Construct(CNoTrackObject* b)
+        internal static unsafe CNoTrackObject* CNoTrackObject_Construct(CNoTrackObject* this_)
         {
-            return b;
+            return this_;
         }
 
-        internal static unsafe void COccManager_Destructor(COccManager* b)
+        internal static unsafe void COccManager_Destructor(COccManager* this_)
         {
-            CNoTrackObject_Destructor((CNoTrackObject*)b);
+            CNoTrackObject_Destructor((CNoTrackObject*)this_);
         }
 
-        internal static unsafe void CCustomControlSite_Destructor(CCustomControlSite* b)
+        internal static unsafe void CCustomControlSite_Destructor(CCustomControlSite* this_)
         {
-            COleControlSite_Destructor((COleControlSite*)b);
+            COleControlSite_Destructor((COleControlSite*)this_);
         }
 
-        internal static unsafe IDocHostUIHandler2* IDocHostUIHandler2_Construct(IDocHostUIHandler2* b)
+        internal static unsafe IDocHostUIHandler2* IDocHostUIHandler2_Construct(IDocHostUIHandler2* this_)
         {
-            IDocHostUIHandler_Construct((IDocHostUIHandler*)b);
-            return b;
+            IDocHostUIHandler_Construct((IDocHostUIHandler*)this_);
+            return this_;
         }
 
-        internal static unsafe IDocHostUIHandler* IDocHostUIHandler_Construct(IDocHostUIHandler* b)
+        internal static unsafe IDocHostUIHandler* IDocHostUIHandler_Construct(IDocHostUIHandler* this_)
         {
-            IUnknown_Construct((IUnknown*)b);
-            return b;
+            IUnknown_Construct((IUnknown*)this_);
+            return this_;
         }
 
-        internal static unsafe IServiceProvider* IServiceProvider_Construct(IServiceProvider* b)
+        internal static unsafe IServiceProvider* IServiceProvider_Construct(IServiceProvider* this_)
         {
-            IUnknown_Construct((IUnknown*)b);
-            return b;
+            IUnknown_Construct((IUnknown*)this_);
+            return this_;
         }
 
-        internal static unsafe IInternetSecurityManager* IInternetSecurityManager_Construct(IInternetSecurityManager* b)
+        internal static unsafe IInternetSecurityManager* IInternetSecurityManager_Construct(IInternetSecurityManager* this_)
         {
-            IUnknown_Construct((IUnknown*)b);
-            return b;
+            IUnknown_Construct((IUnknown*)this_);
+            return this_;
         }
 
-        internal static unsafe IOleCommandTarget* IOleCommandTarget_Construct(IOleCommandTarget* b)
+        internal static unsafe IOleCommandTarget* IOleCommandTarget_Construct(IOleCommandTarget* this_)
         {
-            IUnknown_Construct((IUnknown*)b);
-            return b;
+            IUnknown_Construct((IUnknown*)this_);
+            return this_;
         }
 
         /// <summary>
         /// Clears the out pointer and returns S_FALSE (1), so the host gets no external dispatch
         /// object.
         /// </summary>
-        internal static unsafe int XDocHostUIHandler_GetExternal(CCustomControlSite.XDocHostUIHandler* b, IDispatch** ppDispatch)
+        internal static unsafe int XDocHostUIHandler_GetExternal(CCustomControlSite.XDocHostUIHandler* this_, IDispatch** ppDispatch)
         {
             *((int*)ppDispatch) = 0;
             int result = 1;
@@ -677,37 +677,37 @@ internal partial class Module1
         /// These security-manager methods all return the same HRESULT, which tells the browser to
         /// fall back to its default handling for that call.
         /// </summary>
-        internal static unsafe int XInternetSecurityManager_GetSecurityId(CCustomControlSite.XInternetSecurityManager* b, char* pwszUrl, byte* pbSecurityId, uint* pcbSecurityId, uint dwReserved)
+        internal static unsafe int XInternetSecurityManager_GetSecurityId(CCustomControlSite.XInternetSecurityManager* this_, char* pwszUrl, byte* pbSecurityId, uint* pcbSecurityId, uint dwReserved)
         {
             int result = -2146697199;
             return result;
         }
 
-        internal static unsafe int XInternetSecurityManager_GetSecuritySite(CCustomControlSite.XInternetSecurityManager* b, IInternetSecurityMgrSite** ppSite)
+        internal static unsafe int XInternetSecurityManager_GetSecuritySite(CCustomControlSite.XInternetSecurityManager* this_, IInternetSecurityMgrSite** ppSite)
         {
             int result = -2146697199;
             return result;
         }
 
-        internal static unsafe int XInternetSecurityManager_GetZoneMappings(CCustomControlSite.XInternetSecurityManager* b, uint dwZone, IEnumString** ppenumString, uint dwFlags)
+        internal static unsafe int XInternetSecurityManager_GetZoneMappings(CCustomControlSite.XInternetSecurityManager* this_, uint dwZone, IEnumString** ppenumString, uint dwFlags)
         {
             int result = -2146697199;
             return result;
         }
 
-        internal static unsafe int XInternetSecurityManager_QueryCustomPolicy(CCustomControlSite.XInternetSecurityManager* b, char* pwszUrl, _GUID* guidKey, byte** ppPolicy, uint* pcbPolicy, byte* pContext, uint cbContext, uint dwReserved)
+        internal static unsafe int XInternetSecurityManager_QueryCustomPolicy(CCustomControlSite.XInternetSecurityManager* this_, char* pwszUrl, _GUID* guidKey, byte** ppPolicy, uint* pcbPolicy, byte* pContext, uint cbContext, uint dwReserved)
         {
             int result = -2146697199;
             return result;
         }
 
-        internal static unsafe int XInternetSecurityManager_SetSecuritySite(CCustomControlSite.XInternetSecurityManager* b, IInternetSecurityMgrSite* pSite)
+        internal static unsafe int XInternetSecurityManager_SetSecuritySite(CCustomControlSite.XInternetSecurityManager* this_, IInternetSecurityMgrSite* pSite)
         {
             int result = -2146697199;
             return result;
         }
 
-        internal static unsafe int XInternetSecurityManager_SetZoneMapping(CCustomControlSite.XInternetSecurityManager* b, uint dwZone, char* lpszPattern, uint dwFlags)
+        internal static unsafe int XInternetSecurityManager_SetZoneMapping(CCustomControlSite.XInternetSecurityManager* this_, uint dwZone, char* lpszPattern, uint dwFlags)
         {
             int result = -2146697199;
             return result;
@@ -717,7 +717,7 @@ internal partial class Module1
         /// Returns S_OK without touching prgCmds, so command states keep whatever the caller put
         /// there.
         /// </summary>
-        internal static unsafe int XOleCommandTarget_QueryStatus(CCustomControlSite.XOleCommandTarget* b, _GUID* pguidCmdGroup, uint cCmds, _tagOLECMD* prgCmds, _tagOLECMDTEXT* pCmdText)
+        internal static unsafe int XOleCommandTarget_QueryStatus(CCustomControlSite.XOleCommandTarget* this_, _GUID* pguidCmdGroup, uint cCmds, _tagOLECMD* prgCmds, _tagOLECMDTEXT* pCmdText)
         {
             int result = 0;
             return result;
@@ -799,15 +799,15 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe uint CComBSTR_Length(ATL.CComBSTR* b)
+        internal static unsafe uint CComBSTR_Length(ATL.CComBSTR* this_)
         {
-            uint result = SysStringLen(*((int*)b));
+            uint result = SysStringLen(*((int*)this_));
             return result;
         }
 
-        internal static unsafe void CComBSTR_Destructor(ATL.CComBSTR* b)
+        internal static unsafe void CComBSTR_Destructor(ATL.CComBSTR* this_)
         {
-            SysFreeString(*((int*)b));
+            SysFreeString(*((int*)this_));
         }
 
         internal static uint _AtlGetConversionACP()
@@ -816,10 +816,10 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager* CAtlSafeAllocBufferManager_Construct(ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager* b)
+        internal static unsafe ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager* CAtlSafeAllocBufferManager_Construct(ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager* this_)
         {
-            *((int*)b) = 0;
-            return b;
+            *((int*)this_) = 0;
+            return this_;
         }
 
         internal static unsafe void CCRTAllocator_Free(void* p)
@@ -828,10 +828,10 @@ internal partial class Module1
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool CComBSTR_IsNull(ATL.CComBSTR* b)
+        internal static unsafe bool CComBSTR_IsNull(ATL.CComBSTR* this_)
         {
             int num;
-            if (*((int*)b) == 0)
+            if (*((int*)this_) == 0)
             {
                 num = 1;
             }
@@ -863,21 +863,21 @@ internal partial class Module1
         /// A null source yields a null BSTR; a non-null source that fails to convert raises out of
         /// memory instead of leaving a null string.
         /// </summary>
-        internal static unsafe ATL.CComBSTR* CComBSTR_Construct(ATL.CComBSTR* b, sbyte* pSrc)
+        internal static unsafe ATL.CComBSTR* CComBSTR_Construct(ATL.CComBSTR* this_, sbyte* pSrc)
         {
             if (pSrc != null)
             {
-                *((int*)b) = A2WBSTR(pSrc, -1);
-                if (CComBSTR_IsNull(b))
+                *((int*)this_) = A2WBSTR(pSrc, -1);
+                if (CComBSTR_IsNull(this_))
                 {
                     AtlThrowImpl(-2147024882);
                 }
             }
             else
             {
-                *((int*)b) = 0;
+                *((int*)this_) = 0;
             }
-            ATL.CComBSTR* result = b;
+            ATL.CComBSTR* result = this_;
             return result;
         }
 
@@ -887,22 +887,22 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe IUnknown* IUnknown_Construct(IUnknown* b)
+        internal static unsafe IUnknown* IUnknown_Construct(IUnknown* this_)
         {
-            return b;
+            return this_;
         }
 
-        internal static unsafe void CNoTrackObject_Destructor(CNoTrackObject* b)
-        {
-        }
-
-        internal static unsafe void CForetagDlg_Paste(CForetagDlg* b, PASTE_MODE pastemode)
+        internal static unsafe void CNoTrackObject_Destructor(CNoTrackObject* this_)
         {
         }
 
-        internal static unsafe void CForetagDlg_Destructor(CForetagDlg* b)
+        internal static unsafe void CForetagDlg_Paste(CForetagDlg* this_, PASTE_MODE pastemode)
         {
-            CForetagDlg_ScalarDeletingDestructor(b, 0);
+        }
+
+        internal static unsafe void CForetagDlg_Destructor(CForetagDlg* this_)
+        {
+            CForetagDlg_ScalarDeletingDestructor(this_, 0);
         }
 
         internal static unsafe CRuntimeClass* CForetagDlg_GetBaseClass()
@@ -911,13 +911,13 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe AFX_MSGMAP* CForetagDlg_GetMessageMap(CForetagDlg* b)
+        internal static unsafe AFX_MSGMAP* CForetagDlg_GetMessageMap(CForetagDlg* this_)
         {
             AFX_MSGMAP* result = CForetagDlg_GetThisMessageMap();
             return result;
         }
 
-        internal static unsafe void CForetagDlg_DropFiles(CForetagDlg* b, PASTE_MODE pastemode, HDROP__* hDropInfo)
+        internal static unsafe void CForetagDlg_DropFiles(CForetagDlg* this_, PASTE_MODE pastemode, HDROP__* hDropInfo)
         {
             KorGuidenNyttForetag();
         }
@@ -926,21 +926,21 @@ internal partial class Module1
         /// Only id 0 is forwarded; the 168-byte step back converts this interface pointer to the
         /// containing dialog before the call.
         /// </summary>
-        internal static unsafe void CForetagDlg_OnListSelection(CForetagDlg* b, uint id, CListItem* item)
+        internal static unsafe void CForetagDlg_OnListSelection(CForetagDlg* this_, uint id, CListItem* item)
         {
             if (id != 0u)
             {
             }
             else
             {
-                CForetagDlg_SelectItem((CForetagDlg*)((long)((ulong)b) - 168L), id, item);
+                CForetagDlg_SelectItem((CForetagDlg*)((long)((ulong)this_) - 168L), id, item);
             }
         }
 
-        internal static unsafe AFX_CLASSINIT* AFX_CLASSINIT_Construct(AFX_CLASSINIT* b, CRuntimeClass* pNewClass)
+        internal static unsafe AFX_CLASSINIT* AFX_CLASSINIT_Construct(AFX_CLASSINIT* this_, CRuntimeClass* pNewClass)
         {
             AfxClassInit(pNewClass);
-            return b;
+            return this_;
         }
 
         /// <summary>
@@ -1032,9 +1032,9 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe void CLockfixDlg_Destructor(CLockfixDlg* b)
+        internal static unsafe void CLockfixDlg_Destructor(CLockfixDlg* this_)
         {
-            CLockfixDlg_ScalarDeletingDestructor(b, 0);
+            CLockfixDlg_ScalarDeletingDestructor(this_, 0);
         }
 
         internal static unsafe CRuntimeClass* CLockfixDlg_GetBaseClass()
@@ -1043,13 +1043,13 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe void CLockfixDlg_DoDataExchange(CLockfixDlg* b, CDataExchange* pDX)
+        internal static unsafe void CLockfixDlg_DoDataExchange(CLockfixDlg* this_, CDataExchange* pDX)
         {
-            CDialog_DoDataExchange((CWnd*)b, pDX);
-            DDX_Control(pDX, 1068, ((CWnd*)((long)((ulong)b) + 168L)));
+            CDialog_DoDataExchange((CWnd*)this_, pDX);
+            DDX_Control(pDX, 1068, ((CWnd*)((long)((ulong)this_) + 168L)));
         }
 
-        internal static unsafe AFX_MSGMAP* CLockfixDlg_GetMessageMap(CLockfixDlg* b)
+        internal static unsafe AFX_MSGMAP* CLockfixDlg_GetMessageMap(CLockfixDlg* this_)
         {
             AFX_MSGMAP* result = CLockfixDlg_GetThisMessageMap();
             return result;
@@ -1066,9 +1066,9 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe CWnd* CWnd_GetDescendantWindow(CWnd* b, int nID, int bOnlyPerm)
+        internal static unsafe CWnd* CWnd_GetDescendantWindow(CWnd* this_, int nID, int bOnlyPerm)
         {
-            CWnd* result = CWnd_GetDescendantWindow(*((int*)((long)((ulong)b) + 32L)), nID, bOnlyPerm);
+            CWnd* result = CWnd_GetDescendantWindow(*((int*)((long)((ulong)this_) + 32L)), nID, bOnlyPerm);
             return result;
         }
 
@@ -1078,13 +1078,13 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe AFX_MSGMAP* CLockfixResult_GetMessageMap(CLockfixResult* b)
+        internal static unsafe AFX_MSGMAP* CLockfixResult_GetMessageMap(CLockfixResult* this_)
         {
             AFX_MSGMAP* result = CLockfixResult_GetThisMessageMap();
             return result;
         }
 
-        internal static unsafe AFX_MSGMAP* CNyVersionInfo_GetMessageMap(CNyVersionInfo* b)
+        internal static unsafe AFX_MSGMAP* CNyVersionInfo_GetMessageMap(CNyVersionInfo* this_)
         {
             AFX_MSGMAP* result = CNyVersionInfo_GetThisMessageMap();
             return result;
@@ -1093,12 +1093,12 @@ internal partial class Module1
         /// <summary>
         /// The dialog is shown only when GetShowNyVersionInfo holds; otherwise returns 0 without showing it.
         /// </summary>
-        internal static unsafe int CNyVersionInfo_DoModal(CNyVersionInfo* b)
+        internal static unsafe int CNyVersionInfo_DoModal(CNyVersionInfo* this_)
         {
             int num;
             if (GetShowNyVersionInfo())
             {
-                num = CDialog_DoModal((CDialog*)b);
+                num = CDialog_DoModal((CDialog*)this_);
             }
             else
             {
@@ -1111,51 +1111,51 @@ internal partial class Module1
         /// Runs CNyVersionInfo_AssertValid before clearing the state with SetShowNyVersionInfo(false), then closes with result 1; CNyVersionInfo_OnCancel
         /// clears without CNyVersionInfo_AssertValid and closes with 0.
         /// </summary>
-        internal static unsafe void CNyVersionInfo_OnOK(CNyVersionInfo* b)
+        internal static unsafe void CNyVersionInfo_OnOK(CNyVersionInfo* this_)
         {
-            CNyVersionInfo_AssertValid(b);
+            CNyVersionInfo_AssertValid(this_);
             SetShowNyVersionInfo(false);
-            CDialog_EndDialog((CDialog*)b, 1);
+            CDialog_EndDialog((CDialog*)this_, 1);
         }
 
-        internal static unsafe void CNyVersionInfo_OnCancel(CNyVersionInfo* b)
+        internal static unsafe void CNyVersionInfo_OnCancel(CNyVersionInfo* this_)
         {
             SetShowNyVersionInfo(false);
-            CDialog_EndDialog((CDialog*)b, 0);
+            CDialog_EndDialog((CDialog*)this_, 0);
         }
 
-        internal static unsafe void CNyVersionInfo_OnClose(CNyVersionInfo* b)
+        internal static unsafe void CNyVersionInfo_OnClose(CNyVersionInfo* this_)
         {
-            CDialog_EndDialog((CDialog*)b, 0);
+            CDialog_EndDialog((CDialog*)this_, 0);
         }
 
-        internal static unsafe void COpenFilesDlg_Destructor(COpenFilesDlg* b)
+        internal static unsafe void COpenFilesDlg_Destructor(COpenFilesDlg* this_)
         {
-            COpenFilesDlg_ScalarDeletingDestructor(b, 0);
+            COpenFilesDlg_ScalarDeletingDestructor(this_, 0);
         }
 
-        internal static unsafe void COpenFilesDlg_DoDataExchange(COpenFilesDlg* b, CDataExchange* pDX)
+        internal static unsafe void COpenFilesDlg_DoDataExchange(COpenFilesDlg* this_, CDataExchange* pDX)
         {
-            CDialog_DoDataExchange((CWnd*)b, pDX);
-            DDX_Control(pDX, 1000, ((CWnd*)((long)((ulong)b) + 168L)));
+            CDialog_DoDataExchange((CWnd*)this_, pDX);
+            DDX_Control(pDX, 1000, ((CWnd*)((long)((ulong)this_) + 168L)));
         }
 
-        internal static unsafe AFX_MSGMAP* COpenFilesDlg_GetMessageMap(COpenFilesDlg* b)
+        internal static unsafe AFX_MSGMAP* COpenFilesDlg_GetMessageMap(COpenFilesDlg* this_)
         {
             AFX_MSGMAP* result = COpenFilesDlg_GetThisMessageMap();
             return result;
         }
 
-        internal static unsafe HICON__* COpenFilesDlg_GetIcon(COpenFilesDlg* b)
+        internal static unsafe HICON__* COpenFilesDlg_GetIcon(COpenFilesDlg* this_)
         {
-            HICON__* result = (HICON__*)(*((int*)((long)((ulong)b) + 296L)));
+            HICON__* result = (HICON__*)(*((int*)((long)((ulong)this_) + 296L)));
             return result;
         }
 
         /// <summary>
         /// Returning 1 marks help requests as handled, so none are passed on from this dialog.
         /// </summary>
-        internal static unsafe int COpenFilesDlg_OnHelpInfo(COpenFilesDlg* b, tagHELPINFO* A_0)
+        internal static unsafe int COpenFilesDlg_OnHelpInfo(COpenFilesDlg* this_, tagHELPINFO* pHelpInfo)
         {
             int result = 1;
             return result;
@@ -1164,9 +1164,9 @@ internal partial class Module1
         /// <summary>
         /// Inserts with mask 1 (text only), leaving state, image and lParam at zero.
         /// </summary>
-        internal static unsafe int CListCtrl_InsertItem(CListCtrl* b, int nItem, sbyte* lpszItem)
+        internal static unsafe int CListCtrl_InsertItem(CListCtrl* this_, int nItem, sbyte* lpszItem)
         {
-            int result = CListCtrl_InsertItem(b, 1u, nItem, lpszItem, 0u, 0u, 0, 0);
+            int result = CListCtrl_InsertItem(this_, 1u, nItem, lpszItem, 0u, 0u, 0, 0);
             return result;
         }
 
@@ -1174,51 +1174,51 @@ internal partial class Module1
         /// Sends message 4105 with no arguments and returns the list's reply, which is the item
         /// count.
         /// </summary>
-        internal static unsafe int CListCtrl_GetItemCount(CListCtrl* b)
+        internal static unsafe int CListCtrl_GetItemCount(CListCtrl* this_)
         {
-            int result = SendMessage((HWND__*)*((int*)((long)((ulong)b) + 32L)), 4105u, 0u, 0);
+            int result = SendMessage((HWND__*)*((int*)((long)((ulong)this_) + 32L)), 4105u, 0u, 0);
             return result;
         }
 
-        internal static unsafe int CDC_DrawIcon(CDC* b, int x, int y, HICON__* hIcon)
+        internal static unsafe int CDC_DrawIcon(CDC* this_, int x, int y, HICON__* hIcon)
         {
-            int result = DrawIcon(*((int*)((long)((ulong)b) + 4L)), x, y, hIcon);
+            int result = DrawIcon(*((int*)((long)((ulong)this_) + 4L)), x, y, hIcon);
             return result;
         }
 
-        internal static unsafe void CWnd_GetClientRect(CWnd* b, tagRECT* lpRect)
+        internal static unsafe void CWnd_GetClientRect(CWnd* this_, tagRECT* lpRect)
         {
-            GetClientRect(*((int*)((long)((ulong)b) + 32L)), lpRect);
+            GetClientRect(*((int*)((long)((ulong)this_) + 32L)), lpRect);
         }
 
-        internal static unsafe CRect* CRect_Construct(CRect* b)
+        internal static unsafe CRect* CRect_Construct(CRect* this_)
         {
-            *((int*)b) = 0;
-            *((int*)((long)((ulong)b) + 4L)) = 0;
-            *((int*)((long)((ulong)b) + 8L)) = 0;
-            *((int*)((long)((ulong)b) + 12L)) = 0;
-            return b;
+            *((int*)this_) = 0;
+            *((int*)((long)((ulong)this_) + 4L)) = 0;
+            *((int*)((long)((ulong)this_) + 8L)) = 0;
+            *((int*)((long)((ulong)this_) + 12L)) = 0;
+            return this_;
         }
 
-        internal static unsafe int CWnd_SendMessageA(CWnd* b, uint message, uint wParam, int lParam)
+        internal static unsafe int CWnd_SendMessageA(CWnd* this_, uint message, uint wParam, int lParam)
         {
-            int result = SendMessage((HWND__*)*((int*)((long)((ulong)b) + 32L)), message, wParam, lParam);
+            int result = SendMessage((HWND__*)*((int*)((long)((ulong)this_) + 32L)), message, wParam, lParam);
             return result;
         }
 
-        internal static unsafe int CWnd_SendMessage(CWnd* b, uint message, uint wParam, int lParam)
+        internal static unsafe int CWnd_SendMessage(CWnd* this_, uint message, uint wParam, int lParam)
         {
-            int result = CWnd_SendMessageA(b, message, wParam, lParam);
+            int result = CWnd_SendMessageA(this_, message, wParam, lParam);
             return result;
         }
 
-        internal static unsafe void COppnaForetagDlg_Paste(COppnaForetagDlg* b, PASTE_MODE pastemode)
+        internal static unsafe void COppnaForetagDlg_Paste(COppnaForetagDlg* this_, PASTE_MODE pastemode)
         {
         }
 
-        internal static unsafe void COppnaForetagDlg_Destructor(COppnaForetagDlg* b)
+        internal static unsafe void COppnaForetagDlg_Destructor(COppnaForetagDlg* this_)
         {
-            COppnaForetagDlg_ScalarDeletingDestructor(b, 0);
+            COppnaForetagDlg_ScalarDeletingDestructor(this_, 0);
         }
 
         internal static unsafe CRuntimeClass* COppnaForetagDlg_GetBaseClass()
@@ -1227,13 +1227,13 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe AFX_MSGMAP* COppnaForetagDlg_GetMessageMap(COppnaForetagDlg* b)
+        internal static unsafe AFX_MSGMAP* COppnaForetagDlg_GetMessageMap(COppnaForetagDlg* this_)
         {
             AFX_MSGMAP* result = COppnaForetagDlg_GetThisMessageMap();
             return result;
         }
 
-        internal static unsafe void COppnaForetagDlg_DropFiles(COppnaForetagDlg* b, PASTE_MODE pastemode, HDROP__* hDropInfo)
+        internal static unsafe void COppnaForetagDlg_DropFiles(COppnaForetagDlg* this_, PASTE_MODE pastemode, HDROP__* hDropInfo)
         {
             KorGuidenNyttForetag();
         }
@@ -1242,14 +1242,14 @@ internal partial class Module1
         /// Same as CForetagDlg_OnListSelection: only id 0 is forwarded, after adjusting back 168 bytes to the dialog
         /// object.
         /// </summary>
-        internal static unsafe void COppnaForetagDlg_OnListSelection(COppnaForetagDlg* b, uint id, CListItem* item)
+        internal static unsafe void COppnaForetagDlg_OnListSelection(COppnaForetagDlg* this_, uint id, CListItem* item)
         {
             if (id != 0u)
             {
             }
             else
             {
-                COppnaForetagDlg_SelectItem((COppnaForetagDlg*)((long)((ulong)b) - 168L), id, item);
+                COppnaForetagDlg_SelectItem((COppnaForetagDlg*)((long)((ulong)this_) - 168L), id, item);
             }
         }
 
@@ -1260,97 +1260,97 @@ internal partial class Module1
             return result;
         }
 
-        internal static unsafe void* @new(uint __unnamed000, void* _Where, e.__clr_placement_new_t __unnamed002)
+        internal static unsafe void* @new(uint _Size, void* _Where, e.__clr_placement_new_t _Tag)
         {
             void* result = _Where;
             return result;
         }
 
-        internal static unsafe void delete(void* A_0, void* A_1, e.__clr_placement_new_t A_2)
+        internal static unsafe void delete(void* _Block, void* _Where, e.__clr_placement_new_t _Tag)
         {
         }
 
-        internal static unsafe CObject* CObject_Construct(CObject* b)
+        internal static unsafe CObject* CObject_Construct(CObject* this_)
         {
-            return b;
+            return this_;
         }
 
         /// <summary>
         /// A short read is not tolerated: fewer bytes than nCount throws an archive exception with
         /// cause 3.
         /// </summary>
-        internal static unsafe void CArchive_EnsureRead(CArchive* b, void* lpBuf, uint nCount)
+        internal static unsafe void CArchive_EnsureRead(CArchive* this_, void* lpBuf, uint nCount)
         {
-            uint num = CArchive_Read(b, lpBuf, nCount);
+            uint num = CArchive_Read(this_, lpBuf, nCount);
             if (num != nCount)
             {
                 AfxThrowArchiveException(3, 0);
             }
         }
 
-        internal static unsafe ATL.CAtlReleaseManagedClassFactories* CAtlReleaseManagedClassFactories_Construct(ATL.CAtlReleaseManagedClassFactories* b)
+        internal static unsafe ATL.CAtlReleaseManagedClassFactories* CAtlReleaseManagedClassFactories_Construct(ATL.CAtlReleaseManagedClassFactories* this_)
         {
-            return b;
+            return this_;
         }
 
         /// <summary>
         /// Data in a plex block starts 8 bytes past its header.
         /// </summary>
-        internal static unsafe void* CPlex_Data(CPlex* b)
+        internal static unsafe void* CPlex_Data(CPlex* this_)
         {
-            void* result = (void*)((long)((ulong)b) + 8L);
+            void* result = (void*)((long)((ulong)this_) + 8L);
             return result;
         }
 
-        internal static unsafe CEdisonExtraInfo* CEdisonExtraInfo_Assign(CEdisonExtraInfo* b, CEdisonExtraInfo* A_0)
+        internal static unsafe CEdisonExtraInfo* CEdisonExtraInfo_Assign(CEdisonExtraInfo* this_, CEdisonExtraInfo* _Right)
         {
-            IErrorExtraInfo_Assign((Felhantering.IErrorExtraInfo*)b, (Felhantering.IErrorExtraInfo*)A_0);
-            CEdisonExtraInfo* result = b;
+            IErrorExtraInfo_Assign((Felhantering.IErrorExtraInfo*)this_, (Felhantering.IErrorExtraInfo*)_Right);
+            CEdisonExtraInfo* result = this_;
             return result;
         }
 
-        internal static unsafe Felhantering.IErrorExtraInfo* IErrorExtraInfo_Assign(Felhantering.IErrorExtraInfo* b, Felhantering.IErrorExtraInfo* A_0)
+        internal static unsafe Felhantering.IErrorExtraInfo* IErrorExtraInfo_Assign(Felhantering.IErrorExtraInfo* this_, Felhantering.IErrorExtraInfo* _Right)
         {
-            Felhantering.IErrorExtraInfo* result = b;
+            Felhantering.IErrorExtraInfo* result = this_;
             return result;
         }
 
-        internal static unsafe CEdisonExtraInfo* CEdisonExtraInfo_AssignAlt(CEdisonExtraInfo* b, CEdisonExtraInfo* A_0)
+        internal static unsafe CEdisonExtraInfo* CEdisonExtraInfo_AssignAlt(CEdisonExtraInfo* this_, CEdisonExtraInfo* _Right)
         {
-            IErrorExtraInfo_AssignAlt((Felhantering.IErrorExtraInfo*)b, (Felhantering.IErrorExtraInfo*)A_0);
-            CEdisonExtraInfo* result = b;
+            IErrorExtraInfo_AssignAlt((Felhantering.IErrorExtraInfo*)this_, (Felhantering.IErrorExtraInfo*)_Right);
+            CEdisonExtraInfo* result = this_;
             return result;
         }
 
-        internal static unsafe Felhantering.IErrorExtraInfo* IErrorExtraInfo_AssignAlt(Felhantering.IErrorExtraInfo* b, Felhantering.IErrorExtraInfo* A_0)
+        internal static unsafe Felhantering.IErrorExtraInfo* IErrorExtraInfo_AssignAlt(Felhantering.IErrorExtraInfo* this_, Felhantering.IErrorExtraInfo* _Right)
         {
-            Felhantering.IErrorExtraInfo* result = b;
+            Felhantering.IErrorExtraInfo* result = this_;
             return result;
         }
 
-        internal static unsafe void CSupportDlg_DoDataExchange(CSupportDlg* b, CDataExchange* pDX)
+        internal static unsafe void CSupportDlg_DoDataExchange(CSupportDlg* this_, CDataExchange* pDX)
         {
-            CDialog_DoDataExchange((CWnd*)b, pDX);
-            DDX_Control(pDX, 1053, ((CWnd*)((long)((ulong)b) + 176L)));
-            DDX_Control(pDX, 1054, ((CWnd*)((long)((ulong)b) + 304L)));
+            CDialog_DoDataExchange((CWnd*)this_, pDX);
+            DDX_Control(pDX, 1053, ((CWnd*)((long)((ulong)this_) + 176L)));
+            DDX_Control(pDX, 1054, ((CWnd*)((long)((ulong)this_) + 304L)));
         }
 
-        internal static unsafe AFX_MSGMAP* CSupportDlg_GetMessageMap(CSupportDlg* b)
+        internal static unsafe AFX_MSGMAP* CSupportDlg_GetMessageMap(CSupportDlg* this_)
         {
             AFX_MSGMAP* result = CSupportDlg_GetThisMessageMap();
             return result;
         }
 
-        internal static unsafe void* CGdiObject_GetSafeHandle(CGdiObject* b)
+        internal static unsafe void* CGdiObject_GetSafeHandle(CGdiObject* this_)
         {
             int num;
-            if (b == null)
+            if (this_ == null)
             {
                 num = 0;
             }
             else
             {
-                num = *((int*)((long)((ulong)b) + 4L));
+                num = *((int*)((long)((ulong)this_) + 4L));
             }
             void* result = (void*)num;
             return result;
@@ -1359,35 +1359,35 @@ internal partial class Module1
         /// <summary>
         /// Message 48 sets the font; a null CFont passes a null handle through CGdiObject_GetSafeHandle.
         /// </summary>
-        internal static unsafe void CWnd_SetFont(CWnd* b, CFont* pFont, int bRedraw)
+        internal static unsafe void CWnd_SetFont(CWnd* this_, CFont* pFont, int bRedraw)
         {
-            SendMessage((HWND__*)*((int*)((long)((ulong)b) + 32L)), 48u, (uint)CGdiObject_GetSafeHandle((CGdiObject*)pFont), bRedraw);
+            SendMessage((HWND__*)*((int*)((long)((ulong)this_) + 32L)), 48u, (uint)CGdiObject_GetSafeHandle((CGdiObject*)pFont), bRedraw);
         }
 
         /// <summary>
         /// Converts the rect's corners to position plus size: (10,20)-(110,70) moves to (10,20)
         /// with width 100, height 50.
         /// </summary>
-        internal static unsafe void CWnd_MoveWindow(CWnd* b, tagRECT* lpRect, int bRepaint)
+        internal static unsafe void CWnd_MoveWindow(CWnd* this_, tagRECT* lpRect, int bRepaint)
         {
-            CWnd_MoveWindow(b, *((int*)lpRect), *((int*)((long)((ulong)lpRect) + 4L)), (*((int*)((long)((ulong)lpRect) + 8L))) - (*((int*)lpRect)), (*((int*)((long)((ulong)lpRect) + 12L))) - (*((int*)((long)((ulong)lpRect) + 4L))), bRepaint);
+            CWnd_MoveWindow(this_, *((int*)lpRect), *((int*)((long)((ulong)lpRect) + 4L)), (*((int*)((long)((ulong)lpRect) + 8L))) - (*((int*)lpRect)), (*((int*)((long)((ulong)lpRect) + 12L))) - (*((int*)((long)((ulong)lpRect) + 4L))), bRepaint);
         }
 
-        internal static unsafe int CFont_CreateFontIndirect(CFont* b, tagLOGFONTA* lpLogFont)
+        internal static unsafe int CFont_CreateFontIndirect(CFont* this_, tagLOGFONTA* lpLogFont)
         {
-            int result = CGdiObject_Attach((CGdiObject*)b, (void*)CreateFontIndirectA(lpLogFont));
+            int result = CGdiObject_Attach((CGdiObject*)this_, (void*)CreateFontIndirectA(lpLogFont));
             return result;
         }
 
-        internal static unsafe tagRECT* CRect_ToLPRECT(CRect* b)
+        internal static unsafe tagRECT* CRect_ToLPRECT(CRect* this_)
         {
-            tagRECT* result = (tagRECT*)b;
+            tagRECT* result = (tagRECT*)this_;
             return result;
         }
 
-        internal static unsafe void CWnd_GetWindowRect(CWnd* b, tagRECT* lpRect)
+        internal static unsafe void CWnd_GetWindowRect(CWnd* this_, tagRECT* lpRect)
         {
-            GetWindowRect(*((int*)((long)((ulong)b) + 32L)), lpRect);
+            GetWindowRect(*((int*)((long)((ulong)this_) + 32L)), lpRect);
         }
 
         internal static unsafe int GetObject(void* h, int c, void* pv)
@@ -1400,9 +1400,9 @@ internal partial class Module1
         /// Fills the whole LOGFONT from the held font handle; the return is bytes written, 0 on
         /// failure.
         /// </summary>
-        internal static unsafe int CFont_GetLogFont(CFont* b, tagLOGFONTA* pLogFont)
+        internal static unsafe int CFont_GetLogFont(CFont* this_, tagLOGFONTA* pLogFont)
         {
-            int result = GetObject((void*)((IntPtr)(*((int*)((long)((ulong)b) + 4L)))), sizeof(tagLOGFONTA), pLogFont);
+            int result = GetObject((void*)((IntPtr)(*((int*)((long)((ulong)this_) + 4L)))), sizeof(tagLOGFONTA), pLogFont);
             return result;
         }
 

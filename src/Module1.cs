@@ -7,63 +7,63 @@ using System.Windows.Interop;
 internal partial class Module1
 {
 	//-----------------------------------------------------------------------------
-	internal static unsafe CProgramInfo* CProgramInfo_Assign(CProgramInfo* this_, CProgramInfo* _0)
+	internal static unsafe CProgramInfo* CProgramInfo_Assign(CProgramInfo* this_, CProgramInfo* _Right)
 	{
 	    // Copies the four CString fields at offsets 4, 8, 12 and 16 one by one. The 4 bytes at
 	    // offset 0 are left as they were.
-	    CString_Assign((ATL.CString*) ((byte*) this_ + 4), (ATL.CString*) ((byte*) _0 + 4));
-	    CString_Assign((ATL.CString*) ((byte*) this_ + 8), (ATL.CString*) ((byte*) _0 + 8));
-	    CString_Assign((ATL.CString*) ((byte*) this_ + 12), (ATL.CString*) ((byte*) _0 + 12));
-	    CString_Assign((ATL.CString*) ((byte*) this_ + 16), (ATL.CString*) ((byte*) _0 + 16));
+	    CString_Assign((ATL.CString*) ((byte*) this_ + 4), (ATL.CString*) ((byte*) _Right + 4));
+	    CString_Assign((ATL.CString*) ((byte*) this_ + 8), (ATL.CString*) ((byte*) _Right + 8));
+	    CString_Assign((ATL.CString*) ((byte*) this_ + 12), (ATL.CString*) ((byte*) _Right + 12));
+	    CString_Assign((ATL.CString*) ((byte*) this_ + 16), (ATL.CString*) ((byte*) _Right + 16));
 	    CProgramInfo* _1 = this_;
 	    return _1;
 	}
 	//-----------------------------------------------------------------------------
-	internal static unsafe CProgramInfo* CProgramInfo_AssignAlt(CProgramInfo* this_, CProgramInfo* _0)
+	internal static unsafe CProgramInfo* CProgramInfo_AssignAlt(CProgramInfo* this_, CProgramInfo* _Right)
 	{
 	    // Same field-by-field copy as CProgramInfo_Assign.
-	    CString_Assign((ATL.CString*) ((byte*) this_ + 4), (ATL.CString*) ((byte*) _0 + 4));
-	    CString_Assign((ATL.CString*) ((byte*) this_ + 8), (ATL.CString*) ((byte*) _0 + 8));
-	    CString_Assign((ATL.CString*) ((byte*) this_ + 12), (ATL.CString*) ((byte*) _0 + 12));
-	    CString_Assign((ATL.CString*) ((byte*) this_ + 16), (ATL.CString*) ((byte*) _0 + 16));
+	    CString_Assign((ATL.CString*) ((byte*) this_ + 4), (ATL.CString*) ((byte*) _Right + 4));
+	    CString_Assign((ATL.CString*) ((byte*) this_ + 8), (ATL.CString*) ((byte*) _Right + 8));
+	    CString_Assign((ATL.CString*) ((byte*) this_ + 12), (ATL.CString*) ((byte*) _Right + 12));
+	    CString_Assign((ATL.CString*) ((byte*) this_ + 16), (ATL.CString*) ((byte*) _Right + 16));
 	    CProgramInfo* _1 = this_;
 	    return _1;
 	}
 	//-----------------------------------------------------------------------------
-	internal static unsafe CProfileSettings* CProfileSettings_Assign(CProfileSettings* this_, CProfileSettings* _0)
+	internal static unsafe CProfileSettings* CProfileSettings_Assign(CProfileSettings* this_, CProfileSettings* _Right)
 	{
 	    // No state is copied; assignment only returns the target.
 	    CProfileSettings* _1 = this_;
 	    return _1;
 	}
 	//-----------------------------------------------------------------------------
-	internal static unsafe CProfileSettings* CProfileSettings_AssignAlt(CProfileSettings* this_, CProfileSettings* _0)
+	internal static unsafe CProfileSettings* CProfileSettings_AssignAlt(CProfileSettings* this_, CProfileSettings* _Right)
 	{
 	    CProfileSettings* _1 = this_;
 	    return _1;
 	}
 	//-----------------------------------------------------------------------------
-	internal static unsafe CProcessService* CProcessService_Assign(CProcessService* this_, CProcessService* _0)
+	internal static unsafe CProcessService* CProcessService_Assign(CProcessService* this_, CProcessService* _Right)
 	{
 	    // No state is copied; assignment only returns the target.
 	    CProcessService* _1 = this_;
 	    return _1;
 	}
 	//-----------------------------------------------------------------------------
-	internal static unsafe CProcessService* CProcessService_AssignAlt(CProcessService* this_, CProcessService* _0)
+	internal static unsafe CProcessService* CProcessService_AssignAlt(CProcessService* this_, CProcessService* _Right)
 	{
 	    CProcessService* _1 = this_;
 	    return _1;
 	}
 	//-----------------------------------------------------------------------------
-	internal static unsafe CAutoUpdate* CAutoUpdate_Assign(CAutoUpdate* this_, CAutoUpdate* _0)
+	internal static unsafe CAutoUpdate* CAutoUpdate_Assign(CAutoUpdate* this_, CAutoUpdate* _Right)
 	{
 	    // Moves all three owned pointers in turn: settings at 0, process service at 4 and program
-	    // info at 8. Afterwards _0 holds none of them, and what this held before is disposed of by
+	    // info at 8. Afterwards _Right holds none of them, and what this held before is disposed of by
 	    // each Reset.
-	    ProfileSettingsPtr_MoveAssign((std.unique_ptr_CProfileSettings*) this_, (std.unique_ptr_CProfileSettings*) _0);
-	    ProcessServicePtr_MoveAssign((std.unique_ptr_CProcessService*) ((byte*) this_ + 4), (std.unique_ptr_CProcessService*) ((byte*) _0 + 4));
-	    ProgramInfoPtr_MoveAssign((std.unique_ptr_CProgramInfo*) ((byte*) this_ + 8), (std.unique_ptr_CProgramInfo*) ((byte*) _0 + 8));
+	    ProfileSettingsPtr_MoveAssign((std.unique_ptr_CProfileSettings*) this_, (std.unique_ptr_CProfileSettings*) _Right);
+	    ProcessServicePtr_MoveAssign((std.unique_ptr_CProcessService*) ((byte*) this_ + 4), (std.unique_ptr_CProcessService*) ((byte*) _Right + 4));
+	    ProgramInfoPtr_MoveAssign((std.unique_ptr_CProgramInfo*) ((byte*) this_ + 8), (std.unique_ptr_CProgramInfo*) ((byte*) _Right + 8));
 	    CAutoUpdate* _1 = this_;
 	    return _1;
 	}
@@ -602,17 +602,17 @@ internal partial class Module1
 	    return _2;
 	}
 	//-----------------------------------------------------------------------------
-	internal static unsafe CRect* CRect_SetRect(CRect* _2,
+	internal static unsafe CRect* CRect_SetRect(CRect* this_,
 	                                            int l,
 	                                            int t,
 	                                            int r,
 	                                            int b)
 	{
-	    *(int*) _2 = l;
-	    *(int*) ((byte*) _2 + 4) = t;
-	    *(int*) ((byte*) _2 + 8) = r;
-	    *(int*) ((byte*) _2 + 12) = b;
-	    return _2;
+	    *(int*) this_ = l;
+	    *(int*) ((byte*) this_ + 4) = t;
+	    *(int*) ((byte*) this_ + 8) = r;
+	    *(int*) ((byte*) this_ + 12) = b;
+	    return this_;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe void AfxSetResourceHandle(HINSTANCE__* hInstResource)
@@ -1007,7 +1007,7 @@ internal partial class Module1
 	    return _2;
 	}
 	//-----------------------------------------------------------------------------
-	internal static unsafe void NodeAllocator_DestroyNodePtr(std.allocator_List_node_CTopLevelFrame_ptr* _4, std._List_node_CTopLevelFrame_ptr** _Ptr)
+	internal static unsafe void NodeAllocator_DestroyNodePtr(std.allocator_List_node_CTopLevelFrame_ptr* _Al, std._List_node_CTopLevelFrame_ptr** _Ptr)
 	{
 	}
 	//-----------------------------------------------------------------------------
@@ -1017,7 +1017,7 @@ internal partial class Module1
 	    return _3;
 	}
 	//-----------------------------------------------------------------------------
-	internal static unsafe void NodeAllocator_DestroyFramePtr(std.allocator_List_node_CTopLevelFrame_ptr* _4, CTopLevelFrame** _Ptr)
+	internal static unsafe void NodeAllocator_DestroyFramePtr(std.allocator_List_node_CTopLevelFrame_ptr* _Al, CTopLevelFrame** _Ptr)
 	{
 	}
 	//-----------------------------------------------------------------------------
@@ -1037,7 +1037,7 @@ internal partial class Module1
 	    return _2;
 	}
 	//-----------------------------------------------------------------------------
-	internal static unsafe std._Compressed_pair_list_CTopLevelFrame_ptr* ListPair_Construct(std._Compressed_pair_list_CTopLevelFrame_ptr* this_, std._Zero_then_variadic_args_t _0)
+	internal static unsafe std._Compressed_pair_list_CTopLevelFrame_ptr* ListPair_Construct(std._Compressed_pair_list_CTopLevelFrame_ptr* this_, std._Zero_then_variadic_args_t _Tag)
 	{
 	    NodeAllocator_Construct((std.allocator_List_node_CTopLevelFrame_ptr*) this_);
 	    List_val_Construct((std._List_val_CTopLevelFrame_ptr*) this_);
@@ -1282,11 +1282,11 @@ internal partial class Module1
 	    return _2;
 	}
 	//-----------------------------------------------------------------------------
-	internal static unsafe CRect* CMFCVisualManager_GetMenuItemBorders(CMFCVisualManager* this_, CRect* _0)
+	internal static unsafe CRect* CMFCVisualManager_GetMenuItemBorders(CMFCVisualManager* this_, CRect* _Result)
 	{
 	    // The order is left, top, right, bottom, which gives borders of 2, 1, 0 and 2.
-	    CRect_SetRect(_0, 2, 1, 0, 2);
-	    CRect* _2 = _0;
+	    CRect_SetRect(_Result, 2, 1, 0, 2);
+	    CRect* _2 = _Result;
 	    return _2;
 	}
 	//-----------------------------------------------------------------------------
@@ -1386,11 +1386,11 @@ internal partial class Module1
 	    return _0;
 	}
 	//-----------------------------------------------------------------------------
-	internal static unsafe CSize* CMFCVisualManager_GetMenuImageMargin(CMFCVisualManager* this_, CSize* _0)
+	internal static unsafe CSize* CMFCVisualManager_GetMenuImageMargin(CMFCVisualManager* this_, CSize* _Result)
 	{
 	    // Both margins are zero.
-	    CSize_Construct(_0, 0, 0);
-	    CSize* _2 = _0;
+	    CSize_Construct(_Result, 0, 0);
+	    CSize* _2 = _Result;
 	    return _2;
 	}
 	//-----------------------------------------------------------------------------
@@ -1401,10 +1401,10 @@ internal partial class Module1
 	    return this_;
 	}
 	//-----------------------------------------------------------------------------
-	internal static unsafe CSize* CMFCVisualManager_GetMenuPopupMargins(CMFCVisualManager* this_, CSize* _0)
+	internal static unsafe CSize* CMFCVisualManager_GetMenuPopupMargins(CMFCVisualManager* this_, CSize* _Result)
 	{
-	    CSize_Construct(_0, 0, 0);
-	    CSize* _2 = _0;
+	    CSize_Construct(_Result, 0, 0);
+	    CSize* _2 = _Result;
 	    return _2;
 	}
 	//-----------------------------------------------------------------------------

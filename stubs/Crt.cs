@@ -77,13 +77,13 @@ internal partial class Module1
         throw new InvalidOperationException("invalid parameter");
     }
 
-    internal static unsafe void Exception_Destructor(std.exception* b)
+    internal static unsafe void Exception_Destructor(std.exception* this_)
     {
         // std::exception keeps its message at 4 and, at 8, whether it owns that copy.
-        if (*((byte*) b + 8) != 0)
+        if (*((byte*) this_ + 8) != 0)
         {
-            free(*(void**) ((byte*) b + 4));
+            free(*(void**) ((byte*) this_ + 4));
         }
-        *(void**) ((byte*) b + 4) = null;
+        *(void**) ((byte*) this_ + 4) = null;
     }
 }

@@ -177,11 +177,11 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int CWnd_Default(CWnd* b)
+    internal static unsafe int CWnd_Default(CWnd* this_)
     {
         // What DefWindowProc answers for the messages whose handlers pass them on (WM_CREATE,
         // WM_SHOWWINDOW); it needs a live window.
-        if (Window((int) CWnd_GetSafeHwnd((CWnd*) b)) == null)
+        if (Window((int) CWnd_GetSafeHwnd((CWnd*) this_)) == null)
         {
             throw new InvalidOperationException("no window");
         }
@@ -227,21 +227,21 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe void CWnd_MoveWindow(CWnd* b, int x, int y, int nWidth, int nHeight, int bRepaint)
+    internal static unsafe void CWnd_MoveWindow(CWnd* this_, int x, int y, int nWidth, int nHeight, int bRepaint)
     {
-        int[] rect = Window((int) CWnd_GetSafeHwnd((CWnd*) b)).Rect;
+        int[] rect = Window((int) CWnd_GetSafeHwnd((CWnd*) this_)).Rect;
         rect[0] = x;
         rect[1] = y;
         rect[2] = x + nWidth;
         rect[3] = y + nHeight;
     }
 
-    internal static unsafe void dit(CWnd* b, ATL.CString* lpszString)
+    internal static unsafe void dit(CWnd* this_, ATL.CString* lpszString)
     {
-        Window((int) CWnd_GetSafeHwnd((CWnd*) b)).Text = AnsiToString(CSimpleString_GetString((ATL.CSimpleString*) lpszString));
+        Window((int) CWnd_GetSafeHwnd((CWnd*) this_)).Text = AnsiToString(CSimpleString_GetString((ATL.CSimpleString*) lpszString));
     }
 
-    internal static unsafe int CListCtrl_InsertItem(CListCtrl* b, uint nMask, int nItem, sbyte* lpszItem, uint nState, uint nStateMask, int nImage, int lParam)
+    internal static unsafe int CListCtrl_InsertItem(CListCtrl* this_, uint nMask, int nItem, sbyte* lpszItem, uint nState, uint nStateMask, int nImage, int lParam)
     {
         // An LVITEMA: mask, item, subitem, state, state mask, text, text size, image, lParam.
         int* item = stackalloc int[10];
@@ -254,74 +254,74 @@ internal partial class Module1
         item[6] = 0;
         item[7] = nImage;
         item[8] = lParam;
-        return SendMessageA(*(HWND__**) ((byte*) b + 32), 4103, 0, (int) item);
+        return SendMessageA(*(HWND__**) ((byte*) this_ + 32), 4103, 0, (int) item);
     }
 
-    internal static unsafe int CDialog_Create(CDialog* b, sbyte* lpszTemplateName, CWnd* pParentWnd)
+    internal static unsafe int CDialog_Create(CDialog* this_, sbyte* lpszTemplateName, CWnd* pParentWnd)
     {
-        int hWnd = CreateWindowEntry((int) CWnd_GetSafeHwnd(pParentWnd), 0, "#32770", b);
+        int hWnd = CreateWindowEntry((int) CWnd_GetSafeHwnd(pParentWnd), 0, "#32770", this_);
         Window(hWnd).Template = (int) lpszTemplateName;
         return 1;
     }
 
-    internal static unsafe int CDialog_OnInitDialog(CDialog* b)
+    internal static unsafe int CDialog_OnInitDialog(CDialog* this_)
     {
         // Initialising fails without the dialog's window.
-        return Window((int) CWnd_GetSafeHwnd((CWnd*) b)) != null ? 1 : 0;
+        return Window((int) CWnd_GetSafeHwnd((CWnd*) this_)) != null ? 1 : 0;
     }
 
-    internal static unsafe void CDialog_AssertValid(CDialog* b)
+    internal static unsafe void CDialog_AssertValid(CDialog* this_)
     {
         // A CWnd holds no window or a live one.
-        int hWnd = (int) CWnd_GetSafeHwnd((CWnd*) b);
+        int hWnd = (int) CWnd_GetSafeHwnd((CWnd*) this_);
         if (hWnd != 0 && Window(hWnd) == null)
         {
             throw new InvalidOperationException("assertion failed: the dialog's window is gone");
         }
     }
 
-    internal static unsafe void CDialog_Destructor(CDialog* b)
+    internal static unsafe void CDialog_Destructor(CDialog* this_)
     {
-        DestroyWindowEntry((int) CWnd_GetSafeHwnd((CWnd*) b));
+        DestroyWindowEntry((int) CWnd_GetSafeHwnd((CWnd*) this_));
     }
 
-    internal static unsafe int CDialog_DoModal(CDialog* b)
+    internal static unsafe int CDialog_DoModal(CDialog* this_)
     {
         // DoModal with no user: the window is made, if the dialog has none, and closed again; the
         // result is the one EndDialog left, else IDCANCEL.
-        int hWnd = (int) CWnd_GetSafeHwnd((CWnd*) b);
+        int hWnd = (int) CWnd_GetSafeHwnd((CWnd*) this_);
         if (Window(hWnd) == null)
         {
-            hWnd = CreateWindowEntry(0, 0, "#32770", b);
+            hWnd = CreateWindowEntry(0, 0, "#32770", this_);
         }
         int result = Window(hWnd).Result ?? 2;
         DestroyWindowEntry(hWnd);
         return result;
     }
 
-    internal static unsafe void CDialog_EndDialog(CDialog* b, int nResult)
+    internal static unsafe void CDialog_EndDialog(CDialog* this_, int nResult)
     {
-        Window((int) CWnd_GetSafeHwnd((CWnd*) b)).Result = nResult;
+        Window((int) CWnd_GetSafeHwnd((CWnd*) this_)).Result = nResult;
     }
 
-    internal static unsafe void dmw(CDialog* b)
+    internal static unsafe void dmw(CDialog* this_)
     {
-        CDialog_EndDialog(b, 2);
+        CDialog_EndDialog(this_, 2);
     }
 
-    internal static unsafe void CDialog_OnOK(CDialog* b)
+    internal static unsafe void CDialog_OnOK(CDialog* this_)
     {
-        CDialog_EndDialog(b, 1);
+        CDialog_EndDialog(this_, 1);
     }
 
-    internal static unsafe int CGdiObject_Attach(CGdiObject* b, void* hObject)
+    internal static unsafe int CGdiObject_Attach(CGdiObject* this_, void* hObject)
     {
-        *(void**) ((byte*) b + 4) = hObject;
+        *(void**) ((byte*) this_ + 4) = hObject;
         if (hObject == null)
         {
             return 0;
         }
-        GdiObjects[(int) hObject] = (IntPtr) b;
+        GdiObjects[(int) hObject] = (IntPtr) this_;
         return 1;
     }
 
@@ -341,10 +341,10 @@ internal partial class Module1
         return (CGdiObject*) found;
     }
 
-    internal static unsafe void CDocument_UpdateAllViews(CDocument* b, int pSender, int lHint, int pHint)
+    internal static unsafe void CDocument_UpdateAllViews(CDocument* this_, int pSender, int lHint, int pHint)
     {
         List<Action<int>> views;
-        if (Views.TryGetValue((IntPtr) b, out views))
+        if (Views.TryGetValue((IntPtr) this_, out views))
         {
             foreach (Action<int> view in views)
             {
@@ -353,56 +353,56 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int CDocument_OnNewDocument(CDocument* b)
+    internal static unsafe int CDocument_OnNewDocument(CDocument* this_)
     {
         // A new document starts unmodified.
-        *(int*) ((byte*) b + 72) = 0;
+        *(int*) ((byte*) this_ + 72) = 0;
         return 1;
     }
 
-    internal static unsafe uint CArchive_Read(CArchive* b, void* lpBuf, uint nMax)
+    internal static unsafe uint CArchive_Read(CArchive* this_, void* lpBuf, uint nMax)
     {
         // The archive reads its stream through the buffer from the pointer at 0 to the one at 4.
-        byte** buffer = (byte**) b;
+        byte** buffer = (byte**) this_;
         uint count = Math.Min(nMax, (uint) (buffer[1] - buffer[0]));
         memmove(lpBuf, buffer[0], count);
         buffer[0] += count;
         return count;
     }
 
-    internal static unsafe uint djb(CMFCVisualManager* b)
+    internal static unsafe uint djb(CMFCVisualManager* this_)
     {
         // The base manager's colour is the system's, kept at 0 of the global data.
         return *(uint*) GetGlobalData();
     }
 
-    internal static unsafe void CMFCVisualManagerOffice2007_Destructor(CMFCVisualManagerOffice2007* b)
+    internal static unsafe void CMFCVisualManagerOffice2007_Destructor(CMFCVisualManagerOffice2007* this_)
     {
         // The manager stops being the active one.
-        if (VisualManager == (IntPtr) b)
+        if (VisualManager == (IntPtr) this_)
         {
             VisualManager = IntPtr.Zero;
         }
     }
 
-    internal static unsafe void COleControlSite_Destructor(COleControlSite* b)
+    internal static unsafe void COleControlSite_Destructor(COleControlSite* this_)
     {
         // The site destroys its control's window, kept at 4.
-        DestroyWindowEntry(((int*) b)[1]);
-        ((int*) b)[1] = 0;
+        DestroyWindowEntry(((int*) this_)[1]);
+        ((int*) this_)[1] = 0;
     }
 
     // ATL's CString as the stand-in keeps it: a pointer to its own NUL-terminated ANSI buffer on
     // the program's heap, null while it is empty.
-    internal static unsafe sbyte* CSimpleString_GetString(ATL.CSimpleString* b)
+    internal static unsafe sbyte* CSimpleString_GetString(ATL.CSimpleString* this_)
     {
-        sbyte* text = *(sbyte**) b;
+        sbyte* text = *(sbyte**) this_;
         return text != null ? text : (sbyte*) StaticBlock(ref s_emptyString, 1);
     }
 
-    internal static unsafe int CSimpleString_GetLength(ATL.CSimpleString* b)
+    internal static unsafe int CSimpleString_GetLength(ATL.CSimpleString* this_)
     {
-        sbyte* text = CSimpleString_GetString(b);
+        sbyte* text = CSimpleString_GetString(this_);
         int length = 0;
         while (text[length] != 0)
         {
@@ -411,32 +411,32 @@ internal partial class Module1
         return length;
     }
 
-    internal static unsafe sbyte CSimpleString_GetAt(ATL.CSimpleString* b, int iChar)
+    internal static unsafe sbyte CSimpleString_GetAt(ATL.CSimpleString* this_, int iChar)
     {
-        return CSimpleString_GetString(b)[iChar];
+        return CSimpleString_GetString(this_)[iChar];
     }
 
-    internal static unsafe ATL.CString* CString_Assign(ATL.CString* b, ATL.CString* strSrc)
+    internal static unsafe ATL.CString* CString_Assign(ATL.CString* this_, ATL.CString* strSrc)
     {
         // The copy is made before the old buffer goes, so a string can be assigned to itself.
         uint size = (uint) CSimpleString_GetLength((ATL.CSimpleString*) strSrc) + 1;
         void* copy = @new(size);
         memmove(copy, CSimpleString_GetString((ATL.CSimpleString*) strSrc), size);
-        delete(*(void**) b);
-        *(void**) b = copy;
-        return b;
+        delete(*(void**) this_);
+        *(void**) this_ = copy;
+        return this_;
     }
 
-    internal static unsafe void CString_Destructor(ATL.CString* b)
+    internal static unsafe void CString_Destructor(ATL.CString* this_)
     {
-        delete(*(void**) b);
-        *(void**) b = null;
+        delete(*(void**) this_);
+        *(void**) this_ = null;
     }
 
-    internal static unsafe int CString_Compare(ATL.CString* b, sbyte* psz)
+    internal static unsafe int CString_Compare(ATL.CString* this_, sbyte* psz)
     {
         // Byte by byte and case-sensitive, as strcmp: below 0, 0 or above 0.
-        byte* text = (byte*) CSimpleString_GetString((ATL.CSimpleString*) b);
+        byte* text = (byte*) CSimpleString_GetString((ATL.CSimpleString*) this_);
         byte* other = (byte*) psz;
         while (*text != 0 && *text == *other)
         {
