@@ -17,7 +17,7 @@ internal partial class Module1
         // As CProgramInfo_ScalarDeletingDestructor: the dialog is always torn down, its window
         // with its controls, and its block is freed only when bit 0 of _Flags is set.
         CDialog_Destructor(this_);
-        if ((_Flags & 0x1) != (uint) 0)
+        if ((_Flags & 0x1) != 0)
         {
             delete(this_, _Size);
         }

@@ -70,7 +70,7 @@ internal partial class Module1
         internal static unsafe int AFX_GLOBAL_DATA_IsHighContrastMode(AFX_GLOBAL_DATA* this_)
         {
             int num;
-            if (*((int*)((long)((ulong)this_) + 392L)) == 0 && *((int*)((long)((ulong)this_) + 388L)) == 0)
+            if (*((int*)((byte*)this_ + 392)) == 0 && *((int*)((byte*)this_ + 388)) == 0)
             {
                 num = 0;
             }
@@ -89,7 +89,7 @@ internal partial class Module1
         internal static unsafe int CMFCVisualManagerOffice2007_IsStyleActive(CMFCVisualManagerOffice2007* this_)
         {
             int num;
-            if (*((int*)((long)((ulong)GetGlobalData()) + 428L)) > 8 && AFX_GLOBAL_DATA_IsHighContrastMode(GetGlobalData()) == 0 && *((int*)((long)((ulong)this_) + 524L)) != 0)
+            if (*((int*)((byte*)GetGlobalData() + 428)) > 8 && AFX_GLOBAL_DATA_IsHighContrastMode(GetGlobalData()) == 0 && *((int*)((byte*)this_ + 524)) != 0)
             {
                 num = 1;
             }
@@ -110,7 +110,7 @@ internal partial class Module1
             int num;
             if (CMFCVisualManagerOffice2007_IsStyleActive(this_) != 0)
             {
-                num = *((int*)((long)((ulong)this_) + 36760L));
+                num = *((int*)((byte*)this_ + 36760));
             }
             else
             {
@@ -122,20 +122,20 @@ internal partial class Module1
 
         internal static unsafe uint con(CMFCVisualManagerOfficeXP* this_)
         {
-            uint result = (uint)(*((int*)((long)((ulong)this_) + 200L)));
+            uint result = (uint)(*((int*)((byte*)this_ + 200)));
             return result;
         }
 
         internal static unsafe uint coo(CMFCVisualManagerOffice2003* this_)
         {
-            uint result = (uint)(*((int*)((long)((ulong)this_) + 364L)));
+            uint result = (uint)(*((int*)((byte*)this_ + 364)));
             return result;
         }
 
         internal static unsafe int coq(CMFCVisualManagerOffice2003* this_)
         {
             int num;
-            if (*((int*)((long)((ulong)this_) + 4L)) != 0)
+            if (*((int*)((byte*)this_ + 4)) != 0)
             {
                 num = 1;
             }
@@ -194,37 +194,37 @@ internal partial class Module1
         {
             // Each of these six accessors tests one bit of the same flags word: 32, 16, 8, 4, 2
             // and 1 in turn, returning the masked bit rather than 0 or 1.
-            int result = (*((int*)((long)((ulong)this_) + 172L))) & 32;
+            int result = (*((int*)((byte*)this_ + 172))) & 32;
             return result;
         }
 
         internal static unsafe int CWinApp_ReopenPreviousFilesAtRestart(CWinApp* this_)
         {
-            int result = (*((int*)((long)((ulong)this_) + 172L))) & 16;
+            int result = (*((int*)((byte*)this_ + 172))) & 16;
             return result;
         }
 
         internal static unsafe int CWinApp_SupportsAutosaveAtInterval(CWinApp* this_)
         {
-            int result = (*((int*)((long)((ulong)this_) + 172L))) & 8;
+            int result = (*((int*)((byte*)this_ + 172))) & 8;
             return result;
         }
 
         internal static unsafe int CWinApp_SupportsAutosaveAtRestart(CWinApp* this_)
         {
-            int result = (*((int*)((long)((ulong)this_) + 172L))) & 4;
+            int result = (*((int*)((byte*)this_ + 172))) & 4;
             return result;
         }
 
         internal static unsafe int CWinApp_SupportsApplicationRecovery(CWinApp* this_)
         {
-            int result = (*((int*)((long)((ulong)this_) + 172L))) & 2;
+            int result = (*((int*)((byte*)this_ + 172))) & 2;
             return result;
         }
 
         internal static unsafe int CWinApp_SupportsRestartManager(CWinApp* this_)
         {
-            int result = (*((int*)((long)((ulong)this_) + 172L))) & 1;
+            int result = (*((int*)((byte*)this_ + 172))) & 1;
             return result;
         }
 
@@ -259,7 +259,7 @@ internal partial class Module1
             *((int*)_Bytes) += 35;
             // The int just below the user pointer holds the address of the real allocation start;
             // it is read before the pointer is replaced.
-            uint num2 = (uint)(*((int*)((long)((ulong)(*((int*)_Ptr))) + (long)unchecked(4 * -1))));
+            uint num2 = (uint)(*((int*)((byte*)*((int*)_Ptr) - 4)));
             uint num3 = (uint)(*((int*)_Ptr)) - num2;
             // The gap between user pointer and real start must be 4 to 35 bytes; any other gap
             // means the pointer did not come from the padded allocator, so the process stops.
@@ -298,7 +298,7 @@ internal partial class Module1
 
         internal static unsafe int CWnd_PostMessage(CWnd* this_, uint message, uint wParam, int lParam)
         {
-            int result = PostMessageA(*((int*)((long)((ulong)this_) + 32L)), message, wParam, lParam);
+            int result = PostMessageA(*((int*)((byte*)this_ + 32)), message, wParam, lParam);
             return result;
         }
 
@@ -316,25 +316,25 @@ internal partial class Module1
 
         internal static unsafe CWinApp* AfxGetApp()
         {
-            CWinApp* result = (CWinApp*)(*((int*)((long)((ulong)(AfxGetModuleState())) + 4L)));
+            CWinApp* result = (CWinApp*)(*((int*)((byte*)AfxGetModuleState() + 4)));
             return result;
         }
 
         internal static unsafe int CWnd_SetForegroundWindow(CWnd* this_)
         {
-            int result = SetForegroundWindow(*((int*)((long)((ulong)this_) + 32L)));
+            int result = SetForegroundWindow(*((int*)((byte*)this_ + 32)));
             return result;
         }
 
         internal static unsafe int CWnd_IsIconic(CWnd* this_)
         {
-            int result = IsIconic(*((int*)((long)((ulong)this_) + 32L)));
+            int result = IsIconic(*((int*)((byte*)this_ + 32)));
             return result;
         }
 
         internal static unsafe CWnd* CWnd_GetLastActivePopup(CWnd* this_)
         {
-            CWnd* result = CWnd_FromHandle(GetLastActivePopup(*((int*)((long)((ulong)this_) + 32L))));
+            CWnd* result = CWnd_FromHandle(GetLastActivePopup(*((int*)((byte*)this_ + 32))));
             return result;
         }
 
@@ -360,14 +360,14 @@ internal partial class Module1
 
         internal static unsafe HINSTANCE__* AfxGetInstanceHandle()
         {
-            HINSTANCE__* result = (HINSTANCE__*)(*((int*)((long)((ulong)(AfxGetModuleState())) + 8L)));
+            HINSTANCE__* result = (HINSTANCE__*)(*((int*)((byte*)AfxGetModuleState() + 8)));
             return result;
         }
 
         internal static unsafe CPoint* CPoint_Construct(CPoint* this_, int initX, int initY)
         {
             *((int*)this_) = initX;
-            *((int*)((long)((ulong)this_) + 4L)) = initY;
+            *((int*)((byte*)this_ + 4)) = initY;
             return this_;
         }
 
@@ -377,7 +377,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe CPoint* CRect_CenterPoint(CRect* this_, CPoint* c)
         {
-            CPoint_Construct(c, (*((int*)this_) + *((int*)((long)((ulong)this_) + 8L))) / 2, (*((int*)((long)((ulong)this_) + 4L)) + *((int*)((long)((ulong)this_) + 12L))) / 2);
+            CPoint_Construct(c, (*((int*)this_) + *((int*)((byte*)this_ + 8))) / 2, (*((int*)((byte*)this_ + 4)) + *((int*)((byte*)this_ + 12))) / 2);
             CPoint* result = c;
             return result;
         }
@@ -388,7 +388,7 @@ internal partial class Module1
 
         internal static unsafe int cql(CMFCHeaderCtrl* this_)
         {
-            int result = *((int*)((long)((ulong)this_) + 172L));
+            int result = *((int*)((byte*)this_ + 172));
             return result;
         }
 
@@ -485,12 +485,12 @@ internal partial class Module1
 
         internal static unsafe void CDocument_SetModifiedFlag(CDocument* this_, int bModified)
         {
-            *((int*)((long)((ulong)this_) + 72L)) = bModified;
+            *((int*)((byte*)this_ + 72)) = bModified;
         }
 
         internal static unsafe int CDocument_IsModified(CDocument* this_)
         {
-            int result = *((int*)((long)((ulong)this_) + 72L));
+            int result = *((int*)((byte*)this_ + 72));
             return result;
         }
 
@@ -500,7 +500,7 @@ internal partial class Module1
 
         internal static unsafe void* csa(CDocument.CDocumentAdapter* this_)
         {
-            void* result = (void*)(*((int*)((long)((ulong)this_) + 8L)));
+            void* result = (void*)(*((int*)((byte*)this_ + 8)));
             return result;
         }
 
@@ -511,7 +511,7 @@ internal partial class Module1
         internal static unsafe int CArchive_IsStoring(CArchive* this_)
         {
             int num;
-            if (((*((int*)((long)((ulong)this_) + 24L))) & 1) == 0)
+            if (((*((int*)((byte*)this_ + 24))) & 1) == 0)
             {
                 num = 1;
             }
@@ -542,7 +542,7 @@ internal partial class Module1
             }
             else
             {
-                num = *((int*)((long)((ulong)this_) + 4L));
+                num = *((int*)((byte*)this_ + 4));
             }
             HDC__* result = (HDC__*)num;
             return result;
@@ -551,19 +551,19 @@ internal partial class Module1
         internal static unsafe CSize* CSize_Construct(CSize* this_)
         {
             *((int*)this_) = 0;
-            *((int*)((long)((ulong)this_) + 4L)) = 0;
+            *((int*)((byte*)this_ + 4)) = 0;
             return this_;
         }
 
         internal static unsafe void CWnd_UpdateWindow(CWnd* this_)
         {
-            UpdateWindow(*((int*)((long)((ulong)this_) + 32L)));
+            UpdateWindow(*((int*)((byte*)this_ + 32)));
         }
 
         internal static unsafe CPBPreviewViewOptions* CPBPreviewViewOptions_Construct(CPBPreviewViewOptions* this_)
         {
             *((sbyte*)this_) = 1;
-            *((sbyte*)((long)((ulong)this_) + 1L)) = 1;
+            *((sbyte*)((byte*)this_ + 1)) = 1;
             return this_;
         }
 
@@ -762,8 +762,8 @@ internal partial class Module1
                         break;
                     }
                     num -= 1u;
-                    ptr = (_GUID*)((long)((ulong)ptr) + 1L);
-                    ptr2 = (_GUID*)((long)((ulong)ptr2) + 1L);
+                    ptr = (_GUID*)((byte*)ptr + 1);
+                    ptr2 = (_GUID*)((byte*)ptr2 + 1);
                 }
             }
             int num3;
@@ -933,7 +933,7 @@ internal partial class Module1
             }
             else
             {
-                CForetagDlg_SelectItem((CForetagDlg*)((long)((ulong)this_) - 168L), id, item);
+                CForetagDlg_SelectItem((CForetagDlg*)((byte*)this_ - 168), id, item);
             }
         }
 
@@ -1046,7 +1046,7 @@ internal partial class Module1
         internal static unsafe void CLockfixDlg_DoDataExchange(CLockfixDlg* this_, CDataExchange* pDX)
         {
             CDialog_DoDataExchange((CWnd*)this_, pDX);
-            DDX_Control(pDX, 1068, ((CWnd*)((long)((ulong)this_) + 168L)));
+            DDX_Control(pDX, 1068, ((CWnd*)((byte*)this_ + 168)));
         }
 
         internal static unsafe AFX_MSGMAP* CLockfixDlg_GetMessageMap(CLockfixDlg* this_)
@@ -1068,7 +1068,7 @@ internal partial class Module1
 
         internal static unsafe CWnd* CWnd_GetDescendantWindow(CWnd* this_, int nID, int bOnlyPerm)
         {
-            CWnd* result = CWnd_GetDescendantWindow(*((int*)((long)((ulong)this_) + 32L)), nID, bOnlyPerm);
+            CWnd* result = CWnd_GetDescendantWindow(*((int*)((byte*)this_ + 32)), nID, bOnlyPerm);
             return result;
         }
 
@@ -1137,7 +1137,7 @@ internal partial class Module1
         internal static unsafe void COpenFilesDlg_DoDataExchange(COpenFilesDlg* this_, CDataExchange* pDX)
         {
             CDialog_DoDataExchange((CWnd*)this_, pDX);
-            DDX_Control(pDX, 1000, ((CWnd*)((long)((ulong)this_) + 168L)));
+            DDX_Control(pDX, 1000, ((CWnd*)((byte*)this_ + 168)));
         }
 
         internal static unsafe AFX_MSGMAP* COpenFilesDlg_GetMessageMap(COpenFilesDlg* this_)
@@ -1148,7 +1148,7 @@ internal partial class Module1
 
         internal static unsafe HICON__* COpenFilesDlg_GetIcon(COpenFilesDlg* this_)
         {
-            HICON__* result = (HICON__*)(*((int*)((long)((ulong)this_) + 296L)));
+            HICON__* result = (HICON__*)(*((int*)((byte*)this_ + 296)));
             return result;
         }
 
@@ -1176,33 +1176,33 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int CListCtrl_GetItemCount(CListCtrl* this_)
         {
-            int result = SendMessage((HWND__*)*((int*)((long)((ulong)this_) + 32L)), 4105u, 0u, 0);
+            int result = SendMessage((HWND__*)*((int*)((byte*)this_ + 32)), 4105u, 0u, 0);
             return result;
         }
 
         internal static unsafe int CDC_DrawIcon(CDC* this_, int x, int y, HICON__* hIcon)
         {
-            int result = DrawIcon(*((int*)((long)((ulong)this_) + 4L)), x, y, hIcon);
+            int result = DrawIcon(*((int*)((byte*)this_ + 4)), x, y, hIcon);
             return result;
         }
 
         internal static unsafe void CWnd_GetClientRect(CWnd* this_, tagRECT* lpRect)
         {
-            GetClientRect(*((int*)((long)((ulong)this_) + 32L)), lpRect);
+            GetClientRect(*((int*)((byte*)this_ + 32)), lpRect);
         }
 
         internal static unsafe CRect* CRect_Construct(CRect* this_)
         {
             *((int*)this_) = 0;
-            *((int*)((long)((ulong)this_) + 4L)) = 0;
-            *((int*)((long)((ulong)this_) + 8L)) = 0;
-            *((int*)((long)((ulong)this_) + 12L)) = 0;
+            *((int*)((byte*)this_ + 4)) = 0;
+            *((int*)((byte*)this_ + 8)) = 0;
+            *((int*)((byte*)this_ + 12)) = 0;
             return this_;
         }
 
         internal static unsafe int CWnd_SendMessageA(CWnd* this_, uint message, uint wParam, int lParam)
         {
-            int result = SendMessage((HWND__*)*((int*)((long)((ulong)this_) + 32L)), message, wParam, lParam);
+            int result = SendMessage((HWND__*)*((int*)((byte*)this_ + 32)), message, wParam, lParam);
             return result;
         }
 
@@ -1249,7 +1249,7 @@ internal partial class Module1
             }
             else
             {
-                COppnaForetagDlg_SelectItem((COppnaForetagDlg*)((long)((ulong)this_) - 168L), id, item);
+                COppnaForetagDlg_SelectItem((COppnaForetagDlg*)((byte*)this_ - 168), id, item);
             }
         }
 
@@ -1298,7 +1298,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe void* CPlex_Data(CPlex* this_)
         {
-            void* result = (void*)((long)((ulong)this_) + 8L);
+            void* result = (void*)((byte*)this_ + 8);
             return result;
         }
 
@@ -1331,8 +1331,8 @@ internal partial class Module1
         internal static unsafe void CSupportDlg_DoDataExchange(CSupportDlg* this_, CDataExchange* pDX)
         {
             CDialog_DoDataExchange((CWnd*)this_, pDX);
-            DDX_Control(pDX, 1053, ((CWnd*)((long)((ulong)this_) + 176L)));
-            DDX_Control(pDX, 1054, ((CWnd*)((long)((ulong)this_) + 304L)));
+            DDX_Control(pDX, 1053, ((CWnd*)((byte*)this_ + 176)));
+            DDX_Control(pDX, 1054, ((CWnd*)((byte*)this_ + 304)));
         }
 
         internal static unsafe AFX_MSGMAP* CSupportDlg_GetMessageMap(CSupportDlg* this_)
@@ -1350,7 +1350,7 @@ internal partial class Module1
             }
             else
             {
-                num = *((int*)((long)((ulong)this_) + 4L));
+                num = *((int*)((byte*)this_ + 4));
             }
             void* result = (void*)num;
             return result;
@@ -1361,7 +1361,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe void CWnd_SetFont(CWnd* this_, CFont* pFont, int bRedraw)
         {
-            SendMessage((HWND__*)*((int*)((long)((ulong)this_) + 32L)), 48u, (uint)CGdiObject_GetSafeHandle((CGdiObject*)pFont), bRedraw);
+            SendMessage((HWND__*)*((int*)((byte*)this_ + 32)), 48u, (uint)CGdiObject_GetSafeHandle((CGdiObject*)pFont), bRedraw);
         }
 
         /// <summary>
@@ -1370,7 +1370,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe void CWnd_MoveWindow(CWnd* this_, tagRECT* lpRect, int bRepaint)
         {
-            CWnd_MoveWindow(this_, *((int*)lpRect), *((int*)((long)((ulong)lpRect) + 4L)), (*((int*)((long)((ulong)lpRect) + 8L))) - (*((int*)lpRect)), (*((int*)((long)((ulong)lpRect) + 12L))) - (*((int*)((long)((ulong)lpRect) + 4L))), bRepaint);
+            CWnd_MoveWindow(this_, *((int*)lpRect), *((int*)((byte*)lpRect + 4)), (*((int*)((byte*)lpRect + 8))) - (*((int*)lpRect)), (*((int*)((byte*)lpRect + 12))) - (*((int*)((byte*)lpRect + 4))), bRepaint);
         }
 
         internal static unsafe int CFont_CreateFontIndirect(CFont* this_, tagLOGFONTA* lpLogFont)
@@ -1387,7 +1387,7 @@ internal partial class Module1
 
         internal static unsafe void CWnd_GetWindowRect(CWnd* this_, tagRECT* lpRect)
         {
-            GetWindowRect(*((int*)((long)((ulong)this_) + 32L)), lpRect);
+            GetWindowRect(*((int*)((byte*)this_ + 32)), lpRect);
         }
 
         internal static unsafe int GetObject(void* h, int c, void* pv)
@@ -1402,7 +1402,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int CFont_GetLogFont(CFont* this_, tagLOGFONTA* pLogFont)
         {
-            int result = GetObject((void*)((IntPtr)(*((int*)((long)((ulong)this_) + 4L)))), sizeof(tagLOGFONTA), pLogFont);
+            int result = GetObject((void*)(*((int*)((byte*)this_ + 4))), sizeof(tagLOGFONTA), pLogFont);
             return result;
         }
 

@@ -208,7 +208,7 @@ internal partial class Module1
 	    // set. 0x14 is 20 bytes: four 4-byte CString fields at offsets 4–16, after the 4 bytes at
 	    // offset 0. The address is returned either way, even when it was just freed.
 	    CProgramInfo_Destructor(this_);
-	    if ((_Flags & 0x1) != (uint) 0)
+	    if ((_Flags & 0x1) != 0)
 	    {
 	        delete(this_, 0x00000014);
 	    }
