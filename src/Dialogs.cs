@@ -21,8 +21,7 @@ internal partial class Module1
         {
             delete(this_, _Size);
         }
-        void* _0 = this_;
-        return _0;
+        return this_;
     }
     //-----------------------------------------------------------------------------
     internal static unsafe void* CForetagDlg_ScalarDeletingDestructor(CForetagDlg* this_, uint _Flags)

@@ -10,17 +10,16 @@ internal partial class Module1
         [return: MarshalAs(UnmanagedType.U1)]
         internal static unsafe bool CString_Equals(ATL.CString* str1, ATL.CString* str2)
         {
-            int num;
+            int result;
             if (CString_Compare(str1, CSimpleString_GetString((ATL.CSimpleString*)str2)) == 0)
             {
-                num = 1;
+                result = 1;
             }
             else
             {
-                num = 0;
+                result = 0;
             }
-            bool result = num != 0;
-            return result;
+            return result != 0;
         }
 
         internal static unsafe void CMFCVisualManagerOffice2007_AdjustTabTextRect(CMFCVisualManagerOffice2007* this_, CRect* rectTabText)
@@ -30,8 +29,7 @@ internal partial class Module1
 
         internal static unsafe int CMFCVisualManager_IsHighlightWholeMenuItem(CMFCVisualManager* this_)
         {
-            int result = 0;
-            return result;
+            return 0;
         }
 
         /// <summary>
@@ -39,29 +37,26 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int CMFCVisualManagerOffice2007_IsHighlightWholeMenuItem(CMFCVisualManagerOffice2007* this_)
         {
-            int num;
+            int result;
             if (CMFCVisualManagerOffice2007_IsStyleActive(this_) != 0)
             {
-                num = 1;
+                result = 1;
             }
             else
             {
-                num = CMFCVisualManager_IsHighlightWholeMenuItem((CMFCVisualManager*)this_);
+                result = CMFCVisualManager_IsHighlightWholeMenuItem((CMFCVisualManager*)this_);
             }
-            int result = num;
             return result;
         }
 
         internal static unsafe int CMFCVisualManagerOffice2003_IsHighlightOneNoteTabs(CMFCVisualManagerOffice2003* this_)
         {
-            int result = 1;
-            return result;
+            return 1;
         }
 
         internal static unsafe int CMFCVisualManager_IsHighlightOneNoteTabs(CMFCVisualManager* this_)
         {
-            int result = 0;
-            return result;
+            return 0;
         }
 
         /// <summary>
@@ -69,16 +64,15 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int AFX_GLOBAL_DATA_IsHighContrastMode(AFX_GLOBAL_DATA* this_)
         {
-            int num;
+            int result;
             if (*((int*)((byte*)this_ + 392)) == 0 && *((int*)((byte*)this_ + 388)) == 0)
             {
-                num = 0;
+                result = 0;
             }
             else
             {
-                num = 1;
+                result = 1;
             }
-            int result = num;
             return result;
         }
 
@@ -88,16 +82,15 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int CMFCVisualManagerOffice2007_IsStyleActive(CMFCVisualManagerOffice2007* this_)
         {
-            int num;
+            int result;
             if (*((int*)((byte*)GetGlobalData() + 428)) > 8 && AFX_GLOBAL_DATA_IsHighContrastMode(GetGlobalData()) == 0 && *((int*)((byte*)this_ + 524)) != 0)
             {
-                num = 1;
+                result = 1;
             }
             else
             {
-                num = 0;
+                result = 0;
             }
-            int result = num;
             return result;
         }
 
@@ -107,43 +100,39 @@ internal partial class Module1
         /// </summary>
         internal static unsafe uint com(CMFCVisualManagerOffice2007* this_)
         {
-            int num;
+            int color;
             if (CMFCVisualManagerOffice2007_IsStyleActive(this_) != 0)
             {
-                num = *((int*)((byte*)this_ + 36760));
+                color = *((int*)((byte*)this_ + 36760));
             }
             else
             {
-                num = (int)djb((CMFCVisualManager*)this_);
+                color = (int)djb((CMFCVisualManager*)this_);
             }
-            uint result = (uint)num;
-            return result;
+            return (uint)color;
         }
 
         internal static unsafe uint con(CMFCVisualManagerOfficeXP* this_)
         {
-            uint result = (uint)(*((int*)((byte*)this_ + 200)));
-            return result;
+            return (uint)(*((int*)((byte*)this_ + 200)));
         }
 
         internal static unsafe uint coo(CMFCVisualManagerOffice2003* this_)
         {
-            uint result = (uint)(*((int*)((byte*)this_ + 364)));
-            return result;
+            return (uint)(*((int*)((byte*)this_ + 364)));
         }
 
         internal static unsafe int coq(CMFCVisualManagerOffice2003* this_)
         {
-            int num;
+            int result;
             if (*((int*)((byte*)this_ + 4)) != 0)
             {
-                num = 1;
+                result = 1;
             }
             else
             {
-                num = 0;
+                result = 0;
             }
-            int result = num;
             return result;
         }
 
@@ -165,8 +154,7 @@ internal partial class Module1
 
         internal static unsafe int CWinAppEx_OnWorkspaceIdle(CWinAppEx* this_, CWnd* pWnd)
         {
-            int result = 0;
-            return result;
+            return 0;
         }
 
         /// <summary>
@@ -174,70 +162,59 @@ internal partial class Module1
         /// </summary>
         internal static unsafe uint CWinApp_GetApplicationRecoveryPingInterval(CWinApp* this_)
         {
-            uint result = 5000u;
-            return result;
+            return 5000u;
         }
 
         internal static unsafe void* CWinApp_GetApplicationRecoveryParameter(CWinApp* this_)
         {
-            void* result = null;
-            return result;
+            return null;
         }
 
         internal static unsafe uint CWinApp_GetApplicationRestartFlags(CWinApp* this_)
         {
-            uint result = 0u;
-            return result;
+            return 0u;
         }
 
         internal static unsafe int CWinApp_RestoreAutosavedFilesAtRestart(CWinApp* this_)
         {
             // Each of these six accessors tests one bit of the same flags word: 32, 16, 8, 4, 2
             // and 1 in turn, returning the masked bit rather than 0 or 1.
-            int result = (*((int*)((byte*)this_ + 172))) & 32;
-            return result;
+            return (*((int*)((byte*)this_ + 172))) & 32;
         }
 
         internal static unsafe int CWinApp_ReopenPreviousFilesAtRestart(CWinApp* this_)
         {
-            int result = (*((int*)((byte*)this_ + 172))) & 16;
-            return result;
+            return (*((int*)((byte*)this_ + 172))) & 16;
         }
 
         internal static unsafe int CWinApp_SupportsAutosaveAtInterval(CWinApp* this_)
         {
-            int result = (*((int*)((byte*)this_ + 172))) & 8;
-            return result;
+            return (*((int*)((byte*)this_ + 172))) & 8;
         }
 
         internal static unsafe int CWinApp_SupportsAutosaveAtRestart(CWinApp* this_)
         {
-            int result = (*((int*)((byte*)this_ + 172))) & 4;
-            return result;
+            return (*((int*)((byte*)this_ + 172))) & 4;
         }
 
         internal static unsafe int CWinApp_SupportsApplicationRecovery(CWinApp* this_)
         {
-            int result = (*((int*)((byte*)this_ + 172))) & 2;
-            return result;
+            return (*((int*)((byte*)this_ + 172))) & 2;
         }
 
         internal static unsafe int CWinApp_SupportsRestartManager(CWinApp* this_)
         {
-            int result = (*((int*)((byte*)this_ + 172))) & 1;
-            return result;
+            return (*((int*)((byte*)this_ + 172))) & 1;
         }
 
         internal static int NumericLimitsInt_Max()
         {
-            int result = int.MaxValue;
-            return result;
+            return int.MaxValue;
         }
 
         internal static unsafe void* AllocateBytes(uint _Bytes)
         {
-            void* result = @new(_Bytes);
-            return result;
+            return @new(_Bytes);
         }
 
         internal static unsafe void BadArrayNewLength_Destructor(std.bad_array_new_length* this_)
@@ -259,24 +236,23 @@ internal partial class Module1
             *((int*)_Bytes) += 35;
             // The int just below the user pointer holds the address of the real allocation start;
             // it is read before the pointer is replaced.
-            uint num2 = (uint)(*((int*)((byte*)*((int*)_Ptr) - 4)));
-            uint num3 = (uint)(*((int*)_Ptr)) - num2;
+            uint _Ptr_container = (uint)(*((int*)((byte*)*((int*)_Ptr) - 4)));
+            uint _Back_shift = (uint)(*((int*)_Ptr)) - _Ptr_container;
             // The gap between user pointer and real start must be 4 to 35 bytes; any other gap
             // means the pointer did not come from the padded allocator, so the process stops.
-            if (num3 >= 4u && num3 <= 35u)
+            if (_Back_shift >= 4u && _Back_shift <= 35u)
             {
             }
             else
             {
                 _invalid_parameter_noinfo_noreturn();
             }
-            *((int*)_Ptr) = (int)num2;
+            *((int*)_Ptr) = (int)_Ptr_container;
         }
 
         internal static unsafe void* @new(uint _Size, void* _Where)
         {
-            void* result = _Where;
-            return result;
+            return _Where;
         }
 
         internal static unsafe void Container_base0_OrphanAll(std._Container_base0* this_)
@@ -298,70 +274,59 @@ internal partial class Module1
 
         internal static unsafe int CWnd_PostMessage(CWnd* this_, uint message, uint wParam, int lParam)
         {
-            int result = PostMessageA(*((int*)((byte*)this_ + 32)), message, wParam, lParam);
-            return result;
+            return PostMessageA(*((int*)((byte*)this_ + 32)), message, wParam, lParam);
         }
 
         internal static unsafe int DispatchMessage(tagMSG* lpMsg)
         {
-            int result = DispatchMessageA(lpMsg);
-            return result;
+            return DispatchMessageA(lpMsg);
         }
 
         internal static unsafe int CreateDirectory(sbyte* lpPathName, _SECURITY_ATTRIBUTES* lpSecurityAttributes)
         {
-            int result = CreateDirectoryA(lpPathName, lpSecurityAttributes);
-            return result;
+            return CreateDirectoryA(lpPathName, lpSecurityAttributes);
         }
 
         internal static unsafe CWinApp* AfxGetApp()
         {
-            CWinApp* result = (CWinApp*)(*((int*)((byte*)AfxGetModuleState() + 4)));
-            return result;
+            return (CWinApp*)(*((int*)((byte*)AfxGetModuleState() + 4)));
         }
 
         internal static unsafe int CWnd_SetForegroundWindow(CWnd* this_)
         {
-            int result = SetForegroundWindow(*((int*)((byte*)this_ + 32)));
-            return result;
+            return SetForegroundWindow(*((int*)((byte*)this_ + 32)));
         }
 
         internal static unsafe int CWnd_IsIconic(CWnd* this_)
         {
-            int result = IsIconic(*((int*)((byte*)this_ + 32)));
-            return result;
+            return IsIconic(*((int*)((byte*)this_ + 32)));
         }
 
         internal static unsafe CWnd* CWnd_GetLastActivePopup(CWnd* this_)
         {
-            CWnd* result = CWnd_FromHandle(GetLastActivePopup(*((int*)((byte*)this_ + 32))));
-            return result;
+            return CWnd_FromHandle(GetLastActivePopup(*((int*)((byte*)this_ + 32))));
         }
 
         internal static unsafe CWnd* CWnd_FindWindow(sbyte* lpszClassName, sbyte* lpszWindowName)
         {
-            CWnd* result = CWnd_FromHandle(FindWindowA(lpszClassName, lpszWindowName));
-            return result;
+            return CWnd_FromHandle(FindWindowA(lpszClassName, lpszWindowName));
         }
 
         internal static unsafe HICON__* CWinApp_LoadCursor(CWinApp* this_, sbyte* lpszResourceName)
         {
-            HICON__* result = LoadCursorA(AfxFindResourceHandle(lpszResourceName, 12), lpszResourceName);
-            return result;
+            return LoadCursorA(AfxFindResourceHandle(lpszResourceName, 12), lpszResourceName);
         }
 
         internal static unsafe HICON__* CWinApp_LoadIcon(CWinApp* this_, uint nIDResource)
         {
             // Icons are found through resource type 14 and cursors through type 12, so the
             // resource lookup must name the same type as the loader.
-            HICON__* result = LoadIconW(AfxFindResourceHandle((ushort)nIDResource, 14), (ushort)nIDResource);
-            return result;
+            return LoadIconW(AfxFindResourceHandle((ushort)nIDResource, 14), (ushort)nIDResource);
         }
 
         internal static unsafe HINSTANCE__* AfxGetInstanceHandle()
         {
-            HINSTANCE__* result = (HINSTANCE__*)(*((int*)((byte*)AfxGetModuleState() + 8)));
-            return result;
+            return (HINSTANCE__*)(*((int*)((byte*)AfxGetModuleState() + 8)));
         }
 
         internal static unsafe CPoint* CPoint_Construct(CPoint* this_, int initX, int initY)
@@ -378,8 +343,7 @@ internal partial class Module1
         internal static unsafe CPoint* CRect_CenterPoint(CRect* this_, CPoint* c)
         {
             CPoint_Construct(c, (*((int*)this_) + *((int*)((byte*)this_ + 8))) / 2, (*((int*)((byte*)this_ + 4)) + *((int*)((byte*)this_ + 12))) / 2);
-            CPoint* result = c;
-            return result;
+            return c;
         }
 
         internal static unsafe void CObject_Destructor(CObject* this_)
@@ -388,40 +352,36 @@ internal partial class Module1
 
         internal static unsafe int cql(CMFCHeaderCtrl* this_)
         {
-            int result = *((int*)((byte*)this_ + 172));
-            return result;
+            return *((int*)((byte*)this_ + 172));
         }
 
         internal static unsafe CRuntimeClass* CEdisonDoc_GetBaseClass()
         {
-            CRuntimeClass* result = CDocument_GetThisClass();
-            return result;
+            return CDocument_GetThisClass();
         }
 
         internal static unsafe AFX_MSGMAP* CEdisonDoc_GetMessageMap(CEdisonDoc* this_)
         {
-            AFX_MSGMAP* result = CEdisonDoc_GetThisMessageMap();
-            return result;
+            return CEdisonDoc_GetThisMessageMap();
         }
 
         internal static unsafe int CEdisonDoc_OnNewDocument(CEdisonDoc* this_)
         {
-            int num;
+            int result;
             if (CDocument_OnNewDocument((CDocument*)this_) == 0)
             {
-                num = 0;
+                result = 0;
             }
             else
             {
-                num = 1;
+                result = 1;
             }
-            return num;
+            return result;
         }
 
         internal static unsafe int CEdisonDoc_OnOpenDocument(CEdisonDoc* this_, sbyte* lpszPathName)
         {
-            int result = 1;
-            return result;
+            return 1;
         }
 
         internal static unsafe void CEdisonDoc_Serialize(CEdisonDoc* this_, CArchive* ar)
@@ -490,8 +450,7 @@ internal partial class Module1
 
         internal static unsafe int CDocument_IsModified(CDocument* this_)
         {
-            int result = *((int*)((byte*)this_ + 72));
-            return result;
+            return *((int*)((byte*)this_ + 72));
         }
 
         internal static unsafe void crr(CDocument* this_)
@@ -500,8 +459,7 @@ internal partial class Module1
 
         internal static unsafe void* csa(CDocument.CDocumentAdapter* this_)
         {
-            void* result = (void*)(*((int*)((byte*)this_ + 8)));
-            return result;
+            return (void*)(*((int*)((byte*)this_ + 8)));
         }
 
         /// <summary>
@@ -510,23 +468,21 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int CArchive_IsStoring(CArchive* this_)
         {
-            int num;
+            int result;
             if (((*((int*)((byte*)this_ + 24))) & 1) == 0)
             {
-                num = 1;
+                result = 1;
             }
             else
             {
-                num = 0;
+                result = 0;
             }
-            int result = num;
             return result;
         }
 
         internal static int abs(int _X)
         {
-            int result = System.Math.Abs(_X);
-            return result;
+            return System.Math.Abs(_X);
         }
 
         /// <summary>
@@ -535,17 +491,16 @@ internal partial class Module1
         /// </summary>
         internal static unsafe HDC__* CDC_GetSafeHdc(CDC* this_)
         {
-            int num;
+            int handle;
             if (this_ == null)
             {
-                num = 0;
+                handle = 0;
             }
             else
             {
-                num = *((int*)((byte*)this_ + 4));
+                handle = *((int*)((byte*)this_ + 4));
             }
-            HDC__* result = (HDC__*)num;
-            return result;
+            return (HDC__*)handle;
         }
 
         internal static unsafe CSize* CSize_Construct(CSize* this_)
@@ -586,35 +541,30 @@ internal partial class Module1
         internal static unsafe CCustomOccManager* CCustomOccManager_Assign(CCustomOccManager* this_, CCustomOccManager* _Right)
         {
             COccManager_Assign((COccManager*)this_, (COccManager*)_Right);
-            CCustomOccManager* result = this_;
-            return result;
+            return this_;
         }
 
         internal static unsafe COccManager* COccManager_Assign(COccManager* this_, COccManager* _Right)
         {
             CNoTrackObject_Assign((CNoTrackObject*)this_, (CNoTrackObject*)_Right);
-            COccManager* result = this_;
-            return result;
+            return this_;
         }
 
         internal static unsafe CNoTrackObject* CNoTrackObject_Assign(CNoTrackObject* this_, CNoTrackObject* _Right)
         {
-            CNoTrackObject* result = this_;
-            return result;
+            return this_;
         }
 
         internal static unsafe CCustomOccManager* CCustomOccManager_AssignAlt(CCustomOccManager* this_, CCustomOccManager* _Right)
         {
             COccManager_AssignAlt((COccManager*)this_, (COccManager*)_Right);
-            CCustomOccManager* result = this_;
-            return result;
+            return this_;
         }
 
         internal static unsafe COccManager* COccManager_AssignAlt(COccManager* this_, COccManager* _Right)
         {
             CNoTrackObject_Assign((CNoTrackObject*)this_, (CNoTrackObject*)_Right);
-            COccManager* result = this_;
-            return result;
+            return this_;
         }
 
         internal static unsafe CNoTrackObject* CNoTrackObject_Construct(CNoTrackObject* this_)
@@ -669,8 +619,7 @@ internal partial class Module1
         internal static unsafe int XDocHostUIHandler_GetExternal(CCustomControlSite.XDocHostUIHandler* this_, IDispatch** ppDispatch)
         {
             *((int*)ppDispatch) = 0;
-            int result = 1;
-            return result;
+            return 1;
         }
 
         /// <summary>
@@ -679,38 +628,32 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int XInternetSecurityManager_GetSecurityId(CCustomControlSite.XInternetSecurityManager* this_, char* pwszUrl, byte* pbSecurityId, uint* pcbSecurityId, uint dwReserved)
         {
-            int result = -2146697199;
-            return result;
+            return -2146697199;
         }
 
         internal static unsafe int XInternetSecurityManager_GetSecuritySite(CCustomControlSite.XInternetSecurityManager* this_, IInternetSecurityMgrSite** ppSite)
         {
-            int result = -2146697199;
-            return result;
+            return -2146697199;
         }
 
         internal static unsafe int XInternetSecurityManager_GetZoneMappings(CCustomControlSite.XInternetSecurityManager* this_, uint dwZone, IEnumString** ppenumString, uint dwFlags)
         {
-            int result = -2146697199;
-            return result;
+            return -2146697199;
         }
 
         internal static unsafe int XInternetSecurityManager_QueryCustomPolicy(CCustomControlSite.XInternetSecurityManager* this_, char* pwszUrl, _GUID* guidKey, byte** ppPolicy, uint* pcbPolicy, byte* pContext, uint cbContext, uint dwReserved)
         {
-            int result = -2146697199;
-            return result;
+            return -2146697199;
         }
 
         internal static unsafe int XInternetSecurityManager_SetSecuritySite(CCustomControlSite.XInternetSecurityManager* this_, IInternetSecurityMgrSite* pSite)
         {
-            int result = -2146697199;
-            return result;
+            return -2146697199;
         }
 
         internal static unsafe int XInternetSecurityManager_SetZoneMapping(CCustomControlSite.XInternetSecurityManager* this_, uint dwZone, char* lpszPattern, uint dwFlags)
         {
-            int result = -2146697199;
-            return result;
+            return -2146697199;
         }
 
         /// <summary>
@@ -719,8 +662,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int XOleCommandTarget_QueryStatus(CCustomControlSite.XOleCommandTarget* this_, _GUID* pguidCmdGroup, uint cCmds, _tagOLECMD* prgCmds, _tagOLECMDTEXT* pCmdText)
         {
-            int result = 0;
-            return result;
+            return 0;
         }
 
         /// <summary>
@@ -729,53 +671,52 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int IsEqualGUID(_GUID* rguid1, _GUID* rguid2)
         {
-            uint num = 16u;
-            int num2;
-            _GUID* ptr;
-            _GUID* ptr2 = rguid2;
-            ptr = rguid1;
-            num2 = 0;
-            byte b;
-            byte b2;
+            uint remaining = 16u;
+            int difference;
+            _GUID* left;
+            _GUID* right = rguid2;
+            left = rguid1;
+            difference = 0;
+            byte leftByte;
+            byte rightByte;
             // The counter starts at 16, so this test always passes; the loop ends on the first
             // differing byte or after the last one.
-            if (num != 0u)
+            if (remaining != 0u)
             {
                 while (true)
                 {
-                    b = *((byte*)ptr);
-                    b2 = *((byte*)ptr2);
-                    if (((uint)b) < (uint)b2)
+                    leftByte = *((byte*)left);
+                    rightByte = *((byte*)right);
+                    if (leftByte < rightByte)
                     {
-                        num2 = -1;
+                        difference = -1;
                         break;
                     }
-                    if (((uint)b) > (uint)b2)
+                    if (leftByte > rightByte)
                     {
-                        num2 = 1;
+                        difference = 1;
                         break;
                     }
                     // Stopping at 1 rather than 0 keeps the pointers from stepping past the 16th
                     // byte.
-                    if (num == 1u)
+                    if (remaining == 1u)
                     {
                         break;
                     }
-                    num -= 1u;
-                    ptr = (_GUID*)((byte*)ptr + 1);
-                    ptr2 = (_GUID*)((byte*)ptr2 + 1);
+                    remaining -= 1u;
+                    left = (_GUID*)((byte*)left + 1);
+                    right = (_GUID*)((byte*)right + 1);
                 }
             }
-            int num3;
-            if (num2 == 0)
+            int result;
+            if (difference == 0)
             {
-                num3 = 1;
+                result = 1;
             }
             else
             {
-                num3 = 0;
+                result = 0;
             }
-            int result = num3;
             return result;
         }
 
@@ -786,23 +727,21 @@ internal partial class Module1
         [return: MarshalAs(UnmanagedType.U1)]
         internal static unsafe bool GUID_Equals(_GUID* guidOne, _GUID* guidOther)
         {
-            int num;
+            int result;
             if (IsEqualGUID(guidOne, guidOther) != 0)
             {
-                num = 1;
+                result = 1;
             }
             else
             {
-                num = 0;
+                result = 0;
             }
-            bool result = num != 0;
-            return result;
+            return result != 0;
         }
 
         internal static unsafe uint CComBSTR_Length(ATL.CComBSTR* this_)
         {
-            uint result = SysStringLen(*((int*)this_));
-            return result;
+            return SysStringLen(*((int*)this_));
         }
 
         internal static unsafe void CComBSTR_Destructor(ATL.CComBSTR* this_)
@@ -812,8 +751,7 @@ internal partial class Module1
 
         internal static uint _AtlGetConversionACP()
         {
-            uint result = 3u;
-            return result;
+            return 3u;
         }
 
         internal static unsafe ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager* CAtlSafeAllocBufferManager_Construct(ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager* this_)
@@ -830,17 +768,16 @@ internal partial class Module1
         [return: MarshalAs(UnmanagedType.U1)]
         internal static unsafe bool CComBSTR_IsNull(ATL.CComBSTR* this_)
         {
-            int num;
+            int result;
             if (*((int*)this_) == 0)
             {
-                num = 1;
+                result = 1;
             }
             else
             {
-                num = 0;
+                result = 0;
             }
-            bool result = num != 0;
-            return result;
+            return result != 0;
         }
 
         /// <summary>
@@ -877,14 +814,12 @@ internal partial class Module1
             {
                 *((int*)this_) = 0;
             }
-            ATL.CComBSTR* result = this_;
-            return result;
+            return this_;
         }
 
         internal static int _AfxInitManaged()
         {
-            int result = 0;
-            return result;
+            return 0;
         }
 
         internal static unsafe IUnknown* IUnknown_Construct(IUnknown* this_)
@@ -907,14 +842,12 @@ internal partial class Module1
 
         internal static unsafe CRuntimeClass* CForetagDlg_GetBaseClass()
         {
-            CRuntimeClass* result = CDialog_GetThisClass();
-            return result;
+            return CDialog_GetThisClass();
         }
 
         internal static unsafe AFX_MSGMAP* CForetagDlg_GetMessageMap(CForetagDlg* this_)
         {
-            AFX_MSGMAP* result = CForetagDlg_GetThisMessageMap();
-            return result;
+            return CForetagDlg_GetThisMessageMap();
         }
 
         internal static unsafe void CForetagDlg_DropFiles(CForetagDlg* this_, PASTE_MODE pastemode, HDROP__* hDropInfo)
@@ -993,8 +926,7 @@ internal partial class Module1
             {
                 SendMessage(hWnd, 1126u, 1u, lpData);
             }
-            int result = 0;
-            return result;
+            return 0;
         }
 
         /// <summary>
@@ -1019,17 +951,16 @@ internal partial class Module1
         [return: MarshalAs(UnmanagedType.U1)]
         internal static unsafe bool CString_NotEquals(ATL.CString* str1, sbyte ch2)
         {
-            int num;
+            int result;
             if (CSimpleString_GetLength((ATL.CSimpleString*)str1) == 1 && CSimpleString_GetAt((ATL.CSimpleString*)str1, 0) == ch2)
             {
-                num = 0;
+                result = 0;
             }
             else
             {
-                num = 1;
+                result = 1;
             }
-            bool result = num != 0;
-            return result;
+            return result != 0;
         }
 
         internal static unsafe void CLockfixDlg_Destructor(CLockfixDlg* this_)
@@ -1039,8 +970,7 @@ internal partial class Module1
 
         internal static unsafe CRuntimeClass* CLockfixDlg_GetBaseClass()
         {
-            CRuntimeClass* result = CDialog_GetThisClass();
-            return result;
+            return CDialog_GetThisClass();
         }
 
         internal static unsafe void CLockfixDlg_DoDataExchange(CLockfixDlg* this_, CDataExchange* pDX)
@@ -1051,8 +981,7 @@ internal partial class Module1
 
         internal static unsafe AFX_MSGMAP* CLockfixDlg_GetMessageMap(CLockfixDlg* this_)
         {
-            AFX_MSGMAP* result = CLockfixDlg_GetThisMessageMap();
-            return result;
+            return CLockfixDlg_GetThisMessageMap();
         }
 
         internal static unsafe void cyd(CLicensKontroll* b, CDataExchange* pDX)
@@ -1068,26 +997,22 @@ internal partial class Module1
 
         internal static unsafe CWnd* CWnd_GetDescendantWindow(CWnd* this_, int nID, int bOnlyPerm)
         {
-            CWnd* result = CWnd_GetDescendantWindow(*((int*)((byte*)this_ + 32)), nID, bOnlyPerm);
-            return result;
+            return CWnd_GetDescendantWindow(*((int*)((byte*)this_ + 32)), nID, bOnlyPerm);
         }
 
         internal static unsafe CRuntimeClass* CLockfixResult_GetBaseClass()
         {
-            CRuntimeClass* result = CDialogEx_GetThisClass();
-            return result;
+            return CDialogEx_GetThisClass();
         }
 
         internal static unsafe AFX_MSGMAP* CLockfixResult_GetMessageMap(CLockfixResult* this_)
         {
-            AFX_MSGMAP* result = CLockfixResult_GetThisMessageMap();
-            return result;
+            return CLockfixResult_GetThisMessageMap();
         }
 
         internal static unsafe AFX_MSGMAP* CNyVersionInfo_GetMessageMap(CNyVersionInfo* this_)
         {
-            AFX_MSGMAP* result = CNyVersionInfo_GetThisMessageMap();
-            return result;
+            return CNyVersionInfo_GetThisMessageMap();
         }
 
         /// <summary>
@@ -1095,16 +1020,16 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int CNyVersionInfo_DoModal(CNyVersionInfo* this_)
         {
-            int num;
+            int result;
             if (GetShowNyVersionInfo())
             {
-                num = CDialog_DoModal((CDialog*)this_);
+                result = CDialog_DoModal((CDialog*)this_);
             }
             else
             {
-                num = 0;
+                result = 0;
             }
-            return num;
+            return result;
         }
 
         /// <summary>
@@ -1142,14 +1067,12 @@ internal partial class Module1
 
         internal static unsafe AFX_MSGMAP* COpenFilesDlg_GetMessageMap(COpenFilesDlg* this_)
         {
-            AFX_MSGMAP* result = COpenFilesDlg_GetThisMessageMap();
-            return result;
+            return COpenFilesDlg_GetThisMessageMap();
         }
 
         internal static unsafe HICON__* COpenFilesDlg_GetIcon(COpenFilesDlg* this_)
         {
-            HICON__* result = (HICON__*)(*((int*)((byte*)this_ + 296)));
-            return result;
+            return (HICON__*)(*((int*)((byte*)this_ + 296)));
         }
 
         /// <summary>
@@ -1157,8 +1080,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int COpenFilesDlg_OnHelpInfo(COpenFilesDlg* this_, tagHELPINFO* pHelpInfo)
         {
-            int result = 1;
-            return result;
+            return 1;
         }
 
         /// <summary>
@@ -1166,8 +1088,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int CListCtrl_InsertItem(CListCtrl* this_, int nItem, sbyte* lpszItem)
         {
-            int result = CListCtrl_InsertItem(this_, 1u, nItem, lpszItem, 0u, 0u, 0, 0);
-            return result;
+            return CListCtrl_InsertItem(this_, 1u, nItem, lpszItem, 0u, 0u, 0, 0);
         }
 
         /// <summary>
@@ -1176,14 +1097,12 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int CListCtrl_GetItemCount(CListCtrl* this_)
         {
-            int result = SendMessage((HWND__*)*((int*)((byte*)this_ + 32)), 4105u, 0u, 0);
-            return result;
+            return SendMessage((HWND__*)*((int*)((byte*)this_ + 32)), 4105u, 0u, 0);
         }
 
         internal static unsafe int CDC_DrawIcon(CDC* this_, int x, int y, HICON__* hIcon)
         {
-            int result = DrawIcon(*((int*)((byte*)this_ + 4)), x, y, hIcon);
-            return result;
+            return DrawIcon(*((int*)((byte*)this_ + 4)), x, y, hIcon);
         }
 
         internal static unsafe void CWnd_GetClientRect(CWnd* this_, tagRECT* lpRect)
@@ -1202,14 +1121,12 @@ internal partial class Module1
 
         internal static unsafe int CWnd_SendMessageA(CWnd* this_, uint message, uint wParam, int lParam)
         {
-            int result = SendMessage((HWND__*)*((int*)((byte*)this_ + 32)), message, wParam, lParam);
-            return result;
+            return SendMessage((HWND__*)*((int*)((byte*)this_ + 32)), message, wParam, lParam);
         }
 
         internal static unsafe int CWnd_SendMessage(CWnd* this_, uint message, uint wParam, int lParam)
         {
-            int result = CWnd_SendMessageA(this_, message, wParam, lParam);
-            return result;
+            return CWnd_SendMessageA(this_, message, wParam, lParam);
         }
 
         internal static unsafe void COppnaForetagDlg_Paste(COppnaForetagDlg* this_, PASTE_MODE pastemode)
@@ -1223,14 +1140,12 @@ internal partial class Module1
 
         internal static unsafe CRuntimeClass* COppnaForetagDlg_GetBaseClass()
         {
-            CRuntimeClass* result = CDialog_GetThisClass();
-            return result;
+            return CDialog_GetThisClass();
         }
 
         internal static unsafe AFX_MSGMAP* COppnaForetagDlg_GetMessageMap(COppnaForetagDlg* this_)
         {
-            AFX_MSGMAP* result = COppnaForetagDlg_GetThisMessageMap();
-            return result;
+            return COppnaForetagDlg_GetThisMessageMap();
         }
 
         internal static unsafe void COppnaForetagDlg_DropFiles(COppnaForetagDlg* this_, PASTE_MODE pastemode, HDROP__* hDropInfo)
@@ -1262,8 +1177,7 @@ internal partial class Module1
 
         internal static unsafe void* @new(uint _Size, void* _Where, e.__clr_placement_new_t _Tag)
         {
-            void* result = _Where;
-            return result;
+            return _Where;
         }
 
         internal static unsafe void delete(void* _Block, void* _Where, e.__clr_placement_new_t _Tag)
@@ -1281,8 +1195,8 @@ internal partial class Module1
         /// </summary>
         internal static unsafe void CArchive_EnsureRead(CArchive* this_, void* lpBuf, uint nCount)
         {
-            uint num = CArchive_Read(this_, lpBuf, nCount);
-            if (num != nCount)
+            uint read = CArchive_Read(this_, lpBuf, nCount);
+            if (read != nCount)
             {
                 AfxThrowArchiveException(3, 0);
             }
@@ -1298,34 +1212,29 @@ internal partial class Module1
         /// </summary>
         internal static unsafe void* CPlex_Data(CPlex* this_)
         {
-            void* result = (void*)((byte*)this_ + 8);
-            return result;
+            return (void*)((byte*)this_ + 8);
         }
 
         internal static unsafe CEdisonExtraInfo* CEdisonExtraInfo_Assign(CEdisonExtraInfo* this_, CEdisonExtraInfo* _Right)
         {
             IErrorExtraInfo_Assign((Felhantering.IErrorExtraInfo*)this_, (Felhantering.IErrorExtraInfo*)_Right);
-            CEdisonExtraInfo* result = this_;
-            return result;
+            return this_;
         }
 
         internal static unsafe Felhantering.IErrorExtraInfo* IErrorExtraInfo_Assign(Felhantering.IErrorExtraInfo* this_, Felhantering.IErrorExtraInfo* _Right)
         {
-            Felhantering.IErrorExtraInfo* result = this_;
-            return result;
+            return this_;
         }
 
         internal static unsafe CEdisonExtraInfo* CEdisonExtraInfo_AssignAlt(CEdisonExtraInfo* this_, CEdisonExtraInfo* _Right)
         {
             IErrorExtraInfo_AssignAlt((Felhantering.IErrorExtraInfo*)this_, (Felhantering.IErrorExtraInfo*)_Right);
-            CEdisonExtraInfo* result = this_;
-            return result;
+            return this_;
         }
 
         internal static unsafe Felhantering.IErrorExtraInfo* IErrorExtraInfo_AssignAlt(Felhantering.IErrorExtraInfo* this_, Felhantering.IErrorExtraInfo* _Right)
         {
-            Felhantering.IErrorExtraInfo* result = this_;
-            return result;
+            return this_;
         }
 
         internal static unsafe void CSupportDlg_DoDataExchange(CSupportDlg* this_, CDataExchange* pDX)
@@ -1337,23 +1246,21 @@ internal partial class Module1
 
         internal static unsafe AFX_MSGMAP* CSupportDlg_GetMessageMap(CSupportDlg* this_)
         {
-            AFX_MSGMAP* result = CSupportDlg_GetThisMessageMap();
-            return result;
+            return CSupportDlg_GetThisMessageMap();
         }
 
         internal static unsafe void* CGdiObject_GetSafeHandle(CGdiObject* this_)
         {
-            int num;
+            int handle;
             if (this_ == null)
             {
-                num = 0;
+                handle = 0;
             }
             else
             {
-                num = *((int*)((byte*)this_ + 4));
+                handle = *((int*)((byte*)this_ + 4));
             }
-            void* result = (void*)num;
-            return result;
+            return (void*)handle;
         }
 
         /// <summary>
@@ -1375,14 +1282,12 @@ internal partial class Module1
 
         internal static unsafe int CFont_CreateFontIndirect(CFont* this_, tagLOGFONTA* lpLogFont)
         {
-            int result = CGdiObject_Attach((CGdiObject*)this_, (void*)CreateFontIndirectA(lpLogFont));
-            return result;
+            return CGdiObject_Attach((CGdiObject*)this_, (void*)CreateFontIndirectA(lpLogFont));
         }
 
         internal static unsafe tagRECT* CRect_ToLPRECT(CRect* this_)
         {
-            tagRECT* result = (tagRECT*)this_;
-            return result;
+            return (tagRECT*)this_;
         }
 
         internal static unsafe void CWnd_GetWindowRect(CWnd* this_, tagRECT* lpRect)
@@ -1392,8 +1297,7 @@ internal partial class Module1
 
         internal static unsafe int GetObject(void* h, int c, void* pv)
         {
-            int result = GetObjectA(h, c, pv);
-            return result;
+            return GetObjectA(h, c, pv);
         }
 
         /// <summary>
@@ -1402,13 +1306,11 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int CFont_GetLogFont(CFont* this_, tagLOGFONTA* pLogFont)
         {
-            int result = GetObject((void*)(*((int*)((byte*)this_ + 4))), sizeof(tagLOGFONTA), pLogFont);
-            return result;
+            return GetObject((void*)(*((int*)((byte*)this_ + 4))), sizeof(tagLOGFONTA), pLogFont);
         }
 
         internal static unsafe CFont* CFont_FromHandle(HFONT__* hFont)
         {
-            CFont* result = (CFont*)CGdiObject_FromHandle((void*)hFont);
-            return result;
+            return (CFont*)CGdiObject_FromHandle((void*)hFont);
         }
 }

@@ -15,8 +15,7 @@ internal partial class Module1
 	    CString_Assign((ATL.CString*) ((byte*) this_ + 8), (ATL.CString*) ((byte*) _Right + 8));
 	    CString_Assign((ATL.CString*) ((byte*) this_ + 12), (ATL.CString*) ((byte*) _Right + 12));
 	    CString_Assign((ATL.CString*) ((byte*) this_ + 16), (ATL.CString*) ((byte*) _Right + 16));
-	    CProgramInfo* _1 = this_;
-	    return _1;
+	    return this_;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe CProgramInfo* CProgramInfo_AssignAlt(CProgramInfo* this_, CProgramInfo* _Right)
@@ -26,34 +25,29 @@ internal partial class Module1
 	    CString_Assign((ATL.CString*) ((byte*) this_ + 8), (ATL.CString*) ((byte*) _Right + 8));
 	    CString_Assign((ATL.CString*) ((byte*) this_ + 12), (ATL.CString*) ((byte*) _Right + 12));
 	    CString_Assign((ATL.CString*) ((byte*) this_ + 16), (ATL.CString*) ((byte*) _Right + 16));
-	    CProgramInfo* _1 = this_;
-	    return _1;
+	    return this_;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe CProfileSettings* CProfileSettings_Assign(CProfileSettings* this_, CProfileSettings* _Right)
 	{
 	    // No state is copied; assignment only returns the target.
-	    CProfileSettings* _1 = this_;
-	    return _1;
+	    return this_;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe CProfileSettings* CProfileSettings_AssignAlt(CProfileSettings* this_, CProfileSettings* _Right)
 	{
-	    CProfileSettings* _1 = this_;
-	    return _1;
+	    return this_;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe CProcessService* CProcessService_Assign(CProcessService* this_, CProcessService* _Right)
 	{
 	    // No state is copied; assignment only returns the target.
-	    CProcessService* _1 = this_;
-	    return _1;
+	    return this_;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe CProcessService* CProcessService_AssignAlt(CProcessService* this_, CProcessService* _Right)
 	{
-	    CProcessService* _1 = this_;
-	    return _1;
+	    return this_;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe CAutoUpdate* CAutoUpdate_Assign(CAutoUpdate* this_, CAutoUpdate* _Right)
@@ -64,8 +58,7 @@ internal partial class Module1
 	    ProfileSettingsPtr_MoveAssign((std.unique_ptr_CProfileSettings*) this_, (std.unique_ptr_CProfileSettings*) _Right);
 	    ProcessServicePtr_MoveAssign((std.unique_ptr_CProcessService*) ((byte*) this_ + 4), (std.unique_ptr_CProcessService*) ((byte*) _Right + 4));
 	    ProgramInfoPtr_MoveAssign((std.unique_ptr_CProgramInfo*) ((byte*) this_ + 8), (std.unique_ptr_CProgramInfo*) ((byte*) _Right + 8));
-	    CAutoUpdate* _1 = this_;
-	    return _1;
+	    return this_;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe CProgramInfo* ProgramInfoPtr_Myptr(std.unique_ptr_CProgramInfo* this_)
@@ -102,8 +95,7 @@ internal partial class Module1
 	    // Release empties _Right before Reset disposes of the object this slot held. Afterwards
 	    // _Right is null and this owns the pointer _Right had.
 	    ProgramInfoPtr_Reset(this_, ProgramInfoPtr_Release(_Right));
-	    std.unique_ptr_CProgramInfo* _0 = this_;
-	    return _0;
+	    return this_;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe std.unique_ptr_CProgramInfo* ProgramInfoPtr_SetPointer(std.unique_ptr_CProgramInfo* this_,
@@ -143,8 +135,7 @@ internal partial class Module1
 	                                                                                    std.unique_ptr_CProcessService* _Right)
 	{
 	    ProcessServicePtr_Reset(this_, ProcessServicePtr_Release(_Right));
-	    std.unique_ptr_CProcessService* _0 = this_;
-	    return _0;
+	    return this_;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe std.unique_ptr_CProcessService* ProcessServicePtr_SetPointer(std.unique_ptr_CProcessService* this_,
@@ -183,8 +174,7 @@ internal partial class Module1
 	                                                                                      std.unique_ptr_CProfileSettings* _Right)
 	{
 	    ProfileSettingsPtr_Reset(this_, ProfileSettingsPtr_Release(_Right));
-	    std.unique_ptr_CProfileSettings* _0 = this_;
-	    return _0;
+	    return this_;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe std.unique_ptr_CProfileSettings* ProfileSettingsPtr_SetPointer(std.unique_ptr_CProfileSettings* this_,
@@ -212,8 +202,7 @@ internal partial class Module1
 	    {
 	        delete(this_, 0x00000014);
 	    }
-	    void* _0 = this_;
-	    return _0;
+	    return this_;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe void ProgramInfoPtr_Reset(std.unique_ptr_CProgramInfo* this_,
@@ -322,8 +311,7 @@ internal partial class Module1
 	    {
 	        _Result = *(HWND__**) ((byte*) this_ + 32);
 	    }
-	    HWND__* _0 = _Result;
-	    return _0;
+	    return _Result;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int MessageBox(HWND__* hWnd,
@@ -333,8 +321,7 @@ internal partial class Module1
 	{
 	    // This is the ANSI entry point, so text and caption are single-byte strings in the current
 	    // code page.
-	    int _0 = MessageBoxA(hWnd, lpText, lpCaption, uType);
-	    return _0;
+	    return MessageBoxA(hWnd, lpText, lpCaption, uType);
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe uint FormatMessage(uint dwFlags,
@@ -346,21 +333,18 @@ internal partial class Module1
 	                                          sbyte** Arguments)
 	{
 	    // The ANSI variant writes single-byte text into lpBuffer.
-	    uint _0 = FormatMessageA(dwFlags, lpSource, dwMessageId, dwLanguageId, lpBuffer, nSize, Arguments);
-	    return _0;
+	    return FormatMessageA(dwFlags, lpSource, dwMessageId, dwLanguageId, lpBuffer, nSize, Arguments);
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe bool CAutoUpdateSettingsDialog_GetAutoUpdate(CAutoUpdateSettingsDialog* this_)
 	{
 	    // This is the same byte at 296 that OnOK writes and OnInitDialog reads.
-	    bool _0 = *((byte*) this_ + 296) != 0;
-	    return _0;
+	    return *((byte*) this_ + 296) != 0;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe CRuntimeClass* CAutoUpdateSettingsDialog_GetRuntimeClass()
 	{
-	    CRuntimeClass* _1 = CAutoUpdateSettingsDialog_GetThisClass();
-	    return _1;
+	    return CAutoUpdateSettingsDialog_GetThisClass();
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe void CAutoUpdateSettingsDialog_DoDataExchange(CAutoUpdateSettingsDialog* this_, CDataExchange* pDX)
@@ -373,51 +357,49 @@ internal partial class Module1
 	//-----------------------------------------------------------------------------
 	internal static unsafe AFX_MSGMAP* CAutoUpdateSettingsDialog_GetMessageMap(CAutoUpdateSettingsDialog* this_)
 	{
-	    AFX_MSGMAP* _1 = CAutoUpdateSettingsDialog_GetThisMessageMap();
-	    return _1;
+	    return CAutoUpdateSettingsDialog_GetThisMessageMap();
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe void CAutoUpdateSettingsDialog_OnOK(CAutoUpdateSettingsDialog* this_)
 	{
-	    int _0;
+	    int _Checked;
 	    // Any nonzero check state, including the indeterminate one, is stored as 1 in the byte at
 	    // 296 that GetAutoUpdate reads; the base OK handling then ends the dialog with IDOK.
 	    if (CButton_GetCheck((CButton*) ((byte*) this_ + 168)) != 0)
 	    {
-	        _0 = 1;
+	        _Checked = 1;
 	    }
 	    else
 	    {
-	        _0 = 0;
+	        _Checked = 0;
 	    }
-	    *(sbyte*) ((byte*) this_ + 296) = (sbyte) _0;
+	    *(sbyte*) ((byte*) this_ + 296) = (sbyte) _Checked;
 	    CDialog_OnOK((CDialog*) this_);
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CAutoUpdateSettingsDialog_OnInitDialog(CAutoUpdateSettingsDialog* this_)
 	{
-	    int _2;
+	    int _Result;
 	    // When the base call returns 0, the checkbox is left alone and 0 is passed on. Otherwise
 	    // the checkbox is seeded from the byte at 296, so that flag must be set before the dialog
 	    // is shown.
 	    if (CDialog_OnInitDialog((CDialog*) this_) == 0)
 	    {
-	        _2 = 0;
+	        _Result = 0;
 	    }
 	    else
 	    {
 	        CButton_SetCheck((CButton*) ((byte*) this_ + 168), *((byte*) this_ + 296));
-	        _2 = 1;
+	        _Result = 1;
 	    }
-	    return _2;
+	    return _Result;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CDialog_Create(CDialog* this_, uint nIDTemplate, CWnd* pParentWnd)
 	{
 	    // The ID travels in the pointer argument as a resource ordinal. The ushort cast keeps only
 	    // the low 16 bits, so 70000 would load template 4464.
-	    int _0 = CDialog_Create(this_, (sbyte*) (ushort) nIDTemplate, pParentWnd);
-	    return _0;
+	    return CDialog_Create(this_, (sbyte*) (ushort) nIDTemplate, pParentWnd);
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe void CButton_SetCheck(CButton* this_,
@@ -434,23 +416,20 @@ internal partial class Module1
 	                                       int lParam)
 	{
 	    // The ANSI variant; wParam and lParam are 32 bits wide here.
-	    int _0 = SendMessageA(hWnd, Msg, wParam, lParam);
-	    return _0;
+	    return SendMessageA(hWnd, Msg, wParam, lParam);
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CButton_GetCheck(CButton* this_)
 	{
 	    // 240 is BM_GETCHECK, and the raw check state is returned unchanged.
-	    int _2 = SendMessage(*(HWND__**) ((byte*) this_ + 32), 240, 0, 0);
-	    return _2;
+	    return SendMessage(*(HWND__**) ((byte*) this_ + 32), 240, 0, 0);
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CAutoUpdateSettingsDialog_OnCreate(CWnd* this_,
 	                                                              tagCREATESTRUCTA* lpCreateStruct)
 	{
 	    // Gives the message its default processing and returns that result unchanged.
-	    int _4 = CWnd_Default(this_);
-	    return _4;
+	    return CWnd_Default(this_);
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe void CObject_Serialize(CObject* this_, CArchive* ar)
@@ -491,27 +470,24 @@ internal partial class Module1
 	                                           IntPtr lParam,
 	                                           ref bool handled)
 	{
-	    IntPtr _3;
+	    IntPtr _Result;
 	    // Only message 135 is claimed: handled is set and 134 returned. For every other message
 	    // handled keeps its value and 0 is returned, so WPF processes those messages as usual.
 	    if (msg == 135)
 	    {
 	        handled = true;
-	        IntPtr _4 = new IntPtr(134);
-	        _3 = _4;
+	        _Result = new IntPtr(134);
 	    }
 	    else
 	    {
-	        IntPtr _5 = new IntPtr(0);
-	        _3 = _5;
+	        _Result = new IntPtr(0);
 	    }
-	    return _3;
+	    return _Result;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe AFX_MSGMAP* CGuideNyttForetagDlg_GetMessageMap(CGuideNyttForetagDlg* this_)
 	{
-	    AFX_MSGMAP* _1 = CGuideNyttForetagDlg_GetThisMessageMap();
-	    return _1;
+	    return CGuideNyttForetagDlg_GetThisMessageMap();
 	}
 	//-----------------------------------------------------------------------------
 	[SecurityCritical]
@@ -524,8 +500,7 @@ internal partial class Module1
 	    IntPtr _0 = new IntPtr(*(void**) this_);
 	    GCHandle _1 = (GCHandle) _0;
 	    _1.Target = t;
-	    gcroot_MainWindow* _2 = this_;
-	    return _2;
+	    return this_;
 	}
 	//-----------------------------------------------------------------------------
 	[DebuggerStepThrough]
@@ -560,8 +535,7 @@ internal partial class Module1
 	    IntPtr _0 = new IntPtr(*(void**) this_);
 	    GCHandle _1 = (GCHandle) _0;
 	    _1.Target = t;
-	    gcroot_HwndSource* _2 = this_;
-	    return _2;
+	    return this_;
 	}
 	//-----------------------------------------------------------------------------
 	[SecurityCritical]
@@ -591,15 +565,13 @@ internal partial class Module1
 	{
 	    // The layout is left, top, right, bottom at offsets 0, 4, 8 and 12. Nothing normalizes the
 	    // rectangle, so left 10 and right 4 give a width of −6.
-	    int _2 = *(int*) ((byte*) this_ + 8) - *(int*) this_;
-	    return _2;
+	    return *(int*) ((byte*) this_ + 8) - *(int*) this_;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CRect_Height(CRect* this_)
 	{
 	    // Bottom minus top, also not normalized.
-	    int _2 = *(int*) ((byte*) this_ + 12) - *(int*) ((byte*) this_ + 4);
-	    return _2;
+	    return *(int*) ((byte*) this_ + 12) - *(int*) ((byte*) this_ + 4);
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe CRect* CRect_SetRect(CRect* this_,
@@ -624,57 +596,50 @@ internal partial class Module1
 	{
 	    // This is the same slot, at offset 12 of the module state, that AfxSetResourceHandle
 	    // writes. A change there is seen by every later call to this accessor.
-	    HINSTANCE__* _2 = *(HINSTANCE__**) ((byte*) AfxGetModuleState() + 12);
-	    return _2;
+	    return *(HINSTANCE__**) ((byte*) AfxGetModuleState() + 12);
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe PROGID CDraravoCommandLineInfo_Get_draravoProgIdFieldsSelected(CDraravoCommandLineInfo* this_)
 	{
 	    // The switches sit as single bytes at 44, 45, 46 and 52, and this PROGID value as an int
 	    // at 48.
-	    PROGID _0 = (PROGID) (*(int*) ((byte*) this_ + 48));
-	    return _0;
+	    return (PROGID) (*(int*) ((byte*) this_ + 48));
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe bool CDraravoCommandLineInfo_Get_bSearchPidFieldsSelected(CDraravoCommandLineInfo* this_)
 	{
-	    bool _0 = *((byte*) this_ + 52) != 0;
-	    return _0;
+	    return *((byte*) this_ + 52) != 0;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe bool CDraravoCommandLineInfo_Get_bIsOptionXbrlSelected(CDraravoCommandLineInfo* this_)
 	{
-	    bool _0 = *((byte*) this_ + 44) != 0;
-	    return _0;
+	    return *((byte*) this_ + 44) != 0;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe bool CDraravoCommandLineInfo_Get_bXMLControlloSather(CDraravoCommandLineInfo* this_)
 	{
-	    bool _0 = *((byte*) this_ + 46) != 0;
-	    return _0;
+	    return *((byte*) this_ + 46) != 0;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe bool CDraravoCommandLineInfo_Get_bOptionAbolFinished(CDraravoCommandLineInfo* this_)
 	{
-	    bool _0 = *((byte*) this_ + 45) != 0;
-	    return _0;
+	    return *((byte*) this_ + 45) != 0;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe bool CString_Equals(ATL.CString* str1,
 	                                           sbyte* psz2)
 	{
-	    int _0;
+	    int _Result;
 	    // Compare returns 0 only for equal strings, and the comparison is case-sensitive.
 	    if (CString_Compare(str1, psz2) == 0)
 	    {
-	        _0 = 1;
+	        _Result = 1;
 	    }
 	    else
 	    {
-	        _0 = 0;
+	        _Result = 0;
 	    }
-	    bool _1 = _0 != 0;
-	    return _1;
+	    return _Result != 0;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe bool CDemoInfo_GetAskAutomatically(CDemoInfo* this_)
@@ -715,8 +680,7 @@ internal partial class Module1
 	//-----------------------------------------------------------------------------
 	internal static unsafe void* CObject_New(uint nSize)
 	{
-	    void* _0 = @new(nSize);
-	    return _0;
+	    return @new(nSize);
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe bool CDemoSper_GetAutoMation(CDemoSper* this_)
@@ -776,15 +740,15 @@ internal partial class Module1
 	    {
 	        if (*path == '\\')
 	        {
-	            sbyte* _0 = path;
-	            while (*_0 != 0)
+	            sbyte* _End = path;
+	            while (*_End != 0)
 	            {
-	                _0 = _0 + 1;
+	                _End = _End + 1;
 	            }
-	            uint _1 = (uint) (_0 - path);
+	            uint _Length = (uint) (_End - path);
 	            // The length plus 1 moves the terminator too. Source and target overlap by two
 	            // bytes, which is why memmove is used here.
-	            memmove(path + 2, path, _1 + 1);
+	            memmove(path + 2, path, _Length + 1);
 	            *path = device;
 	            *(path + 1) = (sbyte) ':';
 	        }
@@ -795,21 +759,21 @@ internal partial class Module1
 	//-----------------------------------------------------------------------------
 	internal static unsafe void List_node_remove_op_Destroy(std.list_CTopLevelFrame_ptr._List_node_remove_op* this_)
 	{
-	    std._List_node_CTopLevelFrame_ptr* _1;
+	    std._List_node_CTopLevelFrame_ptr* _Pnode;
 	    // Walks the detached chain starting from the node at offset 4. Each next pointer is read
 	    // before its node is freed, and the walk stops at null, so the chain must end in null
 	    // rather than loop.
-	    std.allocator_List_node_CTopLevelFrame_ptr* _0 = List_GetAllocator(*(std.list_CTopLevelFrame_ptr**) this_);
-	    _1 = *(std._List_node_CTopLevelFrame_ptr**) ((byte*) this_ + 4);
-	    while (_1 != null)
+	    std.allocator_List_node_CTopLevelFrame_ptr* _Al = List_GetAllocator(*(std.list_CTopLevelFrame_ptr**) this_);
+	    _Pnode = *(std._List_node_CTopLevelFrame_ptr**) ((byte*) this_ + 4);
+	    while (_Pnode != null)
 	    {
-	        std._List_node_CTopLevelFrame_ptr* _2 = *(std._List_node_CTopLevelFrame_ptr**) _1;
-	        List_val_OrphanPtr((std._List_val_CTopLevelFrame_ptr*) *(std.list_CTopLevelFrame_ptr**) this_, _1);
-	        NodeAllocator_DestroyNodePtr(_0, AddressOfNodePtr((std._List_node_CTopLevelFrame_ptr**) _1));
-	        NodeAllocator_DestroyNodePtr(_0, AddressOfNodePtr((std._List_node_CTopLevelFrame_ptr**) ((byte*) _1 + 4)));
-	        NodeAllocator_DestroyFramePtr(_0, AddressOfFramePtr((CTopLevelFrame**) ((byte*) _1 + 8)));
-	        NodeAllocator_Deallocate(_0, _1, 1);
-	        _1 = _2;
+	        std._List_node_CTopLevelFrame_ptr* _Next = *(std._List_node_CTopLevelFrame_ptr**) _Pnode;
+	        List_val_OrphanPtr((std._List_val_CTopLevelFrame_ptr*) *(std.list_CTopLevelFrame_ptr**) this_, _Pnode);
+	        NodeAllocator_DestroyNodePtr(_Al, AddressOfNodePtr((std._List_node_CTopLevelFrame_ptr**) _Pnode));
+	        NodeAllocator_DestroyNodePtr(_Al, AddressOfNodePtr((std._List_node_CTopLevelFrame_ptr**) ((byte*) _Pnode + 4)));
+	        NodeAllocator_DestroyFramePtr(_Al, AddressOfFramePtr((CTopLevelFrame**) ((byte*) _Pnode + 8)));
+	        NodeAllocator_Deallocate(_Al, _Pnode, 1);
+	        _Pnode = _Next;
 	    }
 	}
 	//-----------------------------------------------------------------------------
@@ -858,8 +822,7 @@ internal partial class Module1
 	{
 	    // end() is the head sentinel itself, not a null node.
 	    List_iterator_Construct(_Result, *(std._List_node_CTopLevelFrame_ptr**) this_, AddressOfListVal((std._List_val_CTopLevelFrame_ptr*) this_));
-	    std._List_iterator_CTopLevelFrame_ptr* _0 = _Result;
-	    return _0;
+	    return _Result;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe void List_Destroy(std.list_CTopLevelFrame_ptr* this_)
@@ -880,34 +843,32 @@ internal partial class Module1
 	internal static unsafe bool CString_NotEquals(ATL.CString* str1,
 	                                              sbyte* psz2)
 	{
-	    int _0;
+	    int _Result;
 	    if (CString_Compare(str1, psz2) != 0)
 	    {
-	        _0 = 1;
+	        _Result = 1;
 	    }
 	    else
 	    {
-	        _0 = 0;
+	        _Result = 0;
 	    }
-	    bool _1 = _0 != 0;
-	    return _1;
+	    return _Result != 0;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe bool CString_NotEquals(ATL.CString* str1,
 	                                              ATL.CString* str2)
 	{
-	    int _0;
+	    int _Result;
 	    // The second CString's text is compared under the same case-sensitive rule.
 	    if (CString_Compare(str1, CSimpleString_GetString((ATL.CSimpleString*) str2)) != 0)
 	    {
-	        _0 = 1;
+	        _Result = 1;
 	    }
 	    else
 	    {
-	        _0 = 0;
+	        _Result = 0;
 	    }
-	    bool _1 = _0 != 0;
-	    return _1;
+	    return _Result != 0;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe std._List_iterator_CTopLevelFrame_ptr* List_iterator_Construct(std._List_iterator_CTopLevelFrame_ptr* this_,
@@ -972,14 +933,14 @@ internal partial class Module1
 	//-----------------------------------------------------------------------------
 	internal static unsafe void List_Tidy(std.list_CTopLevelFrame_ptr* this_)
 	{
-	    std._List_val_CTopLevelFrame_ptr* _1;
-	    std.allocator_List_node_CTopLevelFrame_ptr* _0 = List_GetAllocator(this_);
-	    _1 = (std._List_val_CTopLevelFrame_ptr*) this_;
+	    std._List_val_CTopLevelFrame_ptr* _Mycont;
+	    std.allocator_List_node_CTopLevelFrame_ptr* _Al = List_GetAllocator(this_);
+	    _Mycont = (std._List_val_CTopLevelFrame_ptr*) this_;
 	    // Frees all element nodes first and the head sentinel last, because the walk over the
 	    // elements starts from the sentinel.
-	    Container_base0_OrphanAll((std._Container_base0*) _1);
-	    ListNode_FreeNonHead(_0, *(std._List_node_CTopLevelFrame_ptr**) _1);
-	    ListNode_FreeNode0(_0, *(std._List_node_CTopLevelFrame_ptr**) _1);
+	    Container_base0_OrphanAll((std._Container_base0*) _Mycont);
+	    ListNode_FreeNonHead(_Al, *(std._List_node_CTopLevelFrame_ptr**) _Mycont);
+	    ListNode_FreeNode0(_Al, *(std._List_node_CTopLevelFrame_ptr**) _Mycont);
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe void NodeAllocator_Deallocate(std.allocator_List_node_CTopLevelFrame_ptr* this_, std._List_node_CTopLevelFrame_ptr* _Ptr, uint _Count)
@@ -1003,8 +964,7 @@ internal partial class Module1
 	//-----------------------------------------------------------------------------
 	internal static unsafe std._List_node_CTopLevelFrame_ptr** AddressOfNodePtr(std._List_node_CTopLevelFrame_ptr** _Val)
 	{
-	    std._List_node_CTopLevelFrame_ptr** _2 = _Val;
-	    return _2;
+	    return _Val;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe void NodeAllocator_DestroyNodePtr(std.allocator_List_node_CTopLevelFrame_ptr* _Al, std._List_node_CTopLevelFrame_ptr** _Ptr)
@@ -1013,8 +973,7 @@ internal partial class Module1
 	//-----------------------------------------------------------------------------
 	internal static unsafe CTopLevelFrame** AddressOfFramePtr(CTopLevelFrame** _Val)
 	{
-	    CTopLevelFrame** _3 = _Val;
-	    return _3;
+	    return _Val;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe void NodeAllocator_DestroyFramePtr(std.allocator_List_node_CTopLevelFrame_ptr* _Al, CTopLevelFrame** _Ptr)
@@ -1033,8 +992,7 @@ internal partial class Module1
 	//-----------------------------------------------------------------------------
 	internal static unsafe std._List_val_CTopLevelFrame_ptr* AddressOfListVal(std._List_val_CTopLevelFrame_ptr* _Val)
 	{
-	    std._List_val_CTopLevelFrame_ptr* _2 = _Val;
-	    return _2;
+	    return _Val;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe std._Compressed_pair_list_CTopLevelFrame_ptr* ListPair_Construct(std._Compressed_pair_list_CTopLevelFrame_ptr* this_, std._Zero_then_variadic_args_t _Tag)
@@ -1075,23 +1033,23 @@ internal partial class Module1
 	//-----------------------------------------------------------------------------
 	internal static unsafe void* AllocateNodeBytes(uint _Bytes)
 	{
-	    void* _0;
+	    void* _Result;
 	    // Requests of 4096 bytes or more take the 32-byte aligned path, and smaller nonzero
 	    // requests go straight to AllocateBytes. A zero-byte request returns null and allocates
 	    // nothing.
 	    if (_Bytes >= 4096)
 	    {
-	        _0 = AllocateManuallyVectorAligned(_Bytes);
+	        _Result = AllocateManuallyVectorAligned(_Bytes);
 	    }
 	    else if (_Bytes != 0)
 	    {
-	        _0 = AllocateBytes(_Bytes);
+	        _Result = AllocateBytes(_Bytes);
 	    }
 	    else
 	    {
-	        _0 = null;
+	        _Result = null;
 	    }
-	    return _0;
+	    return _Result;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe std._List_val_CTopLevelFrame_ptr* List_val_Construct(std._List_val_CTopLevelFrame_ptr* this_)
@@ -1132,8 +1090,7 @@ internal partial class Module1
 	{
 	    // This is the same limit GetNodeByteSize enforces, so a count accepted here never
 	    // overflows the byte size.
-	    uint _0 = 357913941;
-	    return _0;
+	    return 357913941;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe std.allocator_List_node_CTopLevelFrame_ptr* ListPair_GetFirstAlt(std._Compressed_pair_list_CTopLevelFrame_ptr* this_)
@@ -1144,20 +1101,17 @@ internal partial class Module1
 	//-----------------------------------------------------------------------------
 	internal static unsafe CTopLevelFrame** ForwardFramePtr(CTopLevelFrame** _Arg)
 	{
-	    CTopLevelFrame** _3 = _Arg;
-	    return _3;
+	    return _Arg;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe void* VoidifyNodePtr(std._List_node_CTopLevelFrame_ptr** _It)
 	{
-	    void* _3 = _It;
-	    return _3;
+	    return _It;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe std._List_node_CTopLevelFrame_ptr** ForwardNodePtr(std._List_node_CTopLevelFrame_ptr** _Arg)
 	{
-	    std._List_node_CTopLevelFrame_ptr** _3 = _Arg;
-	    return _3;
+	    return _Arg;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe void ListNode_Destroy(std.allocator_List_node_CTopLevelFrame_ptr* _Al, std._List_node_CTopLevelFrame_ptr* _Ptr)
@@ -1175,15 +1129,15 @@ internal partial class Module1
 	    // The 35 extra bytes are 31 bytes of alignment slack plus 4 bytes for the saved raw
 	    // pointer. If the sum wraps past 32 bits it is no larger than _Bytes, and that is how
 	    // overflow is caught.
-	    uint _1 = _Bytes + 35;
-	    if (_1 <= _Bytes)
+	    uint _Block_size = _Bytes + 35;
+	    if (_Block_size <= _Bytes)
 	    {
 	        ThrowBadAlloc();
 	    }
-	    void* _0 = AllocateBytes(_1);
+	    void* _Ptr_container = AllocateBytes(_Block_size);
 	    // A null block never reaches the caller; this branch goes to
 	    // _invalid_parameter_noinfo_noreturn.
-	    if (_0 == null)
+	    if (_Ptr_container == null)
 	    {
 	        _invalid_parameter_noinfo_noreturn();
 	    }
@@ -1191,10 +1145,9 @@ internal partial class Module1
 	    // the raw block pointer in those 4 bytes. Example: a raw block at 0x1004 gives (0x1004 +
 	    // 35) & ~31 = 0x1020, and the slot at 0x101C holds 0x1004. The gap below the result is
 	    // always between 4 and 35 bytes, so the requested bytes still fit inside the block.
-	    void* _2 = (void*) (((nuint) _0 + 35) & ~(nuint) 31);
-	    *((void**) _2 - 1) = _0;
-	    void* _3 = _2;
-	    return _3;
+	    void* _Ptr = (void*) (((nuint) _Ptr_container + 35) & ~(nuint) 31);
+	    *((void**) _Ptr - 1) = _Ptr_container;
+	    return _Ptr;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe void ConstructNodePtrAlt(std._List_node_CTopLevelFrame_ptr** _Obj, std._List_node_CTopLevelFrame_ptr** _Val)
@@ -1204,19 +1157,18 @@ internal partial class Module1
 	//-----------------------------------------------------------------------------
 	internal static unsafe uint* MinUInt(uint* _Left, uint* _Right)
 	{
-	    uint* _1;
+	    uint* _Result;
 	    // On a tie the left pointer is returned. The result points at one of the arguments; no
 	    // value is copied.
 	    if (*_Right < *_Left)
 	    {
-	        _1 = _Right;
+	        _Result = _Right;
 	    }
 	    else
 	    {
-	        _1 = _Left;
+	        _Result = _Left;
 	    }
-	    uint* _0 = _1;
-	    return _0;
+	    return _Result;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe void List_node_emplace_op_AllocateNode(std._List_node_emplace_op_CTopLevelFrame_ptr* this_)
@@ -1241,157 +1193,139 @@ internal partial class Module1
 	//-----------------------------------------------------------------------------
 	internal static unsafe std._List_node_CTopLevelFrame_ptr** ForwardNodePtrAlt(std._List_node_CTopLevelFrame_ptr** _Arg)
 	{
-	    std._List_node_CTopLevelFrame_ptr** _3 = _Arg;
-	    return _3;
+	    return _Arg;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe void* VoidifyFramePtr(CTopLevelFrame** _It)
 	{
-	    void* _3 = _It;
-	    return _3;
+	    return _It;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe uint CMFCVisualManagerOffice2003_GetThemeColor(CMFCVisualManagerOffice2003* this_)
 	{
 	    // The int at 396 is reinterpreted as unsigned; no bits are changed.
-	    uint _2 = (uint) (*(int*) ((byte*) this_ + 396));
-	    return _2;
+	    return (uint) (*(int*) ((byte*) this_ + 396));
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CMFCVisualManager_GetShowPrefixAlways(CMFCVisualManager* this_)
 	{
-	    int _0 = *(int*) ((byte*) this_ + 164);
-	    return _0;
+	    return *(int*) ((byte*) this_ + 164);
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CMFCVisualManager_GetMenuBorderSize(CMFCVisualManager* this_)
 	{
-	    int _0 = *(int*) ((byte*) this_ + 112);
-	    return _0;
+	    return *(int*) ((byte*) this_ + 112);
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CMFCVisualManagerOffice2003_IsSelected(CMFCVisualManagerOffice2003* this_)
 	{
-	    int _2 = 0;
-	    return _2;
+	    return 0;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CMFCVisualManagerOffice2003_IsPressed(CMFCVisualManagerOffice2003* this_)
 	{
-	    int _2 = 1;
-	    return _2;
+	    return 1;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe CRect* CMFCVisualManager_GetMenuItemBorders(CMFCVisualManager* this_, CRect* _Result)
 	{
 	    // The order is left, top, right, bottom, which gives borders of 2, 1, 0 and 2.
 	    CRect_SetRect(_Result, 2, 1, 0, 2);
-	    CRect* _2 = _Result;
-	    return _2;
+	    return _Result;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CMFCVisualManagerOfficeXP_IsSelected(CMFCVisualManagerOfficeXP* this_)
 	{
-	    int _2 = 0;
-	    return _2;
+	    return 0;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CMFCVisualManagerOfficeXP_IsPressed(CMFCVisualManagerOfficeXP* this_)
 	{
-	    int _2 = 3;
-	    return _2;
+	    return 3;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CMFCVisualManagerOffice2007_IsSelected(CMFCVisualManagerOffice2007* this_)
 	{
-	    int _2 = CMFCVisualManagerOffice2007_IsStyleActive(this_);
-	    return _2;
+	    return CMFCVisualManagerOffice2007_IsStyleActive(this_);
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe uint CMFCVisualManagerOffice2007_GetMenuItemTextColor(CMFCVisualManagerOffice2007* this_,
 	                                                                             int bDisabled)
 	{
-	    int _2;
+	    int _Color;
 	    if (bDisabled != 0)
 	    {
 	        // Disabled items use the colour at offset 37004, enabled items the one at 36996.
-	        _2 = *(int*) ((byte*) this_ + 37004);
+	        _Color = *(int*) ((byte*) this_ + 37004);
 	    }
 	    else
 	    {
-	        _2 = *(int*) ((byte*) this_ + 36996);
+	        _Color = *(int*) ((byte*) this_ + 36996);
 	    }
-	    uint _0 = (uint) _2;
-	    return _0;
+	    return (uint) _Color;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CMFCVisualManagerOffice2007_IsDlgControl(CMFCVisualManagerOffice2007* this_)
 	{
-	    int _2;
+	    int _Result;
 	    // The object counts as a dialog control only when the int at 49152 equals exactly 10.
 	    if (*(int*) ((byte*) this_ + 49152) == 10)
 	    {
-	        _2 = 1;
+	        _Result = 1;
 	    }
 	    else
 	    {
-	        _2 = 0;
+	        _Result = 0;
 	    }
-	    int _0 = _2;
-	    return _0;
+	    return _Result;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CMFCVisualManagerOffice2007_IsDrawDlgStaticControl(CMFCVisualManagerOffice2007* this_)
 	{
-	    int _2;
+	    int _Result;
 	    // Returns 0 when IsDlgControl is true and 13 otherwise, not a plain 0 or 1.
 	    if (CMFCVisualManagerOffice2007_IsDlgControl(this_) != 0)
 	    {
-	        _2 = 0;
+	        _Result = 0;
 	    }
 	    else
 	    {
-	        _2 = 13;
+	        _Result = 13;
 	    }
-	    int _0 = _2;
-	    return _0;
+	    return _Result;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CMFCVisualManagerOffice2007_IsDrawDialogEdge(CMFCVisualManagerOffice2007* this_)
 	{
-	    int _2;
+	    int _Result;
 	    // High-contrast mode turns the edge off even when the style is active.
 	    if (CMFCVisualManagerOffice2007_IsStyleActive(this_) != 0 && AFX_GLOBAL_DATA_IsHighContrastMode(GetGlobalData()) == 0)
 	    {
-	        _2 = 1;
+	        _Result = 1;
 	    }
 	    else
 	    {
-	        _2 = 0;
+	        _Result = 0;
 	    }
-	    int _0 = _2;
-	    return _0;
+	    return _Result;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CMFCVisualManager_GetDesktopAlertCaptionBtnTextColor(CMFCVisualManager* this_,
 	                                                                                CMFCDesktopAlertWndButton* pButton)
 	{
-	    int _0 = 0;
-	    return _0;
+	    return 0;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CMFCVisualManager_GetSmoothingMode16(CMFCVisualManager* this_)
 	{
-	    int _0 = 0;
-	    return _0;
+	    return 0;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe CSize* CMFCVisualManager_GetMenuImageMargin(CMFCVisualManager* this_, CSize* _Result)
 	{
 	    // Both margins are zero.
 	    CSize_Construct(_Result, 0, 0);
-	    CSize* _2 = _Result;
-	    return _2;
+	    return _Result;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe CSize* CSize_Construct(CSize* this_, int initCX, int initCY)
@@ -1404,28 +1338,24 @@ internal partial class Module1
 	internal static unsafe CSize* CMFCVisualManager_GetMenuPopupMargins(CMFCVisualManager* this_, CSize* _Result)
 	{
 	    CSize_Construct(_Result, 0, 0);
-	    CSize* _2 = _Result;
-	    return _2;
+	    return _Result;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CMFCVisualManagerOffice2003_GetMinImageWidth(CMFCVisualManagerOffice2003* this_)
 	{
-	    int _2 = 0;
-	    return _2;
+	    return 0;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CMFCVisualManager_GetSeparatorColor(CMFCVisualManager* this_)
 	{
 	    // -1 is 0xFFFFFFFF as a COLORREF, a value no RGB triple produces.
-	    int _0 = -1;
-	    return _0;
+	    return -1;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe int CMFCVisualManager_GetCaptionBarTextColor(CMFCVisualManager* this_)
 	{
 	    // Same -1 value as GetSeparatorColor.
-	    int _0 = -1;
-	    return _0;
+	    return -1;
 	}
 	//-----------------------------------------------------------------------------
 	internal static unsafe void CRect_Offset(CRect* this_, int x, int y)
