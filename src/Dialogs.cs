@@ -26,27 +26,27 @@ internal partial class Module1
     //-----------------------------------------------------------------------------
     internal static unsafe void* CForetagDlg_ScalarDeletingDestructor(CForetagDlg* this_, uint _Flags)
     {
-        return DialogScalarDeletingDestructor((CDialog*) this_, _Flags, 176);
+        return DialogScalarDeletingDestructor((CDialog*) this_, _Flags, (uint) sizeof(CForetagDlg));
     }
     //-----------------------------------------------------------------------------
     internal static unsafe void* COppnaForetagDlg_ScalarDeletingDestructor(COppnaForetagDlg* this_, uint _Flags)
     {
-        return DialogScalarDeletingDestructor((CDialog*) this_, _Flags, 176);
+        return DialogScalarDeletingDestructor((CDialog*) this_, _Flags, (uint) sizeof(COppnaForetagDlg));
     }
     //-----------------------------------------------------------------------------
     internal static unsafe void* CLockfixDlg_ScalarDeletingDestructor(CLockfixDlg* this_, uint _Flags)
     {
-        return DialogScalarDeletingDestructor((CDialog*) this_, _Flags, 296);
+        return DialogScalarDeletingDestructor((CDialog*) this_, _Flags, (uint) sizeof(CLockfixDlg));
     }
     //-----------------------------------------------------------------------------
     internal static unsafe void* COpenFilesDlg_ScalarDeletingDestructor(COpenFilesDlg* this_, uint _Flags)
     {
-        return DialogScalarDeletingDestructor((CDialog*) this_, _Flags, 300);
+        return DialogScalarDeletingDestructor((CDialog*) this_, _Flags, (uint) sizeof(COpenFilesDlg));
     }
     //-----------------------------------------------------------------------------
     internal static unsafe void* CSysteminfoDlg_ScalarDeletingDestructor(CSysteminfoDlg* this_, uint _Flags)
     {
-        return DialogScalarDeletingDestructor((CDialog*) this_, _Flags, 168);
+        return DialogScalarDeletingDestructor((CDialog*) this_, _Flags, (uint) sizeof(CSysteminfoDlg));
     }
     //-----------------------------------------------------------------------------
     internal static unsafe void CForetagDlg_SelectItem(CForetagDlg* this_, uint id, CListItem* item)
@@ -78,7 +78,7 @@ internal partial class Module1
     internal static unsafe void KorGuidenNyttForetag()
     {
         // The wizard runs modally on a dialog of its own, torn down and freed when it closes.
-        CGuideNyttForetagDlg* _Dlg = CGuideNyttForetagDlg_Construct((CGuideNyttForetagDlg*) @new(176));
+        CGuideNyttForetagDlg* _Dlg = CGuideNyttForetagDlg_Construct((CGuideNyttForetagDlg*) @new((uint) sizeof(CGuideNyttForetagDlg)));
         CDialog_DoModal((CDialog*) _Dlg);
         CGuideNyttForetagDlg_ScalarDeletingDestructor(_Dlg, 1);
     }
@@ -95,7 +95,7 @@ internal partial class Module1
     {
         gcroot_MainWindow_Destroy((gcroot_MainWindow*) ((byte*) this_ + 172));
         gcroot_HwndSource_Destroy((gcroot_HwndSource*) ((byte*) this_ + 168));
-        return DialogScalarDeletingDestructor((CDialog*) this_, _Flags, 176);
+        return DialogScalarDeletingDestructor((CDialog*) this_, _Flags, (uint) sizeof(CGuideNyttForetagDlg));
     }
     //-----------------------------------------------------------------------------
     internal static unsafe int CGuideNyttForetagDlg_OnInitDialog(CGuideNyttForetagDlg* this_)

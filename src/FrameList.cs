@@ -55,8 +55,8 @@ internal partial class Module1
     //-----------------------------------------------------------------------------
     internal static unsafe void Deallocate(void* _Ptr, uint _Bytes)
     {
-        // Blocks of 4096 bytes or more came from AllocateManuallyVectorAligned: AdjustManuallyVectorAligned turns the
-        // aligned pointer and size back into the raw block's.
+        // Blocks of 4096 bytes or more came from AllocateManuallyVectorAligned:
+        // AdjustManuallyVectorAligned turns the aligned pointer and size back into the raw block's.
         if (_Bytes >= 4096)
         {
             AdjustManuallyVectorAligned(&_Ptr, &_Bytes);

@@ -33,7 +33,7 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Returns 1 when CMFCVisualManagerOffice2007_IsStyleActive holds; otherwise defers to the base visual manager, which yields 0.
+        /// Returns 1 while the style is active; otherwise defers to the base visual manager, which yields 0.
         /// </summary>
         internal static unsafe int CMFCVisualManagerOffice2007_IsHighlightWholeMenuItem(CMFCVisualManagerOffice2007* this_)
         {
@@ -77,7 +77,7 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Requires the global value above 8, the global check in AFX_GLOBAL_DATA_IsHighContrastMode to be zero, and the visual
+        /// Requires the global value above 8, high-contrast mode off, and the visual
         /// manager's own flag to be set; any one failing gives 0.
         /// </summary>
         internal static unsafe int CMFCVisualManagerOffice2007_IsStyleActive(CMFCVisualManagerOffice2007* this_)
@@ -95,7 +95,7 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Uses the colour stored in this visual manager only when CMFCVisualManagerOffice2007_IsStyleActive allows it, otherwise falls
+        /// Uses the colour stored in this visual manager only while the style is active, otherwise falls
         /// back to the base manager's value.
         /// </summary>
         internal static unsafe uint com(CMFCVisualManagerOffice2007* this_)
@@ -1033,8 +1033,8 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Runs CNyVersionInfo_AssertValid before clearing the state with SetShowNyVersionInfo(false), then closes with result 1; CNyVersionInfo_OnCancel
-        /// clears without CNyVersionInfo_AssertValid and closes with 0.
+        /// Asserts the dialog valid before clearing the flag, then closes with result 1; OnCancel
+        /// clears it without asserting and closes with 0.
         /// </summary>
         internal static unsafe void CNyVersionInfo_OnOK(CNyVersionInfo* this_)
         {

@@ -1,4 +1,4 @@
-// Jobs 2, 3, 4, 13, 14 and 15: the dialogs and the command-line switches.
+// The dialogs and the command-line switches.
 using System;
 using Xunit;
 using static Host;
@@ -41,7 +41,7 @@ public unsafe class DialogTests
     [Fact]
     public void AutoUpdateSettingsLeavesTheCheckBoxWhenTheBaseFails()
     {
-        byte* dialog = New(300);
+        byte* dialog = New(sizeof(CAutoUpdateSettingsDialog));
         Module1.CreateWindowEntry(0, 1065, "", dialog + 168);
         dialog[296] = 1;
         Assert.Equal(0, CAutoUpdateSettingsDialog_OnInitDialog((CAutoUpdateSettingsDialog*) dialog));
@@ -67,7 +67,7 @@ public unsafe class DialogTests
     [Fact]
     public void CommandLineSwitchesReadTheirOwnBytes()
     {
-        CDraravoCommandLineInfo* info = (CDraravoCommandLineInfo*) New(56);
+        CDraravoCommandLineInfo* info = (CDraravoCommandLineInfo*) New(sizeof(CDraravoCommandLineInfo));
         *((byte*) info + 44) = 1;
         *((byte*) info + 46) = 1;
         *(int*) ((byte*) info + 48) = 7;
@@ -127,10 +127,10 @@ public unsafe class DialogTests
     {
         SetShowNyVersionInfo(false);
         int windows = Module1.Windows.Count;
-        Assert.Equal(0, CNyVersionInfo_DoModal((CNyVersionInfo*) New(168)));
+        Assert.Equal(0, CNyVersionInfo_DoModal((CNyVersionInfo*) New(sizeof(CNyVersionInfo))));
         Assert.Equal(windows, Module1.Windows.Count);
         SetShowNyVersionInfo(true);
-        Assert.Equal(2, CNyVersionInfo_DoModal((CNyVersionInfo*) New(168)));
+        Assert.Equal(2, CNyVersionInfo_DoModal((CNyVersionInfo*) New(sizeof(CNyVersionInfo))));
 
         CNyVersionInfo* dialog = Dialog<CNyVersionInfo>();
         CNyVersionInfo_OnClose(dialog);
@@ -207,7 +207,7 @@ public unsafe class DialogTests
         COpenFilesDlg_Destructor(files);
         Assert.Null(Module1.Window(dialog));
 
-        byte* users = New(296);
+        byte* users = New(sizeof(CUserListDlg));
         Module1.CreateWindowEntry(0, 0, "", users);
         Module1.CreateWindowEntry(Handle(users), 1001, "", users + 168);
         for (int i = 0; i < 3; i++)

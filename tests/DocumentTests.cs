@@ -1,4 +1,4 @@
-// Jobs 10, 11 and 12: the document, the company dialogs and the new-company wizard.
+// The document, the company dialogs and the new-company wizard.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -11,7 +11,7 @@ public unsafe class DocumentTests
     [Fact]
     public void UpdateReloadsTheSetsBeforeTheViewsHearAnyHintButThree()
     {
-        CEdisonDoc* doc = (CEdisonDoc*) New(76);
+        CEdisonDoc* doc = (CEdisonDoc*) New(sizeof(CEdisonDoc));
         List<int[]> heard = new List<int[]>();
         Views[(IntPtr) doc] = new List<Action<int>> { hint => heard.Add(new[] { hint, s_setsLoaded }) };
         int loaded = s_setsLoaded;
@@ -28,13 +28,13 @@ public unsafe class DocumentTests
     [Fact]
     public void NewDocumentStartsUnmodifiedAndSerializeAsksTheDirection()
     {
-        CEdisonDoc* doc = (CEdisonDoc*) New(76);
+        CEdisonDoc* doc = (CEdisonDoc*) New(sizeof(CEdisonDoc));
         CDocument_SetModifiedFlag((CDocument*) doc, 1);
         Assert.Equal(1, CDocument_IsModified((CDocument*) doc));
         Assert.Equal(1, CEdisonDoc_OnNewDocument(doc));
         Assert.Equal(0, CDocument_IsModified((CDocument*) doc));
         Assert.Equal(1, CEdisonDoc_OnOpenDocument(doc, Ansi("file.edn")));
-        byte* archive = New(28);
+        byte* archive = New(sizeof(CArchive));
         CEdisonDoc_Serialize(doc, (CArchive*) archive);
         Assert.True(*(void**) CEdisonDoc_GetMessageMap(doc) == CDocument_GetThisMessageMap());
         Assert.True(CEdisonDoc_GetBaseClass() == CDocument_GetThisClass());
@@ -45,7 +45,7 @@ public unsafe class DocumentTests
     {
         byte* company = (byte*) Dialog<CForetagDlg>();
         byte* open = (byte*) Dialog<COppnaForetagDlg>();
-        CListItem* item = (CListItem*) New(4);
+        CListItem* item = (CListItem*) New(sizeof(CListItem));
         CForetagDlg_OnListSelection((CForetagDlg*) (company + 168), 1, item);
         COppnaForetagDlg_OnListSelection((COppnaForetagDlg*) (open + 168), 2, item);
         Assert.True(*(void**) (company + 172) == null);
@@ -84,7 +84,7 @@ public unsafe class DocumentTests
     [Fact]
     public void WizardKeepsItsHandlesInGcrootsAndItsHookClaimsOnly135()
     {
-        CGuideNyttForetagDlg* dialog = CGuideNyttForetagDlg_Construct((CGuideNyttForetagDlg*) New(176));
+        CGuideNyttForetagDlg* dialog = CGuideNyttForetagDlg_Construct((CGuideNyttForetagDlg*) New(sizeof(CGuideNyttForetagDlg)));
         IntPtr source = *(IntPtr*) ((byte*) dialog + 168), window = *(IntPtr*) ((byte*) dialog + 172);
         Assert.NotEqual(IntPtr.Zero, source);
         Assert.NotEqual(source, window);

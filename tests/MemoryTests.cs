@@ -1,4 +1,4 @@
-// Jobs 1, 6 and 7: program info and auto-update parts, the top-level frame list, memory blocks.
+// Program info and auto-update parts, the top-level frame list, memory blocks.
 using System;
 using Xunit;
 using static Host;
@@ -8,7 +8,7 @@ public unsafe class MemoryTests
 {
     private static CProgramInfo* ProgramInfo(string name)
     {
-        byte* info = New(20);
+        byte* info = New(sizeof(CProgramInfo));
         *(int*) info = 0x1234;
         for (int offset = 4; offset <= 16; offset += 4)
         {
@@ -36,7 +36,7 @@ public unsafe class MemoryTests
     [Fact, Trait("Needs", "32-bit")]
     public void AutoUpdateMovesAllThreePartsAndDisposesWhatTheTargetHeld()
     {
-        void** source = (void**) New(12), target = (void**) New(12);
+        void** source = (void**) New(sizeof(CAutoUpdate)), target = (void**) New(sizeof(CAutoUpdate));
         void*[] moved = { New(4), New(4), ProgramInfo("a") };
         void*[] old = { New(4), New(4), ProgramInfo("b") };
         for (int i = 0; i < 3; i++)
@@ -74,7 +74,7 @@ public unsafe class MemoryTests
         Assert.False(LiveBlocks.ContainsKey((IntPtr) next));
 
         CProcessService** service = (CProcessService**) New(4);
-        *service = (CProcessService*) New(4);
+        *service = (CProcessService*) New(sizeof(CProcessService));
         IntPtr held = (IntPtr) (*service);
         ProcessServicePtr_Destroy((std.unique_ptr_CProcessService*) service);
         Assert.False(LiveBlocks.ContainsKey(held));
@@ -112,7 +112,7 @@ public unsafe class MemoryTests
     public void FrameListReadsBackItsFramesInOrderAndFreesEveryNode()
     {
         int live = LiveBlocks.Count;
-        std.list_CTopLevelFrame_ptr* list = (std.list_CTopLevelFrame_ptr*) New(8);
+        std.list_CTopLevelFrame_ptr* list = (std.list_CTopLevelFrame_ptr*) New(sizeof(std.list_CTopLevelFrame_ptr));
         List_Construct(list);
         CTopLevelFrame*[] frames = { (CTopLevelFrame*) 0x100, (CTopLevelFrame*) 0x200, (CTopLevelFrame*) 0x300 };
         for (int i = 0; i < frames.Length; i++)
@@ -138,7 +138,7 @@ public unsafe class MemoryTests
     [Fact, Trait("Needs", "32-bit")]
     public void RemoveOpFreesADetachedChainAndNodeSizeIsCapped()
     {
-        std.list_CTopLevelFrame_ptr* list = (std.list_CTopLevelFrame_ptr*) New(8);
+        std.list_CTopLevelFrame_ptr* list = (std.list_CTopLevelFrame_ptr*) New(sizeof(std.list_CTopLevelFrame_ptr));
         List_Construct(list);
         int live = LiveBlocks.Count;
         std.list_CTopLevelFrame_ptr._List_node_remove_op op;

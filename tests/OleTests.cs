@@ -1,5 +1,4 @@
-// Jobs 16, 17, 19 and 20: the embedded browser site, strings and OLE, archive and plex, error
-// extra info.
+// The embedded browser site, strings and OLE, archive and plex, error extra info.
 using System;
 using System.Runtime.InteropServices;
 using Xunit;
@@ -114,7 +113,7 @@ public unsafe class OleTests
     [Fact, Trait("Needs", "32-bit")]
     public void ArchivesReadExactlyOrThrowCauseThree()
     {
-        byte* archive = New(28);
+        byte* archive = New(sizeof(CArchive));
         byte* data = New(4);
         *(int*) data = 0x04030201;
         *(byte**) archive = data;
@@ -133,7 +132,7 @@ public unsafe class OleTests
     [Fact]
     public void ErrorExtraInfoCopyAssignReturnsTheTarget()
     {
-        CEdisonExtraInfo* target = (CEdisonExtraInfo*) New(4), source = (CEdisonExtraInfo*) New(4);
+        CEdisonExtraInfo* target = (CEdisonExtraInfo*) New(sizeof(CEdisonExtraInfo)), source = (CEdisonExtraInfo*) New(sizeof(CEdisonExtraInfo));
         Assert.True(CEdisonExtraInfo_Assign(target, source) == target);
         Assert.True(CEdisonExtraInfo_AssignAlt(target, source) == target);
     }

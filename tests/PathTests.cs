@@ -1,4 +1,4 @@
-// Job 5: path completion.
+// Path completion.
 using Xunit;
 using static Module1;
 

@@ -1,4 +1,4 @@
-// Jobs 8, 9 and 18: the visual manager, the window helpers and the app object.
+// The visual manager, the window helpers and the app object.
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -14,7 +14,7 @@ public unsafe class WindowTests
     [Fact]
     public void Office2007StyleHoldsOnlyAboveEightBitsWithoutHighContrast()
     {
-        byte* manager = New(49156);
+        byte* manager = New(sizeof(CMFCVisualManagerOffice2007));
         *(int*) (manager + 524) = 1;
         *(int*) (manager + 36760) = 0x123456;
         GlobalData[0] = 0x0F0F0F;
@@ -43,7 +43,7 @@ public unsafe class WindowTests
     [Fact]
     public void Office2007DialogControlsMenusAndTabs()
     {
-        byte* manager = New(49156);
+        byte* manager = New(sizeof(CMFCVisualManagerOffice2007));
         CMFCVisualManagerOffice2007* m = (CMFCVisualManagerOffice2007*) manager;
         foreach (int value in new[] { 9, 11 })
         {
@@ -76,7 +76,7 @@ public unsafe class WindowTests
     [Fact]
     public void Office2003AndXpQueries()
     {
-        byte* manager = New(400);
+        byte* manager = New(sizeof(CMFCVisualManagerOffice2003));
         CMFCVisualManagerOffice2003* m = (CMFCVisualManagerOffice2003*) manager;
         Assert.Equal(0, coq(m));
         *(int*) (manager + 4) = 5;
@@ -162,15 +162,15 @@ public unsafe class WindowTests
         msg[1] = 241;
         DispatchMessage((tagMSG*) msg);
         Assert.Equal(0, CButton_GetCheck((CButton*) button));
-        byte* logFont = New(60);
+        byte* logFont = New(sizeof(tagLOGFONTA));
         *(int*) logFont = -12;
         logFont[28] = (byte) 'A';
-        CFont* font = (CFont*) New(8);
+        CFont* font = (CFont*) New(sizeof(CFont));
         Assert.Equal(1, CFont_CreateFontIndirect(font, (tagLOGFONTA*) logFont));
         CWnd_SetFont(button, font, 1);
         CFont* held = CFont_FromHandle((HFONT__*) Entry(button).Font);
         Assert.True(held == font);
-        byte* readBack = New(60);
+        byte* readBack = New(sizeof(tagLOGFONTA));
         Assert.Equal(60, CFont_GetLogFont(held, (tagLOGFONTA*) readBack));
         Assert.Equal(-12, *(int*) readBack);
         Assert.Equal((byte) 'A', readBack[28]);
@@ -192,7 +192,7 @@ public unsafe class WindowTests
         Assert.Equal(0, CreateDirectory(Ansi(Path.Combine(dir, "a", "b")), null));
         Directory.Delete(dir);
 
-        CDialog* dialog = (CDialog*) New(168);
+        CDialog* dialog = (CDialog*) New(sizeof(CDialog));
         Assert.Equal(1, CDialog_Create(dialog, 70000u, null));
         Assert.Equal(4464, Entry(dialog).Template);
     }
@@ -215,12 +215,12 @@ public unsafe class WindowTests
         Assert.True(CWinApp_LoadCursor(null, (sbyte*) 128) != null);
         Resources.Remove("2/14/#128");
         Assert.True(CWinApp_LoadIcon(null, 128) == null);
-        CDC* dc = (CDC*) New(8);
+        CDC* dc = (CDC*) New(sizeof(CDC));
         Assert.Equal(1, CDC_DrawIcon(dc, 0, 0, icon));
         Assert.Equal(0, CDC_DrawIcon(dc, 0, 0, null));
         AfxSetResourceHandle(instance);
         WindowClasses.Add("SollaVio/1");
-        byte* sollaVio = New(312);
+        byte* sollaVio = New(sizeof(CSollaVioBase));
         SetString(sollaVio + 308, "SollaVio");
         CSollaVioBase_UnregisterWindowClass((CSollaVioBase*) sollaVio);
         Assert.Contains("SollaVio/1", WindowClasses);
@@ -232,7 +232,7 @@ public unsafe class WindowTests
     [Fact, Trait("Needs", "32-bit")]
     public void AppObjectComesFromTheModuleStateAndReadsItsFlagBits()
     {
-        CWinApp* app = (CWinApp*) New(176);
+        CWinApp* app = (CWinApp*) New(sizeof(CWinApp));
         *(CWinApp**) ((byte*) AfxGetModuleState() + 4) = app;
         Assert.True(AfxGetApp() == app);
         Func<IntPtr, int>[] flags = { a => CWinApp_RestoreAutosavedFilesAtRestart((CWinApp*) a), a => CWinApp_ReopenPreviousFilesAtRestart((CWinApp*) a), a => CWinApp_SupportsAutosaveAtInterval((CWinApp*) a), a => CWinApp_SupportsAutosaveAtRestart((CWinApp*) a), a => CWinApp_SupportsApplicationRecovery((CWinApp*) a), a => CWinApp_SupportsRestartManager((CWinApp*) a) };
