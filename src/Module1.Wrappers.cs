@@ -233,7 +233,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe void AdjustManuallyVectorAligned(void** _Ptr, uint* _Bytes)
         {
-            *((int*)_Bytes) += 35;
+            *_Bytes += 35;
             // The int just below the user pointer holds the address of the real allocation start;
             // it is read before the pointer is replaced.
             uint _Ptr_container = (uint)(*((int*)((byte*)*((int*)_Ptr) - 4)));

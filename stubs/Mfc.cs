@@ -181,7 +181,7 @@ internal partial class Module1
     {
         // What DefWindowProc answers for the messages whose handlers pass them on (WM_CREATE,
         // WM_SHOWWINDOW); it needs a live window.
-        if (Window((int) CWnd_GetSafeHwnd((CWnd*) this_)) == null)
+        if (Window((int) CWnd_GetSafeHwnd(this_)) == null)
         {
             throw new InvalidOperationException("no window");
         }
@@ -229,7 +229,7 @@ internal partial class Module1
 
     internal static unsafe void CWnd_MoveWindow(CWnd* this_, int x, int y, int nWidth, int nHeight, int bRepaint)
     {
-        int[] rect = Window((int) CWnd_GetSafeHwnd((CWnd*) this_)).Rect;
+        int[] rect = Window((int) CWnd_GetSafeHwnd(this_)).Rect;
         rect[0] = x;
         rect[1] = y;
         rect[2] = x + nWidth;
@@ -238,7 +238,7 @@ internal partial class Module1
 
     internal static unsafe void dit(CWnd* this_, ATL.CString* lpszString)
     {
-        Window((int) CWnd_GetSafeHwnd((CWnd*) this_)).Text = AnsiToString(CSimpleString_GetString((ATL.CSimpleString*) lpszString));
+        Window((int) CWnd_GetSafeHwnd(this_)).Text = AnsiToString(CSimpleString_GetString((ATL.CSimpleString*) lpszString));
     }
 
     internal static unsafe int CListCtrl_InsertItem(CListCtrl* this_, uint nMask, int nItem, sbyte* lpszItem, uint nState, uint nStateMask, int nImage, int lParam)
